@@ -1,0 +1,9 @@
+namespace SOLLATRA.Mail.Mapi
+{
+    public class MapiServiceNameIFWrapper
+    {
+        public MapiServiceNameIFWrapper()
+        {
+        }
+    }
+}

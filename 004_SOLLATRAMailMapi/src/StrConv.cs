@@ -1,0 +1,9 @@
+namespace SOLLATRA.Mail.Mapi
+{
+    sealed class StrConv
+    {
+        public StrConv()
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Xml;
+
+namespace OptionManagement
+{
+	public class OdFolderAtrData : XmlData		
+	{
+		public OdFolderAtrData(XmlDocument xDoc) : base(xDoc)
+		{
+		}
+	}
+}

@@ -1,0 +1,11 @@
+namespace OptionManagement
+{
+    public class OptionData
+    {
+        protected uint uiDataType;
+
+        public OptionData()
+        {
+        }
+    }
+}

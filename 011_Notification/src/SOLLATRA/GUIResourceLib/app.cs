@@ -1,0 +1,9 @@
+namespace SOLLATRA.GUIResourceLib
+{
+    /// <summary>
+    /// アプリケーションで使用するリソースです。
+    /// </summary>
+    public class app
+    {
+    }
+}
