@@ -88,15 +88,15 @@ namespace SOLLATRA.DSSLogger
         {
             registry = logReg;
 
-            IsDebugEnabled = ((int)LoggingLevel <= (int)LevelType.DEBUG);
+            IsDebugEnabled = ((int)LoggingLevel <= (int)LevelType.LevelDebug);
 
-            IsInfoEnabled = ((int)LoggingLevel <= (int)LevelType.INFO);
+            IsInfoEnabled = ((int)LoggingLevel <= (int)LevelType.LevelInfo);
 
-            IsWarnEnabled = ((int)LoggingLevel <= (int)LevelType.WARN);
+            IsWarnEnabled = ((int)LoggingLevel <= (int)LevelType.LevelWarn);
 
-            IsErrorEnabled = ((int)LoggingLevel <= (int)LevelType.ERROR);
+            IsErrorEnabled = ((int)LoggingLevel <= (int)LevelType.LevelError);
 
-            IsFatalEnabled = ((int)LoggingLevel <= (int)LevelType.FATAL);
+            IsFatalEnabled = ((int)LoggingLevel <= (int)LevelType.LevelFatal);
         }
         #endregion
 

@@ -20,7 +20,7 @@ namespace SOLLATRA.DSSLogger.Diagnosis
 		/// <param name="writer">Log writer interface</param>
 		public static void Diagnosis( ComponentType component, ILogWriter writer )
 		{
-			if( component == ComponentType.Unknown || writer == null )
+			if( component == ComponentType.ComponentNone || writer == null )
 			{
 				return;
 			}
