@@ -522,7 +522,7 @@ namespace SOLLATRA.App.DictationModule
 
             DSS.DeviceOperation.Device device = null;
 
-            if (directRecording.uiStartOption == (uint)OptionManagement.CfgWfDirectRecording.enumStartOption.NEW
+            if (directRecording.uiStartOption == (uint)OptionManagement.YesOrNo.Yes
     && wkaDataField.FileEvent.NewDictationCheck(true, out device))
             {
                 //録音用メインウィンドウ起動
@@ -541,7 +541,7 @@ namespace SOLLATRA.App.DictationModule
             //最初にSetDefaultStatusを主記してしまうと「ファイルを開く」で選択されている
             //データが参照したルールに影響を与えてしまうので，Shown後に記述。
             //スプラッシュスクリーンが存在する間は呼んではならない
-            PostMessage(this.Handle, 17408u, 0, 0);
+            BeginInvoke(new MethodInvoker(delegate { Message m = Message.Create(Handle, WM_EXCUTE_AFTER_VISIBLE_ACTION, IntPtr.Zero, IntPtr.Zero); WndProc(ref m); }));
 
             //[メインウィンドウを表示する]オプションがオフの場合
             //スプラッシュの後，本処理内で他のformを表示する必要がある場合はmain()に必要な記載を入れてください。
@@ -630,7 +630,7 @@ namespace SOLLATRA.App.DictationModule
             }
 
             //強調表示するためのWMメッセージ送信
-            PostMessage(this.Handle, (uint)wkaDataField.FileEvent.MainWindowActiveID, 0, 0);
+            BeginInvoke(new MethodInvoker(delegate { Message m = Message.Create(Handle, wkaDataField.FileEvent.MainWindowActiveID, IntPtr.Zero, IntPtr.Zero); WndProc(ref m); }));
 
         }
 

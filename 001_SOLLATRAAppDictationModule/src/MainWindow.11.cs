@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
-using DSS.CommonGUILib;
 using SOLLATRA.DSSLogger;
 using DSS.FileOperationLib;
 using DSS.GUIControlLib;
 using SOLLATRA.GUIResourceLib;
-using DSS.OptionManagerLib;
 using DSS.PlayerLib;
 using Microsoft.Win32;
 using VRELib;
@@ -302,14 +300,13 @@ namespace SOLLATRA.App.DictationModule
                 {
                     ExcuteShortCutKeys((Keys)(int)m.WParam);
                 }
-
-                base.WndProc(ref m);
             }
             catch (Exception ex)
             {
                 Log.Output(Log.LogType.ERROR, MethodBase.GetCurrentMethod(), "例外発生", ex);
 
             }
+            base.WndProc(ref m);
         }
 
         private bool ProcessDeleteKey(Keys keyData)
@@ -562,7 +559,7 @@ namespace SOLLATRA.App.DictationModule
                 {
                     return;
                 }
-                waitProcessDialog.ProcessMessage = Glossary.GetString((uint)StringId.CST_MSG_SEND_RECEIVE_WAIT);
+                waitProcessDialog.ProcessMessage = Glossary.GetString((int)StringId.CST_MSG_SEND_RECEIVE_WAIT);
                 waitProcessDialog.PictureBoxImage = true;
             }
         }
@@ -580,7 +577,7 @@ namespace SOLLATRA.App.DictationModule
                     return;
                 }
                 waitProcessDialog.PictureBoxImage = true;
-                waitProcessDialog.ProcessMessage = Glossary.GetString((uint)StringId.CST_MSG_UPLOADING);
+                waitProcessDialog.ProcessMessage = Glossary.GetString((int)StringId.CST_MSG_UPLOADING);
             }
         }
 
@@ -595,7 +592,7 @@ namespace SOLLATRA.App.DictationModule
             }
 
             waitProcessDialog.PictureBoxImage = false;
-            waitProcessDialog.ProcessMessage = Glossary.GetString((uint)StringId.FILE_OPERATION_END);
+            waitProcessDialog.ProcessMessage = Glossary.GetString((int)StringId.FILE_OPERATION_END);
         }
 
         /// <summary>
@@ -609,7 +606,7 @@ namespace SOLLATRA.App.DictationModule
             }
 
             waitProcessDialog.PictureBoxImage = false;
-            waitProcessDialog.ProcessMessage = Glossary.GetString((uint)StringId.FILE_OPERATION_END);
+            waitProcessDialog.ProcessMessage = Glossary.GetString((int)StringId.FILE_OPERATION_END);
         }
 
         private bool IsDebugMode()
@@ -683,11 +680,11 @@ namespace SOLLATRA.App.DictationModule
         {
             if (this.isDebugMode)
             {
-                return "[DEBUG] " + Glossary.GetString((uint)StringId.CST_APP_TITLE);
+                return "[DEBUG] " + Glossary.GetString((int)StringId.CST_APP_TITLE);
             }
             else
             {
-                return Glossary.GetString((uint)StringId.CST_APP_TITLE);
+                return Glossary.GetString((int)StringId.CST_APP_TITLE);
             }
         }
 

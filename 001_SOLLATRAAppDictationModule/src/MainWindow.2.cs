@@ -6,10 +6,8 @@ using System.Drawing;
 
 using System.Windows.Forms;
 
-using DSS.Script.ActionModule;
 
 using DSS.Service;
-using DSS.Service.DictationBarManager;
 
 using DSS.GUIControlLib;
 using DSS.UtilityLib;
@@ -20,6 +18,7 @@ using SOLLATRA.DSSLogger;
 using DSS.FileOperationLib;
 using DSS.Common;
 using DSS.DeviceOperation;
+using GUIControlLib = DSS.GUIControlLib;
 
 namespace SOLLATRA.App.DictationModule
 {
@@ -34,7 +33,7 @@ namespace SOLLATRA.App.DictationModule
 		/// コンストラクタ：メインウィンドウクラス
 		/// </summary>
 		/// <param name="connection">接続制御管理クラスインスタンス</param>
-		public MainWindow(WorkflowLib.ConnectionPlaybackControl connection)
+		public MainWindow(ConnectionPlaybackControl connection)
 		{
 
 			nowProcess = WaitProcess.NonProcess;
@@ -69,7 +68,7 @@ namespace SOLLATRA.App.DictationModule
 			#endregion
 
 			#region スプラッシュの起動
-			splush = new DSS.GUIControlLib.Splush(OptionManagement.ModuleType.DictationModule);
+			splush = new DSS.GUIControlLib.Splush(OptionManagement.ModuleType.typeDM);
             #region ここに来るということはアセンブリが正しい
             try
             {
@@ -83,7 +82,7 @@ namespace SOLLATRA.App.DictationModule
             #endregion
             Point point = Point.Empty;
 			//dimmy 本来は、片方が起動していればとるべき
-			if(CommonMethods.GetPointForMainWindow(OptionManagement.ModuleType.DictationModule, out point) == GUIControlLib.ErrorKey.ERORR_NO_PROFILE_FILE)
+			if(CommonMethods.GetPointForMainWindow(OptionManagement.ModuleType.typeDM, out point) == GUIControlLib.ErrorKey.ERORR_NO_PROFILE_FILE)
 			{
 				//Errorの場合は、続行しない
 				GUIControlLib.Log.Output(GUIControlLib.Log.LogType.ERROR, "DictationModule.MainWindow", "MainWindow", "MainWindow情報を取得できない。アプリを起動しない");
@@ -107,7 +106,7 @@ namespace SOLLATRA.App.DictationModule
 			#region ユーザーデータマネージャの取得
 			try
 			{
-				GUIControlLib.UtilDataManager.CreateInstance(OptionManagement.ModuleType.DictationModule, true);
+				GUIControlLib.UtilDataManager.CreateInstance(OptionManagement.ModuleType.typeDM, true);
 			}
 			catch (GUIControlLib.NotExistsUserOnWebSCPException ex)
 			{
@@ -323,7 +322,7 @@ namespace SOLLATRA.App.DictationModule
 			String updataFileFullPath;
 			String updataPatchOption;
 
-			if ( GUIControlLib.AutoUpdater.ExecuteAutoSoftwareUpdate( OptionManagement.ModuleType.DictationModule, ref OptionOtherData, (int)DSSLogger.Diagnosis.PatchVersion.GetPatchVersion(true), out updataFileFullPath, out updataPatchOption ) )
+			if ( GUIControlLib.AutoUpdater.ExecuteAutoSoftwareUpdate( OptionManagement.ModuleType.typeDM, ref OptionOtherData, (int)DSSLogger.Diagnosis.PatchVersion.GetPatchVersion(true), out updataFileFullPath, out updataPatchOption ) )
 			{
 				GUIControlLib.Log.Output(GUIControlLib.Log.LogType.DEBUG, "DictationModule.MainWindow", "MainWindow", "自動アップデートのためアプリケーション終了");
 				Close();
@@ -830,11 +829,11 @@ namespace SOLLATRA.App.DictationModule
 			}
 			if ( OptionOtherData.uiIconSize == 0 )
 			{
-				IconSize = GUIControlLib.CommonMethods.IconSize.small;
+				IconSize = GUIControlLib.CommonMethods.IconSize.SMALL;
 			}
 			else
 			{
-				IconSize = GUIControlLib.CommonMethods.IconSize.large;
+				IconSize = GUIControlLib.CommonMethods.IconSize.LARGE;
 			}
 			Create_Context();
 

@@ -47,7 +47,7 @@ namespace SOLLATRA.App.DictationModule
             }
 
             //管理者権限チェック  管理モード2で管理者権限で操作を行うとき
-            if (optionManager.ManagementType == SystemManagementType.MANAGE_MODE_ADMIN)
+            if (optionManager.ManagementType == SystemManagementType.StandaloneSystemAllUser)
             {
                 if (CommonMethods.IsAnAdministrator() == false)
                 {
@@ -59,7 +59,7 @@ namespace SOLLATRA.App.DictationModule
 
             //オブジェクト取得：起動アプリケーションフラグとステータス
             CfgApplicationStatus otherStsData = null;
-            ((IOptionManager)optionManager).GetCfgApplicationStatus(ref otherStsData);
+            ((IOptionManager)optionManager).GetCfgApplicationStatus(out otherStsData);
             if (otherStsData == null)
             {
                 return wizardHelpRequested;

@@ -6,8 +6,6 @@ using System.Drawing;
 
 using OptionManagement;
 using DSS.GUIControlLib;
-using DSS.GUIControlLib.DSSControl;
-using DSS.GUIControlLib.GUIBase;
 
 namespace SOLLATRA.App.DictationModule
 {
@@ -697,7 +695,7 @@ namespace SOLLATRA.App.DictationModule
 
                 // アイコンのサイズを反映
                 int height = 0;
-                if (iconSize == CommonMethods.IconSize.SmallIcon)
+                if (iconSize == CommonMethods.IconSize.SMALL)
                 {
                     height = 25;
                 }

@@ -13,18 +13,10 @@ using System.Reflection;
 
 using DSS.GUIControlLib;
 using DSS.FileOperationLib;
-using DSS.ViewerItemLib;
 
-using VDataGridView = DSS.GUIControlLib.VirtualDataGridView;
 using OptionManagement;
 
-using DSS.VoiceDictation.DeviceLib;
-using DSS.VoiceDictation.Utility;
-using DSS.VoiceDictation.GuiForCommonDevices;
 
-using DSS.vNuanceException;
-using DSS.vNuanceUtility;
-using DSS.VoiceDictation;
 using DSS.UtilityLib;
 
 namespace SOLLATRA.App.DictationModule
@@ -148,7 +140,7 @@ namespace SOLLATRA.App.DictationModule
 			//オプションのデバイス設定画面表示許可チェック
 			bool hideMode = CommonMethods.IsOptionDisable();
 			CfgMnPermission operationAuxContrlInfo = null;
-			((OptionManagement.IOptionManager)optionManager).GetCfgMnPermission(ref operationAuxContrlInfo);
+			((OptionManagement.IOptionManager)optionManager).GetCfgMnPermission(out operationAuxContrlInfo);
 			int iDeviceSettingsPermission = (int)operationAuxContrlInfo.uiPermissionEnabled;
 			if (iDeviceSettingsPermission == 0 || hideMode)
 			{
@@ -266,7 +258,7 @@ namespace SOLLATRA.App.DictationModule
             this.Size = v_size;
             this.windowNormalSize = v_size;
 
-            OptionManagement.UsrPlaybackControlWindow v_pcw_option = UtilDataManager.GetInstance().UsrPlaybackControlWindow;
+            OptionManagement.UsrWcPlaybackControlWindow v_pcw_option = UtilDataManager.GetInstance().UsrPlaybackControlWindow;
             //ステータスバー表示・非表示
             if (optionMainData.uiStatusBar == 0)
             {
@@ -635,8 +627,8 @@ namespace SOLLATRA.App.DictationModule
 
 				OptionManagement.OptionManager optionManager = UtilDataManager.GetInstance().OptionManager;
 				OptionManagement.CfgMnWorkgroup curCnfg = null;
-				OptionManagement.Return rtn = ((OptionManagement.IOptionManager)optionManager).GetCfgMnWorkgroup(ref curCnfg);
-				if (rtn != OptionManagement.Return.RET_NORMAL || curCnfg == null)
+				OptionManagement.Return rtn = ((OptionManagement.IOptionManager)optionManager).GetCfgMnWorkgroup(out curCnfg);
+				if (rtn != OptionManagement.Return.retSuccess || curCnfg == null)
 				{
 					return;
 				}
@@ -691,7 +683,7 @@ namespace SOLLATRA.App.DictationModule
 					//コンフィグファイルを次回インポート時に上書きして欲しい旨の依頼が携帯用技術センター
 					//から有った。
 					//そのためにコンフィグファイル側に時間タグを付与し、レジストリの値を優先するようにする。
-					if (optionManager.emUseConfigFile == OptionManagement.UseConfigFile.ROOTCO)
+					if (optionManager.emUseConfigFile == OptionManagement.UseConfigFile.Default)
 					{
 						//root/co以外の場合は通常動作するのでレジストリの上書きは行わない。
 						//update時間からライセンスサーバの設定を上書きするか否か判断する。

@@ -1,20 +1,11 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DSS.Log;
 using SOLLATRA.GUIResourceLib;
 using DSS.PlayerLib;
-using DSS.MinidictationModel;
-using DSS.MinidictationModelDataLib;
-using DSS.DecryptLib;
 using DSS.GUIControlLib;
-using DSS.DSSProviderLib;
-using DSS.APlayerManagementLib;
-using DSS.ADataUtilityLib;
-using DSS.GUIControlLib.ToolBarInfo;
 using DSS.Common;
 using OptionManagement;
-using DSS.MiscLib;
 
 namespace SOLLATRA.App.DictationModule {
 	using Log = DSS.GUIControlLib.Log;
@@ -295,7 +286,7 @@ namespace SOLLATRA.App.DictationModule {
 
 			//ディクテーションモジュールメインツールツールバーの大きさが22pxの場合
 			//マウスカーソルで説明フォームを表示するボタンの有効無効化
-			if(this.IconSize == CommonMethods.IconSize.Small) {
+			if(this.IconSize == CommonMethods.IconSize.SMALL) {
 
 
 				// ホットキーオンオフ
@@ -343,13 +334,13 @@ namespace SOLLATRA.App.DictationModule {
 					}
 				}
 
-				if (wkaDataField.ToolsEvent.SelectSpearkerCheck() == DeviceType.MINOZADEVICE) {
+				if (wkaDataField.ToolsEvent.SelectSpearkerCheck() == DeviceType.Minoza) {
 					if (SelectSperkerButton.Image != toolBarInfo.GetImage(ToolBarType.MINOZASPEAKERON, ToolBarIconSize.Little)) {
 						ChangeToolStripButtonImage(SelectSperkerButton, toolBarInfo.GetImage(ToolBarType.MINOZASPEAKERON, ToolBarIconSize.Little));
 						pCSpeakerMenuItem.Checked = false;
 						minozaDeviceSpeakerMenuItem.Checked = true;
 					}
-				} else if (wkaDataField.ToolsEvent.SelectSpearkerCheck() == DeviceType.PCSPEAKER) {
+				} else if (wkaDataField.ToolsEvent.SelectSpearkerCheck() == DeviceType.PC) {
 					if (SelectSperkerButton.Image != toolBarInfo.GetImage(ToolBarType.PCSPEAKERON, ToolBarIconSize.Little)) {
 						ChangeToolStripButtonImage(SelectSperkerButton, toolBarInfo.GetImage(ToolBarType.PCSPEAKERON, ToolBarIconSize.Little));
 						pCSpeakerMenuItem.Checked = true;
@@ -359,7 +350,7 @@ namespace SOLLATRA.App.DictationModule {
 			}
 			//ディクテーションモジュールメインツールツールバーの大きさが32pxの場合
 			//マウスカーソルで説明フォームを表示するボタンの有効無効化
-			else if(this.IconSize == CommonMethods.IconSize.Regular) {
+			else if(this.IconSize == CommonMethods.IconSize.LARGE) {
 
 				// ホットキーオンオフ
 				if (hotKeyValue == 0) {
@@ -406,13 +397,13 @@ namespace SOLLATRA.App.DictationModule {
 					}
 				}
 
-				if (wkaDataField.ToolsEvent.SelectSpearkerCheck() == DeviceType.MINOZADEVICE) {
+				if (wkaDataField.ToolsEvent.SelectSpearkerCheck() == DeviceType.Minoza) {
 					if (SelectSperkerButton.Image != toolBarInfo.GetImage(ToolBarType.MINOZASPEAKERON, ToolBarIconSize.Regular)) {
 						ChangeToolStripButtonImage(SelectSperkerButton, toolBarInfo.GetImage(ToolBarType.MINOZASPEAKERON, ToolBarIconSize.Regular));
 						pCSpeakerMenuItem.Checked = false;
 						minozaDeviceSpeakerMenuItem.Checked = true;
 					}
-				} else if (wkaDataField.ToolsEvent.SelectSpearkerCheck() == DeviceType.PCSPEAKER) {
+				} else if (wkaDataField.ToolsEvent.SelectSpearkerCheck() == DeviceType.PC) {
 					if (SelectSperkerButton.Image != toolBarInfo.GetImage(ToolBarType.PCSPEAKERON, ToolBarIconSize.Regular)) {
 						ChangeToolStripButtonImage(SelectSperkerButton, toolBarInfo.GetImage(ToolBarType.PCSPEAKERON, ToolBarIconSize.Regular));
 						pCSpeakerMenuItem.Checked = true;

@@ -10,18 +10,10 @@ using System.Reflection;
 using System.Media;
 
 //DSS include
-using DSS.AppCore;
-using DSS.OptionDataManager;
 using DSS.GUIControlLib;
-using DSS.RenderingLib;
-using DSS.GUIResource;
 using DSS.FileOperationLib;
-using DSS.FolderLib;
-using DSS.IndexLib;
 using DSS.PlayerLib;
 using OptionManagement;
-using DSSCommonLib;
-using DSSCommonLib.Dictation;
 
 
 namespace SOLLATRA.App.DictationModule

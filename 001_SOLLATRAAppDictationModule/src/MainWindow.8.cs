@@ -8,9 +8,6 @@ using SOLLATRA.GUIResourceLib;
 using DSS.FileOperationLib;
 using DSS.UtilityLib;
 using DSS.PlayerLib;
-using DSS.RecorderLib;
-using DSS.SpeechRecognitionLib;
-using DSS.GUILib;
 using DSS.DeviceOperation;
 using OptionManagement;
 
@@ -186,7 +183,7 @@ namespace SOLLATRA.App.DictationModule
             UInt32 profileId = OptionOtherData.uiSendViaEmailProfile;
 
             CfgMfEmailProfile cfg = null;
-            ((IOptionManager)this.optionManager).GetCfgMfEmailProfile(profileId, ref cfg);
+            ((IOptionManager)this.optionManager).GetCfgMfEmailProfile(profileId, out cfg);
 
             bool isDefaultUnset = false;
             if (cfg == null)
@@ -213,7 +210,7 @@ namespace SOLLATRA.App.DictationModule
                 if (isDefaultUnset && this.submitForEmailMenuItem.DropDown.Items.Count > 0)
                 {
                     profileId = ((IOptionManager)this.optionManager).GetCfgMfEmailProfileNameToId(this.submitForEmailMenuItem.DropDown.Items[0].Text);
-                    ((IOptionManager)this.optionManager).GetCfgMfEmailProfile(profileId, ref cfg);
+                    ((IOptionManager)this.optionManager).GetCfgMfEmailProfile(profileId, out cfg);
                 }
             }
 
@@ -786,7 +783,7 @@ namespace SOLLATRA.App.DictationModule
         private void AddFieldsToTemplateMenuItem_Click(object sender, System.EventArgs e)
         {
             Log.Output(Log.LogType.INFO, MethodBase.GetCurrentMethod(), "Add Fields Dailog表示処理開始");
-            wkaDataField.FileEvent.ShowAddFieldsDialog(ProfileType.DictationProfile);
+            wkaDataField.FileEvent.ShowAddFieldsDialog(ProfileType.Author);
         }
 
         #endregion
@@ -799,13 +796,13 @@ namespace SOLLATRA.App.DictationModule
             Log.Output(Log.LogType.INFO, "DictationModule.MainWindow", "DeviceMenuItem_Click", "DeviceMenu有効無効チェック開始");
 
 
-            downloadFolderAMenuItem.Enabled = wkaDataField.DeviceEvent.DownloadFolderCheck(FolderType.DpssUserFolderA);
-            downloadFolderBMenuItem.Enabled = wkaDataField.DeviceEvent.DownloadFolderCheck(FolderType.DpssUserFolderB);
-            downloadFolderCMenuItem.Enabled = wkaDataField.DeviceEvent.DownloadFolderCheck(FolderType.DpssUserFolderC);
-            downloadFolderDMenuItem.Enabled = wkaDataField.DeviceEvent.DownloadFolderCheck(FolderType.DpssUserFolderD);
-            downloadFolderEMenuItem.Enabled = wkaDataField.DeviceEvent.DownloadFolderCheck(FolderType.DpssUserFolderE);
-            downloadFolderFMenuItem.Enabled = wkaDataField.DeviceEvent.DownloadFolderCheck(FolderType.DpssUserFolderF);
-            downloadFolderGMenuItem.Enabled = wkaDataField.DeviceEvent.DownloadFolderCheck(FolderType.DpssUserFolderG);
+            downloadFolderAMenuItem.Enabled = wkaDataField.DeviceEvent.DownloadFolderCheck(FolderType.Level_1);
+            downloadFolderBMenuItem.Enabled = wkaDataField.DeviceEvent.DownloadFolderCheck(FolderType.Level_2);
+            downloadFolderCMenuItem.Enabled = wkaDataField.DeviceEvent.DownloadFolderCheck(FolderType.Level_3);
+            downloadFolderDMenuItem.Enabled = wkaDataField.DeviceEvent.DownloadFolderCheck(FolderType.Level_4);
+            downloadFolderEMenuItem.Enabled = wkaDataField.DeviceEvent.DownloadFolderCheck(FolderType.Level_5);
+            downloadFolderFMenuItem.Enabled = wkaDataField.DeviceEvent.DownloadFolderCheck(FolderType.Level_6);
+            downloadFolderGMenuItem.Enabled = wkaDataField.DeviceEvent.DownloadFolderCheck(FolderType.Level_7);
 
             downloadSelectedFilesMenuItem.Enabled = wkaDataField.DeviceEvent.DownloadSelectedFilesCheck();
             downloadAllMenuItem.Enabled = wkaDataField.DeviceEvent.DownloadAllCheck();

@@ -29,7 +29,7 @@ namespace SOLLATRA.App.DictationModule
                 bool optionEnabled = CommonMethods.IsOptionDisable(); //オプションチェック
                 CfgMnPermission optionData = null;
                 // ライセンスチェック
-                ((IOptionManager)optionManager).GetCfgMnPermission(ref optionData);
+                ((IOptionManager)optionManager).GetCfgMnPermission(out optionData);
                 int dsmReg = (int)optionData.uiPermissionEnabled;
 
                 if ((dsmReg == 0) || optionEnabled)
@@ -61,7 +61,7 @@ namespace SOLLATRA.App.DictationModule
         private void downloadFolderBMenuItem_Click(object sender, System.EventArgs e)
         {
             Log.Output(Log.LogType.TRACE, "DictationModule.MainWindow", "DownloadFolderBmenuItem_Click", "DownloadFolderB処理開始");
-            wkaDataField.DeviceEvent.DownloadFolder(FolderType.RECORDING_B);
+            wkaDataField.DeviceEvent.DownloadFolder(FolderType.Level_2);
         }
         /// <summary>
         /// Download Folder Aメニュー選択時
@@ -71,7 +71,7 @@ namespace SOLLATRA.App.DictationModule
         private void downloadFolderAMenuItem_Click(object sender, System.EventArgs e)
         {
             Log.Output(Log.LogType.TRACE, "DictationModule.MainWindow", "DownloadFolderAMenuitem_Click", "DownloadFolderA処理開始");
-            wkaDataField.DeviceEvent.DownloadFolder(FolderType.RECORDING_A);
+            wkaDataField.DeviceEvent.DownloadFolder(FolderType.Level_1);
         }
         /// <summary>
         /// Download Folder Cメニュー選択時
@@ -81,7 +81,7 @@ namespace SOLLATRA.App.DictationModule
         private void downloadFolderCMenuItem_Click(object sender, System.EventArgs e)
         {
             Log.Output(Log.LogType.TRACE, "DictationModule.MainWindow", "DownloadFolderCMenuitem_Click", "DownloadFolderC処理開始");
-            wkaDataField.DeviceEvent.DownloadFolder(FolderType.RECORDING_C);
+            wkaDataField.DeviceEvent.DownloadFolder(FolderType.Level_3);
         }
         /// <summary>
         /// Download Folder Dメニュー選択時
@@ -91,7 +91,7 @@ namespace SOLLATRA.App.DictationModule
         private void downloadFolderDMenuItem_Click(object sender, System.EventArgs e)
         {
             Log.Output(Log.LogType.TRACE, "DictationModule.MainWindow", "DownloadFolderDMenuitem_Click", "DownloadFolderD処理開始");
-            wkaDataField.DeviceEvent.DownloadFolder(FolderType.RECORDING_D);
+            wkaDataField.DeviceEvent.DownloadFolder(FolderType.Level_4);
         }
         /// <summary>
         /// Download Folder Eメニュー選択時
@@ -101,7 +101,7 @@ namespace SOLLATRA.App.DictationModule
         private void downloadFolderEMenuItem_Click(object sender, System.EventArgs e)
         {
             Log.Output(Log.LogType.TRACE, "DictationModule.MainWindow", "DownloadFolderEMenuitem_Click", "DownloadFolderE処理開始");
-            wkaDataField.DeviceEvent.DownloadFolder(FolderType.RECORDING_E);
+            wkaDataField.DeviceEvent.DownloadFolder(FolderType.Level_5);
         }
         /// <summary>
         /// Download Folder Fメニュー選択時
@@ -111,7 +111,7 @@ namespace SOLLATRA.App.DictationModule
         private void downloadFolderFMenuItem_Click(object sender, System.EventArgs e)
         {
             Log.Output(Log.LogType.TRACE, "DictationModule.MainWindow", "DownloadFolderFMenuitem_Click", "DownloadFolderF処理開始");
-            wkaDataField.DeviceEvent.DownloadFolder(FolderType.RECORDING_F);
+            wkaDataField.DeviceEvent.DownloadFolder(FolderType.Level_6);
         }
         /// <summary>
         /// Download Folder Gメニュー選択時
@@ -121,7 +121,7 @@ namespace SOLLATRA.App.DictationModule
         private void downloadFolderGMenuItem_Click(object sender, System.EventArgs e)
         {
             Log.Output(Log.LogType.TRACE, "DictationModule.MainWindow", "DownloadFolderGMenuitem_Click", "DownloadFolderG処理開始");
-            wkaDataField.DeviceEvent.DownloadFolder(FolderType.RECORDING_G);
+            wkaDataField.DeviceEvent.DownloadFolder(FolderType.Level_7);
         }
         #endregion
         #region UploadFilesMenu

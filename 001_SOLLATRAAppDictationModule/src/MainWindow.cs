@@ -18,22 +18,8 @@ using System.Threading;
 
 using DSS.GUIControlLib;
 using DSS.WorkflowLib;
-using DSS.DeviceLib;
-using DSS.Message;
-using DSS.Forms;
-using DSS.Model;
-using DSS.Struct;
 using DSS.FileOperationLib;
-using DSS.UtilsLib;
-using DictationModule;
 using OptionManagement;
-using UI = GUIResource.GUIResource;
-using Prop = GUIResource.UIResourceProperties;
-using DecryptionLib;
-using DSS.CommonGUILib;
-using DSS.NoteExportLib;
-
-using System.Windows.Automation;
 
 namespace SOLLATRA.App.DictationModule
 {
@@ -181,22 +167,22 @@ namespace SOLLATRA.App.DictationModule
 			/// <summary>
 			/// なし（処理中でない）
 			/// </summary>
-			NONE,
+			NonProcess,
 			/// <summary>
 			/// ダウンロード
 			/// </summary>
-			DOWNLOAD,
+			SendAndReceiving,
 			/// <summary>
 			/// アップロード
 			/// </summary>
-			UPLOAD
+			Uploading
 
 		};
 
 		/// <summary>
 		/// 現在実行中の処理
 		/// </summary>
-		private WaitProcess nowProcess = WaitProcess.NONE;
+		private WaitProcess nowProcess = WaitProcess.NonProcess;
 
 		/// <summary>
 		/// メイン画面の処理終了時にアップロードチェックするかどうか
@@ -394,8 +380,15 @@ namespace SOLLATRA.App.DictationModule
 		/// <summary>
 		/// These four toolbars match the four default Y constants above: StandardToolbar,
 		/// editToolbar, MailToolbar and VoiceToolbar.
+		/// One of the three toolbars whose ImageScalingSize SetLargeIcon raises to 32 by 32; the
+		/// other two are editToolbar and VoiceToolbar.
 		/// </summary>
 		private ToolStrip StandardToolbar;
+		/// <summary>
+		/// These buttons are resized to 32 by 32 in SetLargeIcon. StartVoiceRecognitionButton,
+		/// HotKeyButton and SelectSperkerButton get a size there but no new image, so they keep
+		/// whatever image they already had.
+		/// </summary>
 		private ToolStripButton NewDictationButton;
 		private ToolStripButton EditDictationButton;
 		private ToolStripButton ConvertDictationButton;
@@ -414,12 +407,20 @@ namespace SOLLATRA.App.DictationModule
 		private ToolStripButton SwichPlaybackButton;
 		private ToolStripButton HotKeyButton;
 		private ToolStripButton SelectSperkerButton;
+		/// <summary>
+		/// Separators are given a width of 6 and a height of 32 in SetLargeIcon, so they line up
+		/// with the enlarged buttons.
+		/// </summary>
 		private ToolStripSeparator toolStripSeparator25;
 		private ToolStripSeparator toolStripSeparator26;
 		private ToolStripSeparator toolStripSeparator27;
 		private ToolStripSeparator toolStripSeparator28;
 		private ToolStripSeparator toolStripSeparator30;
 		private ToolStripSeparator toolStripSeparator31;
+		/// <summary>
+		/// Its ImageScalingSize is set to 32 by 32 in SetLargeIcon just before the cut, copy, paste
+		/// and delete buttons are resized.
+		/// </summary>
 		private ToolStrip editToolbar;
 		private ToolStripButton CutButton;
 		private ToolStripButton CopyButton;
@@ -432,10 +433,16 @@ namespace SOLLATRA.App.DictationModule
 		/// <summary>
 		/// The e-mail submit and send/receive commands are split buttons, so each has a main click
 		/// action and a drop-down list. The FTP submit is a plain button.
+		/// A split button. SetLargeIcon changes only the image and size of the button itself, not
+		/// the items in its drop-down list.
 		/// </summary>
 		private ToolStripSplitButton SubmitEMailSplitButton;
 		private ToolStripButton SubmitFTPButton;
 		private ToolStripSplitButton SendRecerveSplitButton;
+		/// <summary>
+		/// Third toolbar. Its scaling is raised in its own block at the end of SetLargeIcon,
+		/// followed by its fourteen buttons.
+		/// </summary>
 		private ToolStrip VoiceToolbar;
 		private ToolStripButton doRealTimeVoiceRecognitionBtn;
 		private ToolStripButton addToRecognitionQueueBtn;
@@ -454,6 +461,11 @@ namespace SOLLATRA.App.DictationModule
 		private ToolStripContainer toolStripContainer1;
 		private OpenFileDialog openFileDialog1;
 		private SaveFileDialog saveFileDialog1;
+		/// <summary>
+		/// Work area whose ContentsListsGridlines, InformationGridlines, FileEvent and ToolsEvent
+		/// members are wired by SetContextMenuHandler. It must be non-null when that method runs,
+		/// because every assignment there goes through it.
+		/// </summary>
 		private DSS.GUIControlLib.WorkArea wkaDataField;
 		private ContextMenuStrip StandardContext;
 		private ToolStripSeparator toolStripSeparator29;
@@ -482,6 +494,10 @@ namespace SOLLATRA.App.DictationModule
 		private ToolStripStatusLabel firstStatusLabel;
 		private DSS.GUIControlLib.DSSStatusStrip dmStatusbar;
 		private ToolStripMenuItem editJobDataMenuItem;
+		/// <summary>
+		/// These document and job buttons get 32-pixel images and sizes in SetLargeIcon, the same
+		/// way as the other standard buttons.
+		/// </summary>
 		private ToolStripButton introscanButton;
 		private ToolStripButton editJobDataButton;
 		private ToolStripMenuItem changeStorageMedia;
@@ -636,14 +652,14 @@ namespace SOLLATRA.App.DictationModule
 			// The System folder is the Windows system directory, checked the same way as the
 			// user-profile folders.
 			folderPath = System.Environment.GetFolderPath(Environment.SpecialFolder.System);
-			if (string.IsNullOrEmpty(folderPath))
+			if (string.IsNullOrEmpty(folderPath) && Environment.OSVersion.Platform == PlatformID.Win32NT)
 			{
 				errcode += "\r\nSystem";
 			}
 
 			// Startup is the per-user startup program folder, the last folder in the list.
 			folderPath = System.Environment.GetFolderPath(Environment.SpecialFolder.Startup);
-			if (string.IsNullOrEmpty(folderPath))
+			if (string.IsNullOrEmpty(folderPath) && Environment.OSVersion.Platform == PlatformID.Win32NT)
 			{
 				errcode += "\r\nStartup";
 			}

@@ -11,102 +11,10 @@
 namespace SOLLATRA.App.DictationModule
 {
     using System.Windows.Forms;
+    using GUIControlLib = DSS.GUIControlLib;
 
     public partial class MainWindow : Form
     {
-        /// <summary>
-        /// One of the three toolbars whose ImageScalingSize SetLargeIcon raises to 32 by 32; the
-        /// other two are editToolbar and VoiceToolbar.
-        /// </summary>
-        private ToolStrip StandardToolbar;
-        /// <summary>
-        /// These buttons are resized to 32 by 32 in SetLargeIcon. StartVoiceRecognitionButton,
-        /// HotKeyButton and SelectSperkerButton get a size there but no new image, so they keep
-        /// whatever image they already had.
-        /// </summary>
-        private ToolStripButton NewDictationButton;
-        private ToolStripButton EditDictationButton;
-        private ToolStripButton ConvertDictationButton;
-        private ToolStripButton StartVoiceRecognitionButton;
-        private ToolStripButton ImportDictationButton;
-        private ToolStripButton ExportDictationButton;
-        private ToolStripButton SpritButton;
-        private ToolStripButton JoinButton;
-        private ToolStripButton EncryptButton;
-        private ToolStripButton DecryptButton;
-        private ToolStripButton InsertIndexButton;
-        private ToolStripButton DeleteIndexButton;
-        private ToolStripButton ViewAllIndexButton;
-        private ToolStripButton ChangeStatusButton;
-        private ToolStripButton RefreshButton;
-        private ToolStripButton SwichPlaybackButton;
-        private ToolStripButton HotKeyButton;
-        private ToolStripButton SelectSperkerButton;
-        /// <summary>
-        /// Separators are given a width of 6 and a height of 32 in SetLargeIcon, so they line up
-        /// with the enlarged buttons.
-        /// </summary>
-        private ToolStripSeparator toolStripSeparator25;
-        private ToolStripSeparator toolStripSeparator26;
-        private ToolStripSeparator toolStripSeparator27;
-        private ToolStripSeparator toolStripSeparator28;
-        private ToolStripSeparator toolStripSeparator30;
-        private ToolStripSeparator toolStripSeparator31;
-        /// <summary>
-        /// Its ImageScalingSize is set to 32 by 32 in SetLargeIcon just before the cut, copy, paste
-        /// and delete buttons are resized.
-        /// </summary>
-        private ToolStrip editToolbar;
-        private ToolStripButton CutButton;
-        private ToolStripButton CopyButton;
-        private ToolStripButton PasteButton;
-        private ToolStripButton DeleteButton;
-        private ToolStripSeparator toolStripSeparator32;
-        private ToolStripButton CopyToFolderButton;
-        private ToolStripButton MoveToFolderButton;
-        /// <summary>
-        /// A split button. SetLargeIcon changes only the image and size of the button itself, not
-        /// the items in its drop-down list.
-        /// </summary>
-        private ToolStripSplitButton SubmitEMailSplitButton;
-        private ToolStripButton SubmitFTPButton;
-        private ToolStripSplitButton SendRecerveSplitButton;
-        /// <summary>
-        /// Third toolbar. Its scaling is raised in its own block at the end of SetLargeIcon,
-        /// followed by its fourteen buttons.
-        /// </summary>
-        private ToolStrip VoiceToolbar;
-        private ToolStripButton doRealTimeVoiceRecognitionBtn;
-        private ToolStripButton addToRecognitionQueueBtn;
-        private ToolStripButton startRecognitionQueueBtn;
-        private ToolStripButton stopRecognitionQueueBtn;
-        private ToolStripButton requeueMenuItemBtn;
-        private ToolStripButton addToAdaptationBtn;
-        private ToolStripButton adaptAllFilesBtn;
-        private ToolStripButton doVocabularyAdaptationBtn;
-        private ToolStripButton doAcousticAdaptationBtn;
-        private ToolStripButton removeFromTheQueueBtn;
-        private ToolStripButton clearTheQueueBtn;
-        private ToolStripButton checkAllItemsBtn;
-        private ToolStripButton uncheckAllItemsBtn;
-        private ToolStripButton addFieldsToTemplateBtn;
-        /// <summary>
-        /// Work area whose ContentsListsGridlines, InformationGridlines, FileEvent and ToolsEvent
-        /// members are wired by SetContextMenuHandler. It must be non-null when that method runs,
-        /// because every assignment there goes through it.
-        /// </summary>
-        private SOLLATRA.GUIControlLib.WorkArea wkaDataField;
-        private ToolStripSeparator toolStripSeparator29;
-        /// <summary>
-        /// These document and job buttons get 32-pixel images and sizes in SetLargeIcon, the same
-        /// way as the other standard buttons.
-        /// </summary>
-        private ToolStripButton introscanButton;
-        private ToolStripButton editJobDataButton;
-        private ToolStripButton openDocumentButton;
-        private ToolStripSeparator toolStripSeparator50;
-        private ToolStripButton associateDocumentButton;
-        private ToolStripButton removeAssociateDocumentButton;
 
         /// <summary>
         /// Moves the toolbars to the large layout in three passes: images first, then per-toolbar
@@ -262,7 +170,7 @@ namespace SOLLATRA.App.DictationModule
 
             // Logs with the module and method names and a short message. The log is reached only
             // if none of the assignments above threw.
-            SOLLATRA.GUIControlLib.Log.Output(SOLLATRA.GUIControlLib.Log.LogType.FATAL, "DictationModule.MainWindow", "SetLargeIcon", "アイコンサイズをラージサイズに変更");
+            DSS.GUIControlLib.Log.Output(DSS.GUIControlLib.Log.LogType.FATAL, "DictationModule.MainWindow", "SetLargeIcon", "アイコンサイズをラージサイズに変更");
 
         }
 
@@ -363,11 +271,11 @@ namespace SOLLATRA.App.DictationModule
             // Unlike the assignments above, this uses +=, so every call of SetContextMenuHandler
             // adds one more subscription, and ShortcutRefreshEvent would then run once for each
             // call whenever HotkeyRefresh is raised.
-            this.wkaDataField.ToolsEvent.HotkeyRefresh += new SOLLATRA.GUIControlLib.EventOperation.HotkeyRefreshEvent(ShortcutRefreshEvent);
+            this.wkaDataField.ToolsEvent.HotkeyRefresh += new DSS.GUIControlLib.EventOperation.HotkeyRefreshEvent(ShortcutRefreshEvent);
 
             // Logged last, so the entry is written only if every registration above finished
             // without throwing.
-            SOLLATRA.GUIControlLib.Log.Output(SOLLATRA.GUIControlLib.Log.LogType.FATAL, "DictationModule.MainWindow", "SetContextMenuHandler", "InfomationPane,ContextPaneのイベントハンドラ登録終了");
+            DSS.GUIControlLib.Log.Output(DSS.GUIControlLib.Log.LogType.FATAL, "DictationModule.MainWindow", "SetContextMenuHandler", "InfomationPane,ContextPaneのイベントハンドラ登録終了");
         }
 
     }

@@ -44,7 +44,7 @@ namespace SOLLATRA.App.DictationModule
 		{
 			Thread.CurrentThread.Name = "DictationModule - Main Thread";
 
-			DSS.GUIControlLib.Log.CreateInstance(ComponentType.DICTATION_MANAGEMENT_MODULE);
+			DSS.GUIControlLib.Log.CreateInstance(ComponentType.DictationModule);
 			AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(Application_UnhandledException);
 
 			Application.EnableVisualStyles();
@@ -158,7 +158,7 @@ namespace SOLLATRA.App.DictationModule
 			try
 			{
 				Exception exceptionObject = unhandledException.ExceptionObject as Exception;
-				DSS.GUIControlLib.Log.CreateInstance(DSSLogger.ComponentType.DICTATION_MANAGEMENT_MODULE);
+				DSS.GUIControlLib.Log.CreateInstance(DSSLogger.ComponentType.DictationModule);
 				System.Reflection.MethodBase method = System.Reflection.MethodInfo.GetCurrentMethod();
 				if (exceptionObject != null)
 				{
@@ -195,7 +195,7 @@ namespace SOLLATRA.App.DictationModule
 			{
 				try
 				{
-					UtilDataManager.CreateInstance(OptionManagement.ModuleType.TRANSCRIPTION, true);
+					UtilDataManager.CreateInstance(OptionManagement.ModuleType.typeDM, true);
 
 				}
 				catch (NotExistsUserOnWebSCPException)

@@ -84,7 +84,7 @@ namespace SOLLATRA.DSSLogger
 				lockingModel = newLockingModel;
 
 				// open ?
-				if(lockingModel == LockingModelType.LockingAlways) alwaysLocking = true;
+				alwaysLocking = (lockingModel == LockingModelType.LockingAlways);
 
 				if(alwaysLocking)
 				{

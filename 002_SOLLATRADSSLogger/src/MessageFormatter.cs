@@ -112,12 +112,12 @@ namespace SOLLATRA.DSSLogger
 				list.Add(sb + "[Exception:Message] " + exception.Message);
 				list.Add(sb + "[Exception:Source] " + exception.Source);
 				list.Add(sb + "[Exception:StackTrace] " + exception.StackTrace);
-				list.Add(sb + "[Exception:TargetSite.Module] " + exception.TargetSite.Module);
+				list.Add(sb + "[Exception:TargetSite.Module] " + exception.TargetSite?.Module);
 
-				string declaringType = ((exception.TargetSite.DeclaringType != null) ? exception.TargetSite.DeclaringType.FullName : "null");
+				string declaringType = ((exception.TargetSite?.DeclaringType != null) ? exception.TargetSite.DeclaringType.FullName : "null");
 
 				list.Add(sb + "[Exception:TargetSite.DeclaringType] " + declaringType);
-				list.Add(sb + "[Exception:TargetSite.Name] " + exception.TargetSite.Name);
+				list.Add(sb + "[Exception:TargetSite.Name] " + exception.TargetSite?.Name);
 
 				Exception innerException = exception.InnerException;
 

@@ -2,9 +2,8 @@ using System;
 using System.Net.Mail;
 using System.Reflection;
 
-using SOLLATRA.SOLLATRALogger;                        
+using SOLLATRA.DSSLogger;                        
 using SOLLATRA.Mail.EMail;                       
-using SOLLATRA.Mail.Outlook;                     
 using SOLLATRA.Mail.Notes;                       
 using SOLLATRA.Mail.GroupWise;                   
 
@@ -22,7 +21,7 @@ namespace SOLLATRA.Mail
         /// <returns>IDSSMailShowAddressDlg</returns>
         public static IDSSMailShowAddressDlg Create(EnumMailType eType)
         {
-            if (EnumMailType.OUTLOOK == eType)
+            if (EnumMailType.EOutlook == eType)
             {
                 return GalraZo.CreateInstance();
             }
@@ -42,11 +41,11 @@ namespace SOLLATRA.Mail
         /// <returns>真、偽</returns>
         public static bool IsEnableProtocol(EnumMailType eType)
         {
-            ISollatraLog logger = LogManager.GetFileLogger(ComponentType.COMMUNICATION);
+            IDssLog logger = LogManager.GetFileLogger(ComponentType.EmailFTP);
             logger.Info("EnableCheckMailProtocol", "IsEnableProtocol", "start");
             try
             {
-                if (EnumMailType.OUTLOOK == eType)
+                if (EnumMailType.EOutlook == eType)
                 {
                     return GalraZo.CreateInstance().IsEnableProtocol();
                 }
@@ -63,7 +62,7 @@ namespace SOLLATRA.Mail
     {
         public static string ConvAddress(string addressName)
         {
-            return SOLLATRAMailNotes.ConvAddress(addressName);
+            return DSSMailNotes.ConvAddress(addressName);
         }
     }
                                                     
@@ -75,22 +74,22 @@ namespace SOLLATRA.Mail
                                                     
         private SOLLATRAMailException m_myError = null;  // SOLLATRAMail用エラー情報を有して居る
         private IDSSMail m_mailLib = null;          // メール実装オブジェクト
-        private EnumMailType m_eMailType = EnumMailType.UNKNOWN; // 今有って居るタイプ
+        private EnumMailType m_eMailType = EnumMailType.ENoUse; // 今有って居るタイプ
         private String[] m_targetInboxKeyList = null;
 
-        private ISollatraLog m_logger;
+        private IDssLog m_logger;
 
         public SOLLATRAMail()
         {
-            m_eMailType = EnumMailType.UNKNOWN;
+            m_eMailType = EnumMailType.ENoUse;
             try
             {
-                m_logger = LogManager.GetFileLogger(ComponentType.COMMUNICATION);
+                m_logger = LogManager.GetFileLogger(ComponentType.EmailFTP);
                 m_logger.Info(ToString(), MethodBase.GetCurrentMethod().ToString(), ToString());
             }
             catch (Exception e)
             {
-                m_myError = new SOLLATRAMailException(EnumSOLLATRAMailResult.ERR_DLLERROR, "SOLLATRAMail Constractor Error ", e);
+                m_myError = new SOLLATRAMailException(EnumSOLLATRAMailResult.EExceptionError, "SOLLATRAMail Constractor Error ", e);
             }
         }
         //---------------------------- //
@@ -99,12 +98,12 @@ namespace SOLLATRA.Mail
         //---------------------------- //
         public EnumSOLLATRAMailResult Connect(EnumMailType eType, MailConnect connectparam)
         {
-            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.ERR_TIMEOUT;
+            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.EMailUnkownError;
             try
             {
                 m_logger.Info(ToString(), MethodBase.GetCurrentMethod().ToString(), "Connect:"+eType.ToString()+":"+connectparam.userName);
                 ret = Init(eType);
-                if (ret == EnumSOLLATRAMailResult.SUCCESS) 
+                if (ret == EnumSOLLATRAMailResult.EnumEMailNormal) 
                 {
                     ret = m_mailLib.Connect(eType, connectparam);
 
@@ -113,7 +112,7 @@ namespace SOLLATRA.Mail
             }
             catch (Exception e)
             {
-                ret = EnumSOLLATRAMailResult.ERR_DLLERROR;
+                ret = EnumSOLLATRAMailResult.EExceptionError;
                 m_myError = new SOLLATRAMailException(ret, "SOLLATRAMail Connect Error " + m_eMailType, e);
                 if (m_logger != null)
                 {
@@ -127,25 +126,25 @@ namespace SOLLATRA.Mail
         //----------------------//
         public EnumSOLLATRAMailResult Disconnect()
         {
-            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.SUCCESS;
+            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.EnumEMailNormal;
             m_myError = null;
             try
             {
                 m_logger.Info(ToString(), MethodBase.GetCurrentMethod().ToString(), "Disconnect");
                 if (m_mailLib == null)
                 {
-                    ret = EnumSOLLATRAMailResult.SUCCESS;    //Connecti前にDisconnecti踏んだ場合は成功にする
+                    ret = EnumSOLLATRAMailResult.EnumEMailNormal;    //Connecti前にDisconnecti踏んだ場合は成功にする
                 }
                 else
                 {
                     ret = m_mailLib.Disconnect();
                 }
                 m_mailLib = null;
-                m_eMailType = EnumMailType.UNKNOWN;
+                m_eMailType = EnumMailType.ENoUse;
             }
             catch (Exception e)
             {
-                ret = EnumSOLLATRAMailResult.ERR_DLLERROR;
+                ret = EnumSOLLATRAMailResult.EExceptionError;
                 m_myError = new SOLLATRAMailException(ret, "SOLLATRAMail Disconnect Error " + m_eMailType, e);
                 if (m_logger != null)
                 {
@@ -160,7 +159,7 @@ namespace SOLLATRA.Mail
         //----------------------//
         public EnumSOLLATRAMailResult Send(SendMailParams sendparam)
         {
-            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.SUCCESS;
+            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.EnumEMailNormal;
             m_myError = null;
             try
             {
@@ -187,7 +186,7 @@ namespace SOLLATRA.Mail
             }
             catch (Exception e)
             {
-                ret = EnumSOLLATRAMailResult.ERR_DLLERROR;
+                ret = EnumSOLLATRAMailResult.EExceptionError;
                 m_myError = new SOLLATRAMailException(ret, "SOLLATRAMail Send Error " + m_eMailType, e);
                 if (m_logger != null)
                 {
@@ -201,7 +200,7 @@ namespace SOLLATRA.Mail
         //----------------------//
         public EnumSOLLATRAMailResult SearchList(ref String[] listProfile)
         {
-            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.SUCCESS;
+            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.EnumEMailNormal;
             m_myError = null;
             try
             {
@@ -210,7 +209,7 @@ namespace SOLLATRA.Mail
             }
             catch (Exception e)
             {
-                ret = EnumSOLLATRAMailResult.ERR_DLLERROR;
+                ret = EnumSOLLATRAMailResult.EExceptionError;
                 m_myError = new SOLLATRAMailException(ret, "SOLLATRAMail SearchList Error " + m_eMailType, e);
                 if (m_logger != null)
                 {
@@ -225,7 +224,7 @@ namespace SOLLATRA.Mail
         //----------------------//
         public EnumSOLLATRAMailResult Recvlist(ref RecvMailParamses recvparam, DateTime lastTime)
         {
-            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.SUCCESS;
+            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.EnumEMailNormal;
             m_myError = null;
             try
             {
@@ -234,7 +233,7 @@ namespace SOLLATRA.Mail
             }
             catch (Exception e)
             {
-                ret = EnumSOLLATRAMailResult.ERR_DLLERROR;
+                ret = EnumSOLLATRAMailResult.EExceptionError;
                 m_myError = new SOLLATRAMailException(ret, "SOLLATRAMail Recvlist Error " + m_eMailType, e);
                 if (m_logger != null)
                 {
@@ -250,7 +249,7 @@ namespace SOLLATRA.Mail
         //----------------------//
         public EnumSOLLATRAMailResult Recvlist(string strFolder, ref RecvMailParamses recvparam, DateTime lastTime)
         {
-            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.SUCCESS;
+            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.EnumEMailNormal;
             m_myError = null;
             try
             {
@@ -259,7 +258,7 @@ namespace SOLLATRA.Mail
             }
             catch (Exception e)
             {
-                ret = EnumSOLLATRAMailResult.ERR_DLLERROR;
+                ret = EnumSOLLATRAMailResult.EExceptionError;
                 m_myError = new SOLLATRAMailException(ret, "SOLLATRAMail Recvlist Error " + m_eMailType, e);
                 if (m_logger != null)
                 {
@@ -275,7 +274,7 @@ namespace SOLLATRA.Mail
         //----------------------//
         public EnumSOLLATRAMailResult Recvfile(RecvMailParams message, RecvMailFile fileItem)
         {
-            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.SUCCESS;
+            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.EnumEMailNormal;
             m_myError = null;
             try
             {
@@ -284,7 +283,7 @@ namespace SOLLATRA.Mail
             }
             catch (Exception e)
             {
-                ret = EnumSOLLATRAMailResult.ERR_DLLERROR;
+                ret = EnumSOLLATRAMailResult.EExceptionError;
                 m_myError = new SOLLATRAMailException(ret, "SOLLATRAMail Recvfile Error " + m_eMailType, e);
                 if (m_logger != null)
                 {
@@ -296,7 +295,7 @@ namespace SOLLATRA.Mail
 
         public EnumSOLLATRAMailResult GetMessageId(RecvMailParams recvparam, ref Int32 messageId)
         {
-            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.SUCCESS;
+            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.EnumEMailNormal;
             m_myError = null;
             try
             {
@@ -305,7 +304,7 @@ namespace SOLLATRA.Mail
             }
             catch (Exception e)
             {
-                ret = EnumSOLLATRAMailResult.ERR_DLLERROR;
+                ret = EnumSOLLATRAMailResult.EExceptionError;
                 m_myError = new SOLLATRAMailException(ret, "SOLLATRAMail Deletemail Error " + m_eMailType, e);
                 if (m_logger != null)
                 {
@@ -319,7 +318,7 @@ namespace SOLLATRA.Mail
         //----------------------//
         public EnumSOLLATRAMailResult Deletemail(RecvMailParams recvparam)
         {
-            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.SUCCESS;
+            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.EnumEMailNormal;
             m_myError = null;
             try
             {
@@ -328,7 +327,7 @@ namespace SOLLATRA.Mail
             }
             catch (Exception e)
             {
-                ret = EnumSOLLATRAMailResult.ERR_DLLERROR;
+                ret = EnumSOLLATRAMailResult.EExceptionError;
                 m_myError = new SOLLATRAMailException(ret, "SOLLATRAMail Deletemail Error " + m_eMailType, e);
                 if (m_logger != null)
                 {
@@ -342,7 +341,7 @@ namespace SOLLATRA.Mail
         //----------------------//
         public EnumSOLLATRAMailResult Addrlist(ref MailAddresses addrlist)
         {
-            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.SUCCESS;
+            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.EnumEMailNormal;
             m_myError = null;
             try
             {
@@ -351,7 +350,7 @@ namespace SOLLATRA.Mail
             }
             catch (Exception e)
             {
-                ret = EnumSOLLATRAMailResult.ERR_DLLERROR;
+                ret = EnumSOLLATRAMailResult.EExceptionError;
                 m_myError = new SOLLATRAMailException(ret, "SOLLATRAMail Addrlist Error " + m_eMailType, e);
                 if (m_logger != null)
                 {
@@ -363,7 +362,7 @@ namespace SOLLATRA.Mail
 
         public EnumSOLLATRAMailResult Addrlist(AddressBook selectaddressbook, ref MailAddresses addrlist)
         {
-            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.SUCCESS;
+            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.EnumEMailNormal;
 			m_myError = null;
             try
             {
@@ -372,7 +371,7 @@ namespace SOLLATRA.Mail
             }
             catch (Exception e)
             {
-                ret = EnumSOLLATRAMailResult.ERR_DLLERROR;
+                ret = EnumSOLLATRAMailResult.EExceptionError;
                 m_myError = new SOLLATRAMailException(ret, "SOLLATRAMail Addrlist Error " + m_eMailType, e);
                 if (m_logger != null)
                 {
@@ -387,7 +386,7 @@ namespace SOLLATRA.Mail
         //----------------------//
         public EnumSOLLATRAMailResult AddrBookList(ref AddressBook[] addrList)
         {
-            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.SUCCESS;
+            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.EnumEMailNormal;
             m_myError = null;
             try
             {
@@ -396,7 +395,7 @@ namespace SOLLATRA.Mail
             }
             catch (Exception e)
             {
-                ret = EnumSOLLATRAMailResult.ERR_DLLERROR;
+                ret = EnumSOLLATRAMailResult.EExceptionError;
                 m_myError = new SOLLATRAMailException(ret, "SOLLATRAMail AddrBookList Error " + m_eMailType, e);
                 if (m_logger != null)
                 {
@@ -418,7 +417,7 @@ namespace SOLLATRA.Mail
             }
             catch (Exception e)
             {
-                m_myError = new SOLLATRAMailException(EnumSOLLATRAMailResult.ERR_DLLERROR, "SOLLATRAMail Lasterror Error " + m_eMailType, e);
+                m_myError = new SOLLATRAMailException(EnumSOLLATRAMailResult.EExceptionError, "SOLLATRAMail Lasterror Error " + m_eMailType, e);
                 if (m_logger != null)
                 {
                     m_logger.Fatal(ToString(), MethodBase.GetCurrentMethod().ToString(), MethodBase.GetCurrentMethod().ToString(), e);
@@ -441,7 +440,7 @@ namespace SOLLATRA.Mail
                 }
                 catch (Exception e)
                 {
-                    m_myError = new SOLLATRAMailException(EnumSOLLATRAMailResult.ERR_DLLERROR, "SOLLATRAMail GetLatestLibErrorCode Error " + m_eMailType, e);
+                    m_myError = new SOLLATRAMailException(EnumSOLLATRAMailResult.EExceptionError, "SOLLATRAMail GetLatestLibErrorCode Error " + m_eMailType, e);
                     if (m_logger != null)
                     {
                         m_logger.Fatal(ToString(), MethodBase.GetCurrentMethod().ToString(), MethodBase.GetCurrentMethod().ToString(), e);
@@ -464,7 +463,7 @@ namespace SOLLATRA.Mail
                 }
                 catch (Exception e)
                 {
-                    m_myError = new SOLLATRAMailException(EnumSOLLATRAMailResult.ERR_DLLERROR, "SOLLATRAMail GetLatestLibErrorText Error " + m_eMailType, e);
+                    m_myError = new SOLLATRAMailException(EnumSOLLATRAMailResult.EExceptionError, "SOLLATRAMail GetLatestLibErrorText Error " + m_eMailType, e);
                     if (m_logger != null)
                     {
                         m_logger.Fatal(ToString(), MethodBase.GetCurrentMethod().ToString(), MethodBase.GetCurrentMethod().ToString(), e);
@@ -488,7 +487,7 @@ namespace SOLLATRA.Mail
             }
             else
             {
-                ret = new SOLLATRAMailException(EnumSOLLATRAMailResult.ERR_TIMEOUT, " ", new Exception());
+                ret = new SOLLATRAMailException(EnumSOLLATRAMailResult.EMailUnkownError, " ", new Exception());
             }
             return ret;
         }
@@ -499,41 +498,44 @@ namespace SOLLATRA.Mail
         //---------------------------- //
         private EnumSOLLATRAMailResult Init(EnumMailType eType)
         {
-            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.SUCCESS;
+            EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.EnumEMailNormal;
             try
             {
                 m_logger.Info(ToString(), MethodBase.GetCurrentMethod().ToString(), eType.ToString());
                 switch (eType)                          
                 {                                       
-                case EnumMailType.SMTP:                 //smtp用オブジェクト生成
+                case EnumMailType.ESMTP:                 //smtp用オブジェクト生成
                     m_mailLib = CreateSMTP();   
                     break;                              
-                case EnumMailType.POP3:                 //pop3用オブジェクト生成
+                case EnumMailType.EPOP:                 //pop3用オブジェクト生成
                     m_mailLib = CreatePOP();    
                     break;                              
-                case EnumMailType.IMAP:                 //imap用オブジェクト生成
+                case EnumMailType.EIMAP:                 //imap用オブジェクト生成
                     m_mailLib = CreateIMAP();   
                     break;                              
-                case EnumMailType.OUTLOOK:              //outlook用オブジェクト生成
+                case EnumMailType.EOutlook:              //outlook用オブジェクト生成
                     m_mailLib = CreateOutlook();
                     break;                              
-                case EnumMailType.LOTUSNOTES:           //lotusnotesオブジェクト生成
+                case EnumMailType.ENotes:           //lotusnotesオブジェクト生成
                     m_mailLib = CreateNOTES();  
                     break;
-                case EnumMailType.GROUPWISE:            //グループワイズオブジェクト生成
+                case EnumMailType.EGroupWise:            //グループワイズオブジェクト生成
                     m_mailLib = CreateGROUPWISE();
                     break; 
+                case EnumMailType.EMAPI:                //MAPIオブジェクト生成
+                    m_mailLib = SOLLATRA.Mail.Mapi.DSSMMapiIpcClient.GetInstance();
+                    break;
                 default:                                // メールタイプ指定なし
-                    ret = EnumSOLLATRAMailResult.ERR_OPETYPE;
+                    ret = EnumSOLLATRAMailResult.EParamError;
                     break;
                 }
                 m_eMailType = eType;                    //正常にインスタンスがとれたので、今メールタイプを保存。
             }
             catch (Exception e)                         // DLLエラー
             {
-                m_eMailType = EnumMailType.UNKNOWN;     //失敗した場合は不正値をいれる。
+                m_eMailType = EnumMailType.ENoUse;     //失敗した場合は不正値をいれる。
                 m_mailLib = null;
-                ret = EnumSOLLATRAMailResult.ERR_DLLLOAD;
+                ret = EnumSOLLATRAMailResult.EInstanceError;
                 if (m_logger != null)
                 {
                     m_logger.Fatal(ToString(), System.Reflection.MethodInfo.GetCurrentMethod().ToString(),e.ToString(), e);
@@ -584,7 +586,7 @@ namespace SOLLATRA.Mail
 
         private IDSSMail CreateNOTES()
         {
-            return new SOLLATRAMailNotes(m_logger);
+            return new DSSMailNotes(m_logger);
         }
                                                     
         private IDSSMail CreateGROUPWISE()

@@ -121,7 +121,7 @@ namespace SOLLATRA.Mail.Mapi
         public virtual EnumSOLLATRAMailResult AddrBookList(ref AddressBook[] addrList)
         {
             addrList = new AddressBook[0];
-            return new TorleVikException(EnumSOLLATRAMailResult.DSSMAIL_RET_ERR_NOT_SUPPORT).ErrType;
+            return new TorleVikException(EnumSOLLATRAMailResult.NotSupport).ErrType;
         }
 
         /// <summary>
@@ -206,6 +206,21 @@ namespace SOLLATRA.Mail.Mapi
             return ShowAddressBookMulti(hWnd, caption, ref raddrlistTo, ref raddrlistCc, ref raddrlistBcc);
         }
 
+        public virtual EnumSOLLATRAMailResult ShowAddressBook(string caption, ref MailAddresses raddrlistTo)
+        {
+            return ShowAddressBook(0u, caption, ref raddrlistTo);
+        }
+
+        public virtual EnumSOLLATRAMailResult ShowAddressBook(string caption, ref MailAddresses raddrlistTo, ref MailAddresses raddrlistCc, ref MailAddresses raddrlistBcc)
+        {
+            return ShowAddressBook(0u, caption, ref raddrlistTo, ref raddrlistCc, ref raddrlistBcc);
+        }
+
+        public virtual string GetSmtpAddress(string displayName)
+        {
+            return m_marshalObject.GetSmtpAddress(displayName);
+        }
+
         /// <summary>
         /// SearchList 
         /// </summary>
@@ -278,10 +293,11 @@ namespace SOLLATRA.Mail.Mapi
         }
         EnumSOLLATRAMailResult InitializeIpc()
         {
-            ChannelServices.RegisterChannel(new IpcClientChannel(), true);
+            DSSMMapiPlatformOperator.StartDSSMMapiProc();
+            ChannelServices.RegisterChannel(new IpcClientChannel("DSSMMapiIpcClient", new BinaryClientFormatterSinkProvider()), Environment.OSVersion.Platform != PlatformID.Unix);
             var path = string.Format("ipc://{0}/message", TorleVik.GetIpcPortId());
             m_marshalObject = (DSSMMapiMarshalObject)Activator.GetObject(typeof(DSSMMapiMarshalObject), path);
-            return EnumSOLLATRAMailResult.DSSMAIL_RET_SUCCESS;
+            return EnumSOLLATRAMailResult.EnumEMailNormal;
         }
 
         [HandleProcessCorruptedStateExceptions]

@@ -2,12 +2,17 @@ using System;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
-using SOLLATRA.SOLLATRALogger;
+using SOLLATRA.DSSLogger;
 
 namespace SOLLATRA.Mail.Mapi
 {
+    [Serializable]
     sealed class TorleVikExceptionA : SOLLATRAMailException
     {
+        TorleVikExceptionA(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+        {
+        }
+
         public TorleVikExceptionA(EnumSOLLATRAMailResult eErr, int hRes) : base(eErr)
         {
             m_localerror = hRes;
@@ -29,7 +34,7 @@ namespace SOLLATRA.Mail.Mapi
         EnumMailType m_eType;
         TorleVikApiUnmanageA* m_pMAPI;
         SOLLATRAMailException m_error;
-        ISollatraLog m_logger;
+        IDssLog m_logger;
 
         void DestroyMapi()
         {
@@ -53,7 +58,7 @@ namespace SOLLATRA.Mail.Mapi
         /// <returns></returns>
         public virtual EnumSOLLATRAMailResult Disconnect()
         {
-            EnumSOLLATRAMailResult iRes = EnumSOLLATRAMailResult.DSSMAIL_RET_ERR_SYSTEM;
+            EnumSOLLATRAMailResult iRes = EnumSOLLATRAMailResult.EExceptionError;
 
             try
             {
@@ -65,7 +70,7 @@ namespace SOLLATRA.Mail.Mapi
                     global::Module1.DeleteMapiApi(m_pMAPI, 1u);
                     m_pMAPI = null;
                 }
-                iRes = EnumSOLLATRAMailResult.DSSMAIL_RET_SUCCESS;
+                iRes = EnumSOLLATRAMailResult.EnumEMailNormal;
             }
             catch (SOLLATRAMailException oError)
             {
@@ -96,7 +101,7 @@ namespace SOLLATRA.Mail.Mapi
         {
             addrList = new AddressBook[0];
 
-            TorleVikExceptionA oError = new TorleVikExceptionA(EnumSOLLATRAMailResult.DSSMAIL_RET_ERR_NOT_SUPPORT);
+            TorleVikExceptionA oError = new TorleVikExceptionA(EnumSOLLATRAMailResult.NotSupport);
             m_error = oError;
             return oError.ErrType;
         }
@@ -110,7 +115,8 @@ namespace SOLLATRA.Mail.Mapi
         /// <returns></returns>
         public virtual EnumSOLLATRAMailResult ShowAddressBook(uint hWnd, string caption, ref MailAddresses raddrlistTo)
         {
-            return ShowAddressBook(hWnd, caption, ref raddrlistTo);
+            MailAddresses raddrlistCc = null, raddrlistBcc = null;
+            return ShowAddressDialog(hWnd, caption, 1u, ref raddrlistTo, ref raddrlistCc, ref raddrlistBcc);
         }
 
         /// <summary>
@@ -124,7 +130,7 @@ namespace SOLLATRA.Mail.Mapi
         /// <returns></returns>
         public virtual EnumSOLLATRAMailResult ShowAddressBook(uint hWnd, string caption, ref MailAddresses raddrlistTo, ref MailAddresses raddrlistCc, ref MailAddresses raddrlistBcc)
         {
-            return ShowAddressBook(hWnd, caption, ref raddrlistTo, ref raddrlistCc, ref raddrlistBcc);
+            return ShowAddressDialog(hWnd, caption, 3u, ref raddrlistTo, ref raddrlistCc, ref raddrlistBcc);
         }
 
         #region 内部处理部

@@ -1,5 +1,5 @@
 using System.Runtime.InteropServices;
-using SOLLATRA.SOLLATRALogger;
+using SOLLATRA.DSSLogger;
 
 namespace SOLLATRA.Mail.Mapi
 {
@@ -8,22 +8,22 @@ namespace SOLLATRA.Mail.Mapi
         [return: MarshalAs(UnmanagedType.U1)]
         public static bool OutlookSendRecv(string regUser)
         {
-            return TorleVikOutlookLog.OutlookSendRecv(LogManager.GetFileLogger(ComponentType.MailMapi), regUser);
+            return TorleVikOutlookLog.OutlookSendRecv(LogManager.GetFileLogger(ComponentType.EmailFTP), regUser);
         }
 
         public static unsafe string[] GetProfileNameList(int* nr)
         {
-            return TorleVikOutlookLog.GetProfileNameList(LogManager.GetFileLogger(ComponentType.MailMapi), nr);
+            return TorleVikOutlookLog.GetProfileNameList(LogManager.GetFileLogger(ComponentType.EmailFTP), nr);
         }
 
         public static string GetDefalutProfileName()
         {
-            return TorleVikOutlookLog.GetDefalutProfileName(LogManager.GetFileLogger(ComponentType.MailMapi));
+            return TorleVikOutlookLog.GetDefalutProfileName(LogManager.GetFileLogger(ComponentType.EmailFTP));
         }
 
         public static int GetVersion()
         {
-            return TorleVikOutlookLog.GetVersion(LogManager.GetFileLogger(ComponentType.MailMapi));
+            return TorleVikOutlookLog.GetVersion(LogManager.GetFileLogger(ComponentType.EmailFTP));
         }
 
         public TorleVikOutlook()

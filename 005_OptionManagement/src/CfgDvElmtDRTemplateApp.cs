@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Globalization;
 using System.Xml;
-using DSSLogger;
 
 namespace OptionManagement
 {

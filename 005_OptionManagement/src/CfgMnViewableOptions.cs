@@ -72,12 +72,12 @@ namespace OptionManagement
         /// </summary>
         private void SetSelectedModuleXPath()
         {
-            strViewableOptionsGroupXPath      = string.Format("/ViewableOptions/{0}/@group",    uiSelectedModule == (uint) OPTION_SELITEM_MODEL.SELMODEL_DICTATION ? cstrDictationModuleXPath : cstrTranscriptionModuleXPath);
-            strViewableOptionsUserXPath       = string.Format("/ViewableOptions/{0}/@fixed",    uiSelectedModule == (uint) OPTION_SELITEM_MODEL.SELMODEL_DICTATION ? cstrDictationModuleXPath : cstrTranscriptionModuleXPath);
-            strViewableOptionsFolderDesignXPath = string.Format("/ViewableOptions/{0}/FolderDesign", uiSelectedModule == (uint) OPTION_SELITEM_MODEL.SELMODEL_DICTATION ? cstrDictationModuleXPath : cstrTranscriptionModuleXPath);
-            strViewableOptionsWorkflowXPath   = string.Format("/ViewableOptions/{0}/Workflow",       uiSelectedModule == (uint) OPTION_SELITEM_MODEL.SELMODEL_DICTATION ? cstrDictationModuleXPath : cstrTranscriptionModuleXPath);
-            strViewableOptionsEmailFTPXPath   = string.Format("/ViewableOptions/{0}/EmailFTP",       uiSelectedModule == (uint) OPTION_SELITEM_MODEL.SELMODEL_DICTATION ? cstrDictationModuleXPath : cstrTranscriptionModuleXPath);
-            strViewableOptionsWorkgroupXPath  = string.Format("/ViewableOptions/{0}/Workgroup",      uiSelectedModule == (uint) OPTION_SELITEM_MODEL.SELMODEL_DICTATION ? cstrDictationModuleXPath : cstrTranscriptionModuleXPath);
+            strViewableOptionsGroupXPath      = string.Format("/ViewableOptions/{0}/@group",    uiSelectedModule == (uint) ModuleType.typeDM ? cstrDictationModuleXPath : cstrTranscriptionModuleXPath);
+            strViewableOptionsUserXPath       = string.Format("/ViewableOptions/{0}/@fixed",    uiSelectedModule == (uint) ModuleType.typeDM ? cstrDictationModuleXPath : cstrTranscriptionModuleXPath);
+            strViewableOptionsFolderDesignXPath = string.Format("/ViewableOptions/{0}/FolderDesign", uiSelectedModule == (uint) ModuleType.typeDM ? cstrDictationModuleXPath : cstrTranscriptionModuleXPath);
+            strViewableOptionsWorkflowXPath   = string.Format("/ViewableOptions/{0}/Workflow",       uiSelectedModule == (uint) ModuleType.typeDM ? cstrDictationModuleXPath : cstrTranscriptionModuleXPath);
+            strViewableOptionsEmailFTPXPath   = string.Format("/ViewableOptions/{0}/EmailFTP",       uiSelectedModule == (uint) ModuleType.typeDM ? cstrDictationModuleXPath : cstrTranscriptionModuleXPath);
+            strViewableOptionsWorkgroupXPath  = string.Format("/ViewableOptions/{0}/Workgroup",      uiSelectedModule == (uint) ModuleType.typeDM ? cstrDictationModuleXPath : cstrTranscriptionModuleXPath);
         }
 
         /// <summary>

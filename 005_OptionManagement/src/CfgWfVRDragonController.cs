@@ -1,5 +1,4 @@
 using System;
-using DSSLogger;
 
 namespace OptionManagement
 {

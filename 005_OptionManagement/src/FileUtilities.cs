@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 
-using DSS;
 using SOLLATRA.DSSLogger;
 
 namespace OptionManagement
@@ -13,7 +12,7 @@ namespace OptionManagement
 		internal static bool Delete(string targetFile)
 		{
 			int RetryCount = 10;
-			IDssLog cfgLog=LogManager.GetFileLogger(ComponentType.CONFIG);
+			IDssLog cfgLog=LogManager.GetFileLogger(ComponentType.OptionManager);
 
 			int count = RetryCount;
 			do
@@ -32,7 +31,7 @@ namespace OptionManagement
 		// 指定されたファイルをごみ箱へ格納する。
 		private static bool DeleteFileToRecycleBin(string targetFile)
 		{
-			IDssLog cfgLog=LogManager.GetFileLogger(ComponentType.CONFIG);
+			IDssLog cfgLog=LogManager.GetFileLogger(ComponentType.OptionManager);
 
 			try
 			{

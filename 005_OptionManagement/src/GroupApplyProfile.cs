@@ -3,7 +3,6 @@ using System;
 using System.IO;
 using System.Collections;
 using System.Collections.Generic;
-using DSS;
 
 namespace OptionManagement
 {
@@ -15,7 +14,7 @@ namespace OptionManagement
 		private const string cstFuncButtonElementTypeID = "11";
 		private const string cstDeviceFolderElementType = "9";
 		private const string cstrClassNameGroupApplyProfile = "GroupApplyProfile";
-		private static IDssLog iDssLog_ = LogManager.GetFileLogger(ComponentType.OptionConfig);
+		private static IDssLog iDssLog_ = LogManager.GetFileLogger(ComponentType.OptionManager);
 
 
 		public static bool Exec(OptionManager clsDstOptMgr, OptionManager clsSrcOptMgr, Hashtable tblGroupApply)
@@ -1670,7 +1669,7 @@ namespace OptionManagement
 
 			ArrayList wfDvList;
 
-			if (xnDst.GetCfgDvDeviceList(out wfDvList) != Return.SUCCESS)
+			if (xnDst.GetCfgDvDeviceList(out wfDvList) != Return.retSuccess)
 			{
 				return false;
 			}
@@ -1712,7 +1711,7 @@ namespace OptionManagement
 			CfgDvDevice cfgDevice;
 
 			Return ret = xnDst.GetCfgDvDevice(deviceName, out cfgDevice);
-			if ((ret) != Return.SUCCESS)
+			if ((ret) != Return.retSuccess)
 			{
 				//整合とられてても後に励ましが無いので、正常扱いにする。
 				return true;
@@ -1725,7 +1724,7 @@ namespace OptionManagement
 
 			CfgWfAuthor wfAuthor;
 			ret = xnDst.GetCfgWfAuthor(out wfAuthor);
-			if ((ret) != Return.SUCCESS)
+			if ((ret) != Return.retSuccess)
 			{
 				//整合とられてても後に励ましが無いので、正常扱いにする。
 				return true;
@@ -1753,7 +1752,7 @@ namespace OptionManagement
 			CfgDvDevice cfgDevice;
 
 			Return ret = xnDst.GetCfgDvDevice(deviceName, out cfgDevice);
-			if ((ret) != Return.SUCCESS)
+			if ((ret) != Return.retSuccess)
 			{
 				//整合とられてても後に励ましが無いので、正常扱いにする。
 				return true;
@@ -1766,7 +1765,7 @@ namespace OptionManagement
 
 			CfgWfWorktype wfWorktype;
 			ret = xnDst.GetCfgWfWorktype(out wfWorktype);
-			if ((ret) != Return.SUCCESS)
+			if ((ret) != Return.retSuccess)
 			{
 				//整合とられてても後に励ましが無いので、正常扱いにする。
 				return true;
@@ -1795,14 +1794,14 @@ namespace OptionManagement
 		{
 			CfgDvDevice cfgDeviceDst;
 			Return ret = xnDst.GetCfgDvDevice(deviceName, out cfgDeviceDst);
-			if ((ret) != Return.SUCCESS)
+			if ((ret) != Return.retSuccess)
 			{
 				return;
 			}
 
 			CfgDvDevice cfgDeviceSrc;
 			ret = xnSrc.GetCfgDvDevice(deviceName, out cfgDeviceSrc);
-			if ((ret) != Return.SUCCESS)
+			if ((ret) != Return.retSuccess)
 			{
 				return;
 			}
@@ -1829,7 +1828,7 @@ namespace OptionManagement
 		{
 			CfgWfAuthor wfDst;
 			Return ret = xnDst.GetCfgWfAuthor(out wfDst);
-			if ((ret) != Return.SUCCESS)
+			if ((ret) != Return.retSuccess)
 			{
 				return;
 			}
@@ -1859,7 +1858,7 @@ namespace OptionManagement
 				//一致したオーサーIDを探す。
 				CfgWfAuthor wfSrc;
 				ret = xnSrc.GetCfgWfAuthor(out wfSrc);
-				if ((ret) != Return.SUCCESS)
+				if ((ret) != Return.retSuccess)
 				{
 					return;
 				}
@@ -1964,14 +1963,14 @@ namespace OptionManagement
 		{
 			CfgDvDevice cfgDeviceDst;
 			Return ret = xnDst.GetCfgDvDevice(deviceName, out cfgDeviceDst);
-			if ((ret) != Return.SUCCESS)
+			if ((ret) != Return.retSuccess)
 			{
 				return;
 			}
 
 			CfgDvDevice cfgDeviceSrc;
 			ret = xnSrc.GetCfgDvDevice(deviceName, out cfgDeviceSrc);
-			if ((ret) != Return.SUCCESS)
+			if ((ret) != Return.retSuccess)
 			{
 				return;
 			}
@@ -2004,7 +2003,7 @@ namespace OptionManagement
 		{
 			CfgWfWorktype wfDst;
 			Return ret = xnDst.GetCfgWfWorktype(out wfDst);
-			if ((ret) != Return.SUCCESS)
+			if ((ret) != Return.retSuccess)
 			{
 				return;
 			}
@@ -2034,7 +2033,7 @@ namespace OptionManagement
 				//一致したワークタイプIDを探す。
 				CfgWfWorktype wfSrc;
 				ret = xnSrc.GetCfgWfWorktype(out wfSrc);
-				if ((ret) != Return.SUCCESS)
+				if ((ret) != Return.retSuccess)
 				{
 					return;
 				}
@@ -2159,7 +2158,7 @@ namespace OptionManagement
 			{
 				CfgDvDevice cfgDevice;
 				Return ret = xnDst.GetCfgDvDevice(dvName, out cfgDevice);
-				if ((ret) != Return.SUCCESS)
+				if ((ret) != Return.retSuccess)
 				{
 					return;
 				}
@@ -2195,7 +2194,7 @@ namespace OptionManagement
 
 			CfgWfWorktype wfWorktype;
 			Return ret = xnDst.GetCfgWfWorktype(out wfWorktype);
-			if ((ret) != Return.SUCCESS)
+			if ((ret) != Return.retSuccess)
 			{
 				return false;
 			}
@@ -2225,7 +2224,7 @@ namespace OptionManagement
 
 			ArrayList wfDvList;
 
-			if (xnDst.GetCfgDvDeviceList(out wfDvList) != Return.SUCCESS)
+			if (xnDst.GetCfgDvDeviceList(out wfDvList) != Return.retSuccess)
 			{
 				return false;
 			}

@@ -2,11 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using OptionXML;
-using DSSLogger;
-using DSSMailIF;
-using DSSMailParam;
-using RSCommunicator;
-using OATCommunicator;
 
 namespace OptionManagement {
 	/// <summary>

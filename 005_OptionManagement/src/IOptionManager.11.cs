@@ -3,13 +3,8 @@ using System.IO;
 
 using System.Security.Cryptography;
 
-using Minoza.DSSCommunicator;
-using Minoza.RSCommnicator;
-using Minoza.OATCommunicator;
 
-using DSSLogger;
 
-using DSSMailIF;
 
 
 namespace OptionManagement

@@ -8,7 +8,6 @@ using System.Xml.Schema;
 using System.Xml.XPath;
 using System.Reflection;
 using System.Globalization;
-using Minoza.RCModule;
 
 namespace OptionManagement
 {
@@ -65,7 +64,7 @@ namespace OptionManagement
                             StringBuilder sbXpath = new StringBuilder();
                             sbXpath.AppendFormat(strUsrOtherSettingsStartUpOptionsXPath,
                                 (strXpathDmTm == strDm)
-                                ? (uint)StartUpOthderType.DM : (uint)StartUpOthderType.TM);
+                                ? (uint)ModuleType.typeDM : (uint)ModuleType.typeTM);
 
                             XmlNode xOtherSettingsSartUpOptions = odAppliData.getXmlNode(sbXpath.ToString());
                             if (xOtherSettingsSartUpOptions == null)

@@ -5,11 +5,7 @@ using System.Reflection;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using RemoteOAT.OATApplication;
-using XMLOption;
-using DSSMailOp;
 
-using Communicator;
 using OptionManagement;
 
 namespace OptionManagement

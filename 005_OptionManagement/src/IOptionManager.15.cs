@@ -6,18 +6,7 @@ using System.Text.RegularExpressions;
 using System.Runtime.InteropServices;
 using System.Reflection;
 using System.Xml;
-using DSS.CDU;
-using DSS.Communict;
-using DSS.CommandParameter;
-using DSS.OAT;
-using DSS.RS;
-using DSS.DeviceAnalysis;
 using SOLLATRA.DSSLogger;
-using DSS.DSSMailIF;
-using DSS.VelvodorOat;
-using DSS.VelvodorOatCom;
-using IF.SYNC;
-using GetMacID.Interop;
 
 namespace OptionManagement
 {
@@ -407,8 +396,8 @@ namespace OptionManagement
                         {
                             SOLLATRA.Mail.MailConnect cfg = default(SOLLATRA.Mail.MailConnect);
                             cfg.hostName      = cfgEmailProfile.strProfileName;
-                            SOLLATRA.Mail.IDSSMailShowAddressDlg idssMailShowAddressDlg = SOLLATRA.Mail.ShowAddressDlg.Create(SOLLATRA.Mail.EnumMailType.MAIL_SMTP);
-                            idssMailShowAddressDlg.Connect(SOLLATRA.Mail.EnumMailType.MAIL_SMTP, cfg);
+                            SOLLATRA.Mail.IDSSMailShowAddressDlg idssMailShowAddressDlg = SOLLATRA.Mail.ShowAddressDlg.Create(SOLLATRA.Mail.EnumMailType.ESMTP);
+                            idssMailShowAddressDlg.Connect(SOLLATRA.Mail.EnumMailType.ESMTP, cfg);
 
                             foreach (XmlNode ruleChildNode in invalidMailAddrList)
                             {
@@ -513,7 +502,7 @@ namespace OptionManagement
             return method.DeclaringType.Name + "." + method.Name;
         }
 
-        private static IDssLog iDssLog_ = LogManager.GetFileLogger( SOLLATRA.DSSLogger.ComponentType.OptionManage );
+        private static IDssLog iDssLog_ = LogManager.GetFileLogger( SOLLATRA.DSSLogger.ComponentType.OptionManager );
         #endregion
 
         private class OptionManagerGetCfgDM : OptionManager

@@ -9,7 +9,6 @@ using System.Net.NetworkInformation;
 #region using namespace
 
 using OptionXML;
-using DSSLogger;
 
 #endregion
 
@@ -47,7 +46,7 @@ namespace OptionManagement
             get
             {
                 StringBuilder sbXml = new StringBuilder();
-                sbXml.AppendFormat(cstrDeviceSelectedDevicePath, this.uiModelType == (uint)ModuleType.DM ? strDm : strTm);
+                sbXml.AppendFormat(cstrDeviceSelectedDevicePath, this.uiModelType == (uint)ModuleType.typeDM ? strDm : strTm);
                 XmlNode xmlNode = odProfileData.getXmlNode(sbXml.ToString());
                 if (xmlNode == null)
                 {
@@ -59,7 +58,7 @@ namespace OptionManagement
             set
             {
                 StringBuilder sbXml = new StringBuilder();
-                sbXml.AppendFormat(cstrDeviceSelectedDevicePath, this.uiModelType == (uint)ModuleType.DM ? strDm : strTm);
+                sbXml.AppendFormat(cstrDeviceSelectedDevicePath, this.uiModelType == (uint)ModuleType.typeDM ? strDm : strTm);
                 XmlNode xmlNode = odProfileData.getXmlNode(sbXml.ToString());
                 if (xmlNode == null)
                 {
@@ -100,7 +99,9 @@ namespace OptionManagement
                 foreach (DictionaryEntry hde in hstSymbolicNameTofolder)
                 {
                     StringBuilder sbFolderPath = new StringBuilder(GetFolderMaxSize);
-                    bool blnResult = SHGetSpecialFolderPath((IntPtr)0, sbFolderPath, (int)hde.Value, false);
+                    bool blnResult = Environment.OSVersion.Platform == PlatformID.Win32NT
+                        ? SHGetSpecialFolderPath((IntPtr)0, sbFolderPath, (int)hde.Value, false)
+                        : sbFolderPath.Append(Environment.GetFolderPath((Environment.SpecialFolder)hde.Value)).Length > 0;
                     if (blnResult == true)
                     {
                         _hstAliasToFolder[hde.Key] = sbFolderPath;
@@ -524,7 +525,7 @@ namespace OptionManagement
 
             // xmlフォーマットの取得
             StringBuilder sbXml = new StringBuilder();
-            sbXml.AppendFormat(strFdFolderDesignXPath, this.uiModelType == (uint)ModuleType.DM ? strDm : strTm);
+            sbXml.AppendFormat(strFdFolderDesignXPath, this.uiModelType == (uint)ModuleType.typeDM ? strDm : strTm);
             XmlNode xmlNodes = odProfileData.getXmlNode(sbXml.ToString());
             if (xmlNodes == null)
             {
@@ -569,7 +570,7 @@ namespace OptionManagement
 
             // xmlフォーマットの取得
             StringBuilder sbXml = new StringBuilder();
-            sbXml.AppendFormat(strFdFolderXPath, this.uiModelType == (uint)ModuleType.DM ? strDm : strTm, uiFolderType);
+            sbXml.AppendFormat(strFdFolderXPath, this.uiModelType == (uint)ModuleType.typeDM ? strDm : strTm, uiFolderType);
             XmlNode xmlNodes = odProfile.getXmlNode(sbXml.ToString());
             if (xmlNodes == null)
             {
@@ -616,7 +617,7 @@ namespace OptionManagement
 
             // xmlフォーマットの取得
             StringBuilder sbXml = new StringBuilder();
-            sbXml.AppendFormat(strFdFolderXPath, this.uiModelType == (uint)ModuleType.DM ? strDm : strTm, uiFolderType);
+            sbXml.AppendFormat(strFdFolderXPath, this.uiModelType == (uint)ModuleType.typeDM ? strDm : strTm, uiFolderType);
             XmlNode xmlNodes = odProfile.getXmlNode(sbXml.ToString());
             if (xmlNodes == null)
             {
@@ -679,7 +680,7 @@ namespace OptionManagement
             }
 
             StringBuilder sbXml = new StringBuilder();
-            sbXml.AppendFormat(strFdFolderListXPath, this.uiModelType == (uint)ModuleType.DM ? strDm : strTm);
+            sbXml.AppendFormat(strFdFolderListXPath, this.uiModelType == (uint)ModuleType.typeDM ? strDm : strTm);
 
             // xmlフォーマットの取得
             XmlNodeList xmlNodes = odProfileData.getXmlNodes(sbXml.ToString());
@@ -726,7 +727,7 @@ namespace OptionManagement
             }
 
             StringBuilder sbXml = new StringBuilder();
-            sbXml.AppendFormat(strFdCustomFolderListXPath, this.uiModelType == (uint)ModuleType.DM ? strDm : strTm);
+            sbXml.AppendFormat(strFdCustomFolderListXPath, this.uiModelType == (uint)ModuleType.typeDM ? strDm : strTm);
             XmlNodeList xmlNodes = odProfileData.getXmlNodes(sbXml.ToString());
             if (xmlNodes == null)
             {
@@ -767,7 +768,7 @@ namespace OptionManagement
             }
 
             StringBuilder sbXml = new StringBuilder();
-            sbXml.AppendFormat(strFdCustomFolderListXPath, this.uiModelType == (uint)ModuleType.DM ? strDm : strTm);
+            sbXml.AppendFormat(strFdCustomFolderListXPath, this.uiModelType == (uint)ModuleType.typeDM ? strDm : strTm);
             XmlNodeList xmlNodes = odProfileData.getXmlNodes(sbXml.ToString());
             if (xmlNodes == null)
             {
@@ -784,7 +785,7 @@ namespace OptionManagement
             }
 
             StringBuilder sbXml = new StringBuilder();
-            sbXml.AppendFormat(strFdFolderListXPath, this.uiModelType == (uint)ModuleType.DM ? strDm : strTm);
+            sbXml.AppendFormat(strFdFolderListXPath, this.uiModelType == (uint)ModuleType.typeDM ? strDm : strTm);
             XmlNodeList xmlNodes = odProfileData.getXmlNodes(sbXml.ToString());
             if (xmlNodes == null)
             {
@@ -811,7 +812,7 @@ namespace OptionManagement
 
             // xmlフォーマットの取得
             StringBuilder sbXml = new StringBuilder();
-            sbXml.AppendFormat(strWfGeneralXPath, this.uiModelType == (uint)ModuleType.DM ? strDm : strTm);
+            sbXml.AppendFormat(strWfGeneralXPath, this.uiModelType == (uint)ModuleType.typeDM ? strDm : strTm);
             XmlNode xmlNodes = odProfileData.getXmlNode(sbXml.ToString());
             if (xmlNodes == null)
             {
@@ -843,7 +844,7 @@ namespace OptionManagement
 
             // xmlフォーマットの取得
             StringBuilder sbXml = new StringBuilder();
-            sbXml.AppendFormat(strWfDownloadXPath, this.uiModelType == (uint)ModuleType.DM ? strDm : strTm);
+            sbXml.AppendFormat(strWfDownloadXPath, this.uiModelType == (uint)ModuleType.typeDM ? strDm : strTm);
             XmlNode xmlNodes = odProfileData.getXmlNode(sbXml.ToString());
             if (xmlNodes == null)
             {
@@ -875,7 +876,7 @@ namespace OptionManagement
 
             // xmlフォーマットの取得
             StringBuilder sbXml = new StringBuilder();
-            sbXml.AppendFormat(strWfAdvancedDownloadXPath, this.uiModelType == (uint)ModuleType.DM ? strDm : strTm);
+            sbXml.AppendFormat(strWfAdvancedDownloadXPath, this.uiModelType == (uint)ModuleType.typeDM ? strDm : strTm);
             XmlNode xmlNodes = odProfileData.getXmlNode(sbXml.ToString());
             if (xmlNodes == null)
             {
@@ -907,7 +908,7 @@ namespace OptionManagement
 
             // xmlフォーマットの取得
             StringBuilder sbXml = new StringBuilder();
-            sbXml.AppendFormat(strWfImportXPath, this.uiModelType == (uint)ModuleType.DM ? strDm : strTm);
+            sbXml.AppendFormat(strWfImportXPath, this.uiModelType == (uint)ModuleType.typeDM ? strDm : strTm);
             XmlNode xmlNodes = odProfileData.getXmlNode(sbXml.ToString());
             if (xmlNodes == null)
             {
@@ -939,7 +940,7 @@ namespace OptionManagement
 
             // xmlフォーマットの取得
             StringBuilder sbXml = new StringBuilder();
-            sbXml.AppendFormat(strWfRoutingXPath, this.uiModelType == (uint)ModuleType.DM ? strDm : strTm);
+            sbXml.AppendFormat(strWfRoutingXPath, this.uiModelType == (uint)ModuleType.typeDM ? strDm : strTm);
             XmlNode xmlNodes = odProfileData.getXmlNode(sbXml.ToString());
             if (xmlNodes == null)
             {
@@ -1084,7 +1085,7 @@ namespace OptionManagement
 
             // xmlフォーマットの取得
             StringBuilder sbXml = new StringBuilder();
-            sbXml.AppendFormat(strWfVRGeneralXPath, this.uiModelType == (uint)ModuleType.DM ? strDm : strTm);
+            sbXml.AppendFormat(strWfVRGeneralXPath, this.uiModelType == (uint)ModuleType.typeDM ? strDm : strTm);
             XmlNode xmlNodes = odProfileData.getXmlNode(sbXml.ToString());
             if (xmlNodes == null)
             {
@@ -1116,7 +1117,7 @@ namespace OptionManagement
 
             // xmlフォーマットの取得
             StringBuilder sbXml = new StringBuilder();
-            sbXml.AppendFormat(strWfVRRealtimeXPath, this.uiModelType == (uint)ModuleType.DM ? strDm : strTm);
+            sbXml.AppendFormat(strWfVRRealtimeXPath, this.uiModelType == (uint)ModuleType.typeDM ? strDm : strTm);
             XmlNode xmlNodes = odProfileData.getXmlNode(sbXml.ToString());
             if (xmlNodes == null)
             {
@@ -1148,7 +1149,7 @@ namespace OptionManagement
 
             // xmlフォーマットの取得
             StringBuilder sbXml = new StringBuilder();
-            sbXml.AppendFormat(strWfVRBackgroundXPath, this.uiModelType == (uint)ModuleType.DM ? strDm : strTm);
+            sbXml.AppendFormat(strWfVRBackgroundXPath, this.uiModelType == (uint)ModuleType.typeDM ? strDm : strTm);
             XmlNode xmlNodes = odProfileData.getXmlNode(sbXml.ToString());
             if (xmlNodes == null)
             {
@@ -1180,7 +1181,7 @@ namespace OptionManagement
 
             // xmlフォーマットの取得
             StringBuilder sbXml = new StringBuilder();
-            sbXml.AppendFormat(strWfVRTextCorrectionXPath, this.uiModelType == (uint)ModuleType.DM ? strDm : strTm);
+            sbXml.AppendFormat(strWfVRTextCorrectionXPath, this.uiModelType == (uint)ModuleType.typeDM ? strDm : strTm);
             XmlNode xmlNodes = odProfileData.getXmlNode(sbXml.ToString());
             if (xmlNodes == null)
             {
@@ -1212,7 +1213,7 @@ namespace OptionManagement
 
             // xmlフォーマットの取得
             StringBuilder sbXml = new StringBuilder();
-            sbXml.AppendFormat(strWfVRTemplateXPath, this.uiModelType == (uint)ModuleType.DM ? strDm : strTm);
+            sbXml.AppendFormat(strWfVRTemplateXPath, this.uiModelType == (uint)ModuleType.typeDM ? strDm : strTm);
             XmlNode xmlNodes = odProfileData.getXmlNode(sbXml.ToString());
             if (xmlNodes == null)
             {
@@ -1240,7 +1241,7 @@ namespace OptionManagement
             clsObj = null;
 
             // モジュールタイプがDMではない場合
-            if (this.uiModelType != (uint)ModuleType.DM)
+            if (this.uiModelType != (uint)ModuleType.typeDM)
             {
                 return (Return.retError);
             }
@@ -1284,7 +1285,7 @@ namespace OptionManagement
             clsObj = null;
 
             // モジュールタイプがDMの場合
-            if (this.uiModelType == (uint)ModuleType.DM)
+            if (this.uiModelType == (uint)ModuleType.typeDM)
             {
                 return (Return.retError);
             }
@@ -1332,7 +1333,7 @@ namespace OptionManagement
 
             // xmlフォーマットの取得
             StringBuilder sbXml = new StringBuilder();
-            sbXml.AppendFormat(strWfReceiveXPath, this.uiModelType == (uint)ModuleType.DM ? strDm : strTm);
+            sbXml.AppendFormat(strWfReceiveXPath, this.uiModelType == (uint)ModuleType.typeDM ? strDm : strTm);
             XmlNode xmlNodes = odProfileData.getXmlNode(sbXml.ToString());
             if (xmlNodes == null)
             {

@@ -12,8 +12,6 @@ using System.Text;
 using System.Xml;
 using System.Collections;
 
-using VelvodorOatComRo;
-using DSSMailIF;
 
 namespace OptionManagement
 {

@@ -2,8 +2,6 @@ using System.Text;
 using System.Collections;
 using System.Xml;
 using OptionXML;
-using DSSLogger;
-using DSSMailParam;
 
 namespace OptionManagement
 {
@@ -30,7 +28,7 @@ namespace OptionManagement
 
             /* Folder List/New */
             StringBuilder strNewXPath = new StringBuilder();
-            strNewXPath.AppendFormat(strFdFolderListNewXPath, (uiModelType==(uint)ModelType.Dictation)? strDm: strTm);
+            strNewXPath.AppendFormat(strFdFolderListNewXPath, (uiModelType==(uint)ModuleType.typeDM)? strDm: strTm);
             XmlElement newXmlElem = odProfileData.XML.CreateElement("New");
             newXmlElem.SetAttribute("group", clsObj.strNewGroup);
             newXmlElem.SetAttribute("fixed", clsObj.strNewUser);
@@ -40,7 +38,7 @@ namespace OptionManagement
 
             /* Folder List/Add */
             StringBuilder strAddXPath = new StringBuilder();
-            strAddXPath.AppendFormat(strFdFolderListAddXPath, (uiModelType==(uint)ModelType.Dictation)? strDm: strTm);
+            strAddXPath.AppendFormat(strFdFolderListAddXPath, (uiModelType==(uint)ModuleType.typeDM)? strDm: strTm);
             XmlElement addXmlElem = odProfileData.XML.CreateElement("Add");
             addXmlElem.SetAttribute("group", clsObj.strAddGroup);
             addXmlElem.SetAttribute("fixed", clsObj.strAddUser);
@@ -50,7 +48,7 @@ namespace OptionManagement
 
             /* Folder List/Del */
             StringBuilder strDelXPath = new StringBuilder();
-            strDelXPath.AppendFormat(strFdFolderListDelXPath, (uiModelType==(uint)ModelType.Dictation)? strDm: strTm);
+            strDelXPath.AppendFormat(strFdFolderListDelXPath, (uiModelType==(uint)ModuleType.typeDM)? strDm: strTm);
             XmlElement delXmlElem = odProfileData.XML.CreateElement("Remove");
             delXmlElem.SetAttribute("group", clsObj.strDeleteGroup);
             delXmlElem.SetAttribute("fixed", clsObj.strDeleteUser);
@@ -73,7 +71,7 @@ namespace OptionManagement
             clsObj.ApplyFTP();
             /* Folder/Author */
             StringBuilder strXPath = new StringBuilder();
-            strXPath.AppendFormat(strFdFolderXPath, (uiModelType==(uint)ModelType.Dictation)? strDm: strTm, clsObj.uiType);
+            strXPath.AppendFormat(strFdFolderXPath, (uiModelType==(uint)ModuleType.typeDM)? strDm: strTm, clsObj.uiType);
             XmlElement folderElement = odProfileData.XML.CreateElement("Folder");
             folderElement.SetAttribute("parent", clsObj.uiParent.ToString());
             folderElement.SetAttribute("type", clsObj.uiType.ToString());
@@ -102,7 +100,7 @@ namespace OptionManagement
                 && (!this.GetParentOfCustomFolder(clsObj, out folderParent)))
                 return Return.retError;
 
-            if (uiModelType == (uint)ModelType.Dictation)
+            if (uiModelType == (uint)ModuleType.typeDM)
             {
                 if (((clsObj.uiType >= 3) && (clsObj.uiType <= 9))
                     || ((clsObj.uiType >= uiCustomFolderMinValue) && ((uint)folderParent >= 3) && ((uint)folderParent <= 9))
@@ -147,7 +145,7 @@ namespace OptionManagement
                     this.odProfileData.setValue(pathXPath.ToString(), clsObj.strPath);
                 }
             }
-            if (uiModelType == (uint)ModelType.Transcription)
+            if (uiModelType == (uint)ModuleType.typeTM)
             {
                 if (((clsObj.uiType >= 103) && (clsObj.uiType <= 109))
                     || ((clsObj.uiType >= uiCustomFolderMinValue) && ((uint)folderParent >= 103) && ((uint)folderParent <= 109))
@@ -238,14 +236,14 @@ namespace OptionManagement
                 */
                 if (folderData.uiType < 1000)
                 {
-                    strXPath.AppendFormat(strFdFolderXPath, (uiModelType == (uint)ModelType.Dictation) ? strDm : strTm, folderData.uiType);
+                    strXPath.AppendFormat(strFdFolderXPath, (uiModelType == (uint)ModuleType.typeDM) ? strDm : strTm, folderData.uiType);
                     bool bRtnSys = odProfileData.replaceXmlNode(strXPath.ToString(), folderElement);
                     if (!bRtnSys)
                         return Return.retError;
                 }
                 else
                 {
-                    strXPath.AppendFormat(strFdFolderListXPath, (uiModelType == (uint)ModelType.Dictation) ? strDm : strTm);
+                    strXPath.AppendFormat(strFdFolderListXPath, (uiModelType == (uint)ModuleType.typeDM) ? strDm : strTm);
                     XmlNodeList nodeList = odProfileData.getXmlNodes(strXPath.ToString());
                     if (nodeList == null)
                         continue;
@@ -275,7 +273,7 @@ namespace OptionManagement
                     else
                     {
                         StringBuilder folderXPath = new StringBuilder();
-                        folderXPath.AppendFormat(strFdFolderAppendXPath, (uiModelType == (uint)ModelType.Dictation) ? strDm : strTm);
+                        folderXPath.AppendFormat(strFdFolderAppendXPath, (uiModelType == (uint)ModuleType.typeDM) ? strDm : strTm);
 
                         XmlNode nodeOff = odProfileData.getXmlSingleNode(folderXPath.ToString());
                         if (nodeOff != null)
@@ -291,7 +289,7 @@ namespace OptionManagement
                     && (!this.GetParentOfCustomFolder(folderData, arrCustomFolders, out folderParent)))
                     return Return.retError;
 
-                if (uiModelType == (uint)ModelType.Dictation)
+                if (uiModelType == (uint)ModuleType.typeDM)
                 {
                     if (((folderData.uiType >= 3) && (folderData.uiType <= 9))
                         || ((folderData.uiType >= uiCustomFolderMinValue) && ((uint)folderParent >= 3) && ((uint)folderParent <= 9))
@@ -337,7 +335,7 @@ namespace OptionManagement
                     }
                 }
                 /* uiModelType */
-                if (uiModelType == (uint)ModelType.Transcription)
+                if (uiModelType == (uint)ModuleType.typeTM)
                 {
                     if (((folderData.uiType >= 103) && (folderData.uiType <= 109))
                         || ((folderData.uiType >= uiCustomFolderMinValue) && ((uint)folderParent >= 103) && ((uint)folderParent <= 109))
@@ -396,7 +394,7 @@ namespace OptionManagement
 
             /* WF/General */
             StringBuilder strXPath = new StringBuilder();
-            strXPath.AppendFormat(strWfGeneralXPath, (uiModelType == (uint)ModelType.Dictation) ? strDm : strTm);
+            strXPath.AppendFormat(strWfGeneralXPath, (uiModelType == (uint)ModuleType.typeDM) ? strDm : strTm);
             XmlElement wfGenElement = odProfileData.XML.CreateElement("General");
             wfGenElement.InnerXml = clsObj.XML.FirstChild.InnerXml;
             bool bReturn = odProfileData.replaceXmlNode(strXPath.ToString(), wfGenElement);
@@ -413,7 +411,7 @@ namespace OptionManagement
 
             /* WF/Download */
             StringBuilder strXPath = new StringBuilder();
-            strXPath.AppendFormat(strWfDownloadXPath, (uiModelType == (uint)ModelType.Dictation) ? strDm : strTm);
+            strXPath.AppendFormat(strWfDownloadXPath, (uiModelType == (uint)ModuleType.typeDM) ? strDm : strTm);
             XmlElement wfDownElement = odProfileData.XML.CreateElement(WfSubCategoryDownload);
             wfDownElement.InnerXml = clsObj.XML.FirstChild.InnerXml;
             bool bReturn = odProfileData.replaceXmlNode(strXPath.ToString(), wfDownElement);
@@ -430,7 +428,7 @@ namespace OptionManagement
 
             /* WF/AdvancedDownload */
             StringBuilder strXPath = new StringBuilder();
-            strXPath.AppendFormat(strWfAdvancedDownloadXPath, (uiModelType == (uint)ModelType.Dictation) ? strDm : strTm);
+            strXPath.AppendFormat(strWfAdvancedDownloadXPath, (uiModelType == (uint)ModuleType.typeDM) ? strDm : strTm);
             XmlElement wfDownElement = odProfileData.XML.CreateElement("AdvancedDownload");
             wfDownElement.InnerXml = clsObj.XML.FirstChild.InnerXml;
             bool bReturn = odProfileData.replaceXmlNode(strXPath.ToString(), wfDownElement);
@@ -447,7 +445,7 @@ namespace OptionManagement
 
             /* WF/Import */
             StringBuilder strXPath = new StringBuilder();
-            strXPath.AppendFormat(strWfImportXPath, (uiModelType == (uint)ModelType.Dictation) ? strDm : strTm);
+            strXPath.AppendFormat(strWfImportXPath, (uiModelType == (uint)ModuleType.typeDM) ? strDm : strTm);
             XmlElement wfImportElement = odProfileData.XML.CreateElement(WfSubCategoryImport);
             wfImportElement.InnerXml = clsObj.XML.FirstChild.InnerXml;
             bool bReturn = odProfileData.replaceXmlNode(strXPath.ToString(), wfImportElement);
@@ -464,7 +462,7 @@ namespace OptionManagement
 
             /* WF/Routing */
             StringBuilder strXPath = new StringBuilder();
-            strXPath.AppendFormat(strWfRoutingXPath, (uiModelType == (uint)ModelType.Dictation) ? strDm : strTm);
+            strXPath.AppendFormat(strWfRoutingXPath, (uiModelType == (uint)ModuleType.typeDM) ? strDm : strTm);
             XmlElement wfImportElement = odProfileData.XML.CreateElement("AutoClassification");
             wfImportElement.InnerXml = clsObj.XML.FirstChild.InnerXml;
             bool bReturn = odProfileData.replaceXmlNode(strXPath.ToString(), wfImportElement);
@@ -545,7 +543,7 @@ namespace OptionManagement
 
             /* WF/VR/General */
             StringBuilder strXPath = new StringBuilder();
-            strXPath.AppendFormat(strWfVRGeneralXPath, (uiModelType == (uint)ModelType.Dictation) ? strDm : strTm);
+            strXPath.AppendFormat(strWfVRGeneralXPath, (uiModelType == (uint)ModuleType.typeDM) ? strDm : strTm);
             XmlElement wfVRGenElement = odProfileData.XML.CreateElement("General");
             wfVRGenElement.InnerXml = clsObj.XML.FirstChild.InnerXml;
             bool bReturn = odProfileData.replaceXmlNode(strXPath.ToString(), wfVRGenElement);
@@ -562,7 +560,7 @@ namespace OptionManagement
 
             /* WF/VR/RealTime */
             StringBuilder strXPath = new StringBuilder();
-            strXPath.AppendFormat(strWfVRRealtimeXPath, (uiModelType == (uint)ModelType.Dictation) ? strDm : strTm);
+            strXPath.AppendFormat(strWfVRRealtimeXPath, (uiModelType == (uint)ModuleType.typeDM) ? strDm : strTm);
             XmlElement wfVRRElement = odProfileData.XML.CreateElement("Real-time");
             wfVRRElement.InnerXml = clsObj.XML.FirstChild.InnerXml;
             bool bReturn = odProfileData.replaceXmlNode(strXPath.ToString(), wfVRRElement);
@@ -579,7 +577,7 @@ namespace OptionManagement
 
             /* WF/VR/Background */
             StringBuilder strXPath = new StringBuilder();
-            strXPath.AppendFormat(strWfVRBackgroundXPath, (uiModelType == (uint)ModelType.Dictation) ? strDm : strTm);
+            strXPath.AppendFormat(strWfVRBackgroundXPath, (uiModelType == (uint)ModuleType.typeDM) ? strDm : strTm);
             XmlElement wfVRRElement = odProfileData.XML.CreateElement("Background");
             wfVRRElement.InnerXml = clsObj.XML.FirstChild.InnerXml;
             bool bReturn = odProfileData.replaceXmlNode(strXPath.ToString(), wfVRRElement);
@@ -596,7 +594,7 @@ namespace OptionManagement
 
             /* WF/VR/TextCorrection */
             StringBuilder strXPath = new StringBuilder();
-            strXPath.AppendFormat(strWfVRTextCorrectionXPath, (uiModelType == (uint)ModelType.Dictation) ? strDm : strTm);
+            strXPath.AppendFormat(strWfVRTextCorrectionXPath, (uiModelType == (uint)ModuleType.typeDM) ? strDm : strTm);
             XmlElement wfVRRElement = odProfileData.XML.CreateElement("TextCorrection");
             wfVRRElement.InnerXml = clsObj.XML.FirstChild.InnerXml;
             bool bReturn = odProfileData.replaceXmlNode(strXPath.ToString(), wfVRRElement);
@@ -613,7 +611,7 @@ namespace OptionManagement
 
             /* WF/VR/Template */
             StringBuilder strXPath = new StringBuilder();
-            strXPath.AppendFormat(strWfVRTemplateXPath, (uiModelType == (uint)ModelType.Dictation) ? strDm : strTm);
+            strXPath.AppendFormat(strWfVRTemplateXPath, (uiModelType == (uint)ModuleType.typeDM) ? strDm : strTm);
             XmlElement wfVRRElement = odProfileData.XML.CreateElement("Template");
             wfVRRElement.InnerXml = clsObj.XML.FirstChild.InnerXml;
             bool bReturn = odProfileData.replaceXmlNode(strXPath.ToString(), wfVRRElement);
@@ -625,7 +623,7 @@ namespace OptionManagement
 
         public Return SetCfgWfVRDragonDM(CfgWfVRDragonDM clsObj)
         {
-            if (uiModelType != (uint)ModelType.Dictation)
+            if (uiModelType != (uint)ModuleType.typeDM)
                 return Return.retError;
 
             if (odProfileData == null)
@@ -645,7 +643,7 @@ namespace OptionManagement
 
         public Return SetCfgWfVRDragonTM(CfgWfVRDragonTM clsObj)
         {
-            if (uiModelType == (uint)ModelType.Dictation)
+            if (uiModelType == (uint)ModuleType.typeDM)
                 return Return.retError;
 
             if (odProfileData == null)
@@ -670,7 +668,7 @@ namespace OptionManagement
 
             /* WF/Receive */
             StringBuilder strXPath = new StringBuilder();
-            strXPath.AppendFormat(strWfReceiveXPath, (uiModelType == (uint)ModelType.Dictation) ? strDm : strTm);
+            strXPath.AppendFormat(strWfReceiveXPath, (uiModelType == (uint)ModuleType.typeDM) ? strDm : strTm);
             XmlElement wfReceiveElement = odProfileData.XML.CreateElement(WfSubCategoryReceive);
             wfReceiveElement.InnerXml = clsObj.XML.FirstChild.InnerXml;
             bool bReturn = odProfileData.replaceXmlNode(strXPath.ToString(), wfReceiveElement);
@@ -746,7 +744,7 @@ namespace OptionManagement
 
             /* WF/AutoCollection */
             StringBuilder strXPath = new StringBuilder();
-            strXPath.AppendFormat(strWfAutoCollectionXPath, (uiModelType == (uint)ModelType.Dictation) ? strDm : strTm);
+            strXPath.AppendFormat(strWfAutoCollectionXPath, (uiModelType == (uint)ModuleType.typeDM) ? strDm : strTm);
             XmlElement wfAutoCollectionElement = odProfileData.XML.CreateElement("AutoCollection");
             wfAutoCollectionElement.InnerXml = clsObj.XML.FirstChild.InnerXml;
             bool bReturn = odProfileData.replaceXmlNode(strXPath.ToString(), wfAutoCollectionElement);
@@ -763,7 +761,7 @@ namespace OptionManagement
 
             /* WF/Worktype */
             StringBuilder strXPath = new StringBuilder();
-            strXPath.AppendFormat(strWfWorktypeXPath, (uiModelType == (uint)ModelType.Dictation) ? strDm : strTm);
+            strXPath.AppendFormat(strWfWorktypeXPath, (uiModelType == (uint)ModuleType.typeDM) ? strDm : strTm);
             XmlElement wfWorktypeElement = odProfileData.XML.CreateElement("Worktype");
             wfWorktypeElement.InnerXml = clsObj.XML.FirstChild.InnerXml;
             bool bReturn = odProfileData.replaceXmlNode(strXPath.ToString(), wfWorktypeElement);
@@ -787,7 +785,7 @@ namespace OptionManagement
 
             /* WF/Logging */
             StringBuilder strXPath = new StringBuilder();
-            strXPath.AppendFormat(strWfLoggingXPath, (uiModelType == (uint)ModelType.Dictation) ? strDm : strTm);
+            strXPath.AppendFormat(strWfLoggingXPath, (uiModelType == (uint)ModuleType.typeDM) ? strDm : strTm);
             XmlElement wfLoggingElement = odProfileData.XML.CreateElement("Logging");
             wfLoggingElement.InnerXml = clsObj.XML.FirstChild.InnerXml;
             bool bReturn = odProfileData.replaceXmlNode(strXPath.ToString(), wfLoggingElement);
@@ -824,7 +822,7 @@ namespace OptionManagement
 
             /* US/General */
             StringBuilder strXPath = new StringBuilder();
-            strXPath.AppendFormat(strUsGeneralXPath, (uiModelType == (uint)ModelType.Dictation) ? strDm : strTm);
+            strXPath.AppendFormat(strUsGeneralXPath, (uiModelType == (uint)ModuleType.typeDM) ? strDm : strTm);
             XmlElement usGenElement = odProfileData.XML.CreateElement("General");
             usGenElement.InnerXml = clsObj.XML.FirstChild.InnerXml;
             bool bReturn = odProfileData.replaceXmlNode(strXPath.ToString(), usGenElement);
@@ -841,7 +839,7 @@ namespace OptionManagement
 
             /* US/Keyboard */
             StringBuilder strXPath = new StringBuilder();
-            strXPath.AppendFormat(strUsKeyboardXPath, (uiModelType == (uint)ModelType.Dictation) ? strDm : strTm);
+            strXPath.AppendFormat(strUsKeyboardXPath, (uiModelType == (uint)ModuleType.typeDM) ? strDm : strTm);
             XmlElement usKeyboardElement = odProfileData.XML.CreateElement("Keyboard");
             usKeyboardElement.InnerXml = clsObj.XML.FirstChild.InnerXml;
             bool bReturn = odProfileData.replaceXmlNode(strXPath.ToString(), usKeyboardElement);
@@ -858,7 +856,7 @@ namespace OptionManagement
 
             /* US/PlaybackControl */
             StringBuilder strXPath = new StringBuilder();
-            strXPath.AppendFormat(strUsPlaybackControlXPath, (uiModelType == (uint)ModelType.Dictation) ? strDm : strTm);
+            strXPath.AppendFormat(strUsPlaybackControlXPath, (uiModelType == (uint)ModuleType.typeDM) ? strDm : strTm);
             XmlElement usPBCElement = odProfileData.XML.CreateElement("PlaybackControl");
             usPBCElement.InnerXml = clsObj.XML.FirstChild.InnerXml;
             bool bReturn = odProfileData.replaceXmlNode(strXPath.ToString(), usPBCElement);
@@ -893,9 +891,9 @@ namespace OptionManagement
 
             /* MF/Email */
             StringBuilder strXPath = new StringBuilder();
-            strXPath.AppendFormat(strMfEmailXPath, (uiModelType == (uint)ModelType.Dictation) ? strDm : strTm);
+            strXPath.AppendFormat(strMfEmailXPath, (uiModelType == (uint)ModuleType.typeDM) ? strDm : strTm);
             StringBuilder strMailProfileXPath = new StringBuilder();
-            strMailProfileXPath.AppendFormat(strMfEmailProfileAppendXPath, (uiModelType == (uint)ModelType.Dictation) ? strDm : strTm);
+            strMailProfileXPath.AppendFormat(strMfEmailProfileAppendXPath, (uiModelType == (uint)ModuleType.typeDM) ? strDm : strTm);
             XmlElement mfMailElement = odProfileData.XML.CreateElement("Email");
             mfMailElement.InnerXml = clsObj.XML.FirstChild.InnerXml;
 

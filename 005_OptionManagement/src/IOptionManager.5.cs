@@ -12,15 +12,7 @@ using System.Collections;
 using System.Text;
 using System.Xml;
 
-using DataFile;
-using DataElements;
-using DSSRemoteControl;
-using DSSUpdateFirmware;
-using OatResultCode;
 using OptionManagement;
-using OptionManagementStruct;
-using OptionXml;
-using ProfileDataStruct;
 
 namespace OptionManagement
 {
@@ -44,7 +36,7 @@ namespace OptionManagement
             // The ternary picks strDm when uiModelType is AM and strTm otherwise, so the same call
             // writes to a different branch per model; the profile ID fills the second placeholder
             // and addresses one existing profile element.
-            clsXpath.AppendFormat( strMfEmailProfileXPath, uiModelType == (int)ModelType1.AM ? strDm : strTm, clsObj.uiProfileId );
+            clsXpath.AppendFormat( strMfEmailProfileXPath, uiModelType == (int)ModuleType.typeDM ? strDm : strTm, clsObj.uiProfileId );
             //設定値作成
             XmlElement oElement  = odProfileData.XML.CreateElement( STR_LTD_NAME_PROF ); // ** V03.04 **
             // Attributes are set from the object's fields because only the inner XML of clsObj is
@@ -113,12 +105,12 @@ namespace OptionManagement
             if( odProfileData == null ) { return Return.retError; }
             //Xpath指定
             StringBuilder clsXpath = new StringBuilder();
-            clsXpath.AppendFormat( strMfFTPXPath, uiModelType == (int)ModelType1.AM ? strDm : strTm );
+            clsXpath.AppendFormat( strMfFTPXPath, uiModelType == (int)ModuleType.typeDM ? strDm : strTm );
             //前回設定引継ぎ
             StringBuilder clsProfileXpath = new StringBuilder();
             // A second XPath locates the profile container already stored under the same branch,
             // which the new FTP element has to keep.
-            clsProfileXpath.AppendFormat( strMfFTPProfileAppendXPath, uiModelType == (int)ModelType1.AM ? strDm : strTm );
+            clsProfileXpath.AppendFormat( strMfFTPProfileAppendXPath, uiModelType == (int)ModuleType.typeDM ? strDm : strTm );
             //設定値作成
             XmlElement oElement = odProfileData.XML.CreateElement( "FTP" );
             // Only the caller's basic FTP settings are copied in here; the stored profile
@@ -160,7 +152,7 @@ namespace OptionManagement
             StringBuilder clsXpath = new StringBuilder();
             // Addresses one profile by its ID inside the FTP profile container of the current
             // branch.
-            clsXpath.AppendFormat( strMfFTPProfileXPath, uiModelType == (int)ModelType1.AM ? strDm : strTm, clsObj.uiProfileId );
+            clsXpath.AppendFormat( strMfFTPProfileXPath, uiModelType == (int)ModuleType.typeDM ? strDm : strTm, clsObj.uiProfileId );
             //設定値作成
             XmlElement oElement  = odProfileData.XML.CreateElement( STR_LTD_NAME_PROF ); // ** V03.04 **
             // useReceive takes the place of the default attribute that mail profiles carry; both
@@ -204,7 +196,7 @@ namespace OptionManagement
             // SendReceive, Proxy and PopSmtpAddress follow one plain pattern: build the branch
             // XPath, wrap a copy of the caller's inner XML in an element of fixed name, and
             // replace the stored node.
-            clsXpath.AppendFormat( strMfSendReceiveXPath, uiModelType == (int)ModelType1.AM ? strDm : strTm );
+            clsXpath.AppendFormat( strMfSendReceiveXPath, uiModelType == (int)ModuleType.typeDM ? strDm : strTm );
             //設定値作成
             XmlElement oElement = odProfileData.XML.CreateElement( "SendReceive" );
             oElement.InnerXml = clsObj.XML.FirstChild.InnerXml;
@@ -227,7 +219,7 @@ namespace OptionManagement
             if( odProfileData == null ) { return Return.retError; }
             //Xpath指定
             StringBuilder clsXpath = new StringBuilder();
-            clsXpath.AppendFormat( strMfProxyXPath, uiModelType == (int)ModelType1.AM ? strDm : strTm );
+            clsXpath.AppendFormat( strMfProxyXPath, uiModelType == (int)ModuleType.typeDM ? strDm : strTm );
             //設定値作成
             XmlElement oElement = odProfileData.XML.CreateElement( "Proxy" );
             // No encryption step runs here, so every value in clsObj is stored as it comes.
@@ -251,7 +243,7 @@ namespace OptionManagement
             if( odProfileData == null ) { return Return.retError; }
             //Xpath指定
             StringBuilder clsXpath = new StringBuilder();
-            clsXpath.AppendFormat( strMfPopSmtpAddressXPath, uiModelType == (int)ModelType1.AM ? strDm : strTm );
+            clsXpath.AppendFormat( strMfPopSmtpAddressXPath, uiModelType == (int)ModuleType.typeDM ? strDm : strTm );
             //設定値作成
             XmlElement oElement = odProfileData.XML.CreateElement( "PopSmtpAddress" );
             // Values are stored unchanged; nothing in this element is encrypted.
@@ -277,7 +269,7 @@ namespace OptionManagement
             StringBuilder clsXpath = new StringBuilder();
             // Devices are addressed by strName rather than a numeric ID, and the same strName is
             // written as the name attribute below.
-            clsXpath.AppendFormat( strDvDeviceXPath, uiModelType == (int)ModelType1.AM ? strDm : strTm, clsObj.strName );
+            clsXpath.AppendFormat( strDvDeviceXPath, uiModelType == (int)ModuleType.typeDM ? strDm : strTm, clsObj.strName );
             //設定値作成
             XmlDocument oTempXmlDocument = new XmlDocument();
             // The caller's XML is deep-cloned and reloaded into a separate document so that
@@ -386,7 +378,7 @@ namespace OptionManagement
             var clsXpath = new StringBuilder();
             // Unlike the update settings, run status is kept per branch, so each side records its
             // own.
-            clsXpath.AppendFormat( strApplicationStatusXPath, uiModelType == (int)ModelType1.AM ? strDm : strTm );  // * ModuleInformation → ApplicationStatus ** R20.06 **
+            clsXpath.AppendFormat( strApplicationStatusXPath, uiModelType == (int)ModuleType.typeDM ? strDm : strTm );  // * ModuleInformation → ApplicationStatus ** R20.06 **
             //設定値作成
             XmlElement oElement = odProfileData.XML.CreateElement( "ApplicationStatus" ); // * ModuleInformation → ApplicationStatus ** R20.06 **
             oElement.InnerXml = clsObj.XML.FirstChild.InnerXml;
@@ -478,7 +470,7 @@ namespace OptionManagement
             // ApplyMail and ApplyFTP have to run before this point because the folder's inner XML
             // is copied from clsObj.XML below; the folder is first appended under the current
             // branch's folder container.
-            clsXpath.AppendFormat( strFdFolderAppendXPath,  uiModelType == (int)ModelType1.AM ? strDm : strTm );
+            clsXpath.AppendFormat( strFdFolderAppendXPath,  uiModelType == (int)ModuleType.typeDM ? strDm : strTm );
             //設定値
             XmlNode oNode = odProfileData.getXmlNode( clsXpath.ToString() );
             // Without a folder container on this side nothing is added.
@@ -597,7 +589,7 @@ namespace OptionManagement
 
                 // The ternary is reversed here and picks the branch opposite to the one written
                 // above.
-                pathT.AppendFormat(strFdFolderAppendXPath, uiModelType == (int)ModelType1.AM ? strTm : strDm);
+                pathT.AppendFormat(strFdFolderAppendXPath, uiModelType == (int)ModuleType.typeDM ? strTm : strDm);
 
                 XmlNode idstTree = odProfileData.getXmlNode(pathT.ToString());
 
@@ -614,7 +606,7 @@ namespace OptionManagement
                 dupFolder.SetAttribute("parent", uiSettingType.ToString());
 
                 //DM-TM操作に伴うリモート設定内容変更(処理構造の違いを反映)
-                if (uiModelType == (int)ModelType1.AM)
+                if (uiModelType == (int)ModuleType.typeDM)
                 {
                     //AM → TM
                     string xActionsPath = "Actions/AutoSendViaEmail";
@@ -794,7 +786,7 @@ namespace OptionManagement
                 StringBuilder clsXpath = new StringBuilder();
                 // Each folder goes through the same steps as AddCfgFdFolder, with the branch XPath
                 // rebuilt per item.
-                clsXpath.AppendFormat(strFdFolderAppendXPath, uiModelType == (int)ModelType1.AM ? strDm : strTm);
+                clsXpath.AppendFormat(strFdFolderAppendXPath, uiModelType == (int)ModuleType.typeDM ? strDm : strTm);
                 //設定値
                 XmlNode oNode = odProfileData.getXmlNode(clsXpath.ToString());
                 if (oNode == null)
@@ -905,7 +897,7 @@ namespace OptionManagement
                 {
                     StringBuilder pathT = new StringBuilder();
 
-                    pathT.AppendFormat(strFdFolderAppendXPath, uiModelType == (int)ModelType1.AM ? strTm : strDm);
+                    pathT.AppendFormat(strFdFolderAppendXPath, uiModelType == (int)ModuleType.typeDM ? strTm : strDm);
 
                     XmlNode idstTree = odProfileData.getXmlNode(pathT.ToString());
 
@@ -921,7 +913,7 @@ namespace OptionManagement
                     dupFolder.SetAttribute("parent", uiSettingType.ToString());
 
                     //DM-TM操作に伴うリモート設定内容変更(処理構造の違いを反映)
-                    if (uiModelType == (int)ModelType1.AM)
+                    if (uiModelType == (int)ModuleType.typeDM)
                     {
                         //AM → TM
                         string xActionsPath = "Actions/AutoSendViaEmail";
@@ -1082,7 +1074,7 @@ namespace OptionManagement
             StringBuilder clsXpath = new StringBuilder();
             // The append XPath addresses the profile container, not a single profile, because the
             // new element becomes its last child.
-            clsXpath.AppendFormat( strMfEmailProfileAppendXPath, uiModelType == (int)ModelType1.AM ? strDm : strTm );
+            clsXpath.AppendFormat( strMfEmailProfileAppendXPath, uiModelType == (int)ModuleType.typeDM ? strDm : strTm );
             //設定値
             XmlNode oNode = odProfileData.getXmlNode( clsXpath.ToString() );
             if( oNode == null ) { clsObj = null; return Return.retError; }
@@ -1158,7 +1150,7 @@ namespace OptionManagement
             //XPath設定
             StringBuilder clsXpath = new StringBuilder();
             // This container is the one SetCfgMfFTP carries over when it replaces the FTP node.
-            clsXpath.AppendFormat( strMfFTPProfileAppendXPath, uiModelType == (int)ModelType1.AM ? strDm : strTm );
+            clsXpath.AppendFormat( strMfFTPProfileAppendXPath, uiModelType == (int)ModuleType.typeDM ? strDm : strTm );
             //設定値
             XmlNode oNode = odProfileData.getXmlNode( clsXpath.ToString() );
             if( oNode == null ) { clsObj = null; return Return.retError; }
@@ -1205,7 +1197,7 @@ namespace OptionManagement
             //XPath設定
             StringBuilder clsXpath = new StringBuilder();
             // The folder is found by its type under the current branch.
-            clsXpath.AppendFormat( strFdFolderXPath, uiModelType == (int)ModelType1.AM ? strDm : strTm, clsObj.uiType );
+            clsXpath.AppendFormat( strFdFolderXPath, uiModelType == (int)ModuleType.typeDM ? strDm : strTm, clsObj.uiType );
             //Xml削除
             bool bRet = odProfileData.removeXmlNode( clsXpath.ToString() );
             // If removal fails, retError comes back and the other branch is not touched.
@@ -1240,7 +1232,7 @@ namespace OptionManagement
                 StringBuilder clsTargetPath = new StringBuilder();
 
                 // The copy is looked for by the same type under the opposite branch.
-                clsTargetPath.AppendFormat(strFdFolderXPath, uiModelType == (int)ModelType1.AM ? strTm : strDm, clsObj.uiType);
+                clsTargetPath.AppendFormat(strFdFolderXPath, uiModelType == (int)ModuleType.typeDM ? strTm : strDm, clsObj.uiType);
 
                 XmlNode targetData = odProfileData.XML.SelectSingleNode(clsTargetPath.ToString());
 
@@ -1278,7 +1270,7 @@ namespace OptionManagement
             StringBuilder clsXpath = new StringBuilder();
             // IDs outside the MailProfileID bounds were refused above; an ID in range addresses
             // one profile under the current branch.
-            clsXpath.AppendFormat( strMfEmailProfileXPath, uiModelType == (int)ModelType1.AM ? strDm : strTm, uiId );
+            clsXpath.AppendFormat( strMfEmailProfileXPath, uiModelType == (int)ModuleType.typeDM ? strDm : strTm, uiId );
             //存在チェック
             XmlNode oTarget = odProfileData.getXmlNode( clsXpath.ToString() );
             // An absent profile is a parameter error, retErrParam, kept apart from the retError of
@@ -1308,7 +1300,7 @@ namespace OptionManagement
             StringBuilder clsXpath = new StringBuilder();
             // The FTP profile ID was checked against the same MailProfileID bounds as mail
             // profiles.
-            clsXpath.AppendFormat( strMfFTPProfileXPath, uiModelType == (int)ModelType1.AM ? strDm : strTm, uiId  );
+            clsXpath.AppendFormat( strMfFTPProfileXPath, uiModelType == (int)ModuleType.typeDM ? strDm : strTm, uiId  );
             //存在チェック
             XmlNode oTarget = odProfileData.getXmlNode( clsXpath.ToString() );
             // As for mail profiles, an unknown ID gives retErrParam and nothing is removed.

@@ -2,17 +2,7 @@ using System;
 using System.Text;
 using System.Threading;
 using System.Xml;
-using DDOption;
-using DevCommandUI;
-using FtpInfoSeter;
-using OatOption;
-using WordOption;
-using MailInfoSeter;
-using GeneralOption;
-using ManualOption;
 using OptionXML;
-using Device;
-using DSSLogger;
 
 namespace OptionManagement
 {
@@ -580,7 +570,7 @@ namespace OptionManagement
             try
             {
                 StringBuilder sbAllFtpProfile = new StringBuilder();
-                sbAllFtpProfile.AppendFormat("/Profile/{0}/MailFtp/FTP/FTP/ProfileList/Profile/ServerInformation", (this.uiModelType == (uint)DeviceModel.DSDM) ? strDm : strTm);
+                sbAllFtpProfile.AppendFormat("/Profile/{0}/MailFtp/FTP/FTP/ProfileList/Profile/ServerInformation", (this.uiModelType == (uint)ModuleType.typeDM) ? strDm : strTm);
                 XmlNodeList allFtpProfile = odProfile.getXmlNodes(sbAllFtpProfile.ToString());
                 if (allFtpProfile == null) return Return.retError;
                 foreach (XmlNode ftpProfile in allFtpProfile)
@@ -663,7 +653,7 @@ namespace OptionManagement
             // the element type. Only the section chosen by uiModelType is searched, so a profile's
             // other model section is never patched by the transfer helpers.
             string xPathDvDevice = String.Format(strDvDeviceElementXPath,
-                (this.uiModelType == (uint)DeviceModel.DSDM) ? strDm : strTm, device, elemetType);
+                (this.uiModelType == (uint)ModuleType.typeDM) ? strDm : strTm, device, elemetType);
             return odProfile.getXmlNode(xPathDvDevice);
         }
 
@@ -1174,8 +1164,8 @@ namespace OptionManagement
                 // Both bounds are the enum's IndexDMFd or IndexTMFd plus one, and the loop
                 // includes both ends. For example, bounds of 5 and 13 would read the nine folders
                 // at indexes 5 through 13.
-                UInt32 uiStartIndex = (uint)(uiModelType == (uint)DeviceModel.DSDM ? Folder.AutoDownloadInfo1.IndexDMFd + 1 : Folder.AutoDownloadInfo1.IndexTMFd + 1);
-                UInt32 uiEndIndex = (uint)(uiModelType == (uint)DeviceModel.DSDM ? Folder.AutoDownloadInfo9.IndexDMFd + 1 : Folder.AutoDownloadInfo9.IndexTMFd + 1);
+                UInt32 uiStartIndex = (uint)(uiModelType == (uint)ModuleType.typeDM ? Folder.AutoDownloadInfo1.IndexDMFd + 1 : Folder.AutoDownloadInfo1.IndexTMFd + 1);
+                UInt32 uiEndIndex = (uint)(uiModelType == (uint)ModuleType.typeDM ? Folder.AutoDownloadInfo9.IndexDMFd + 1 : Folder.AutoDownloadInfo9.IndexTMFd + 1);
 
                 bool bExistDownFolder = false;
 
@@ -1196,7 +1186,7 @@ namespace OptionManagement
                 }
                 StringBuilder sbParentXPath = new StringBuilder();
                 sbParentXPath.AppendFormat("/Profile/{0}/FolderDesign/FolderList/Folder[@type='{1}']/Actions/AutoDownload",
-                    (uiModelType == (uint)DeviceModel.DSDM) ? strDm : strTm, (uint)(uiModelType == (uint)DeviceModel.DSDM ? Folder.UserFolder : Folder.TrUserFolder));
+                    (uiModelType == (uint)ModuleType.typeDM) ? strDm : strTm, (uint)(uiModelType == (uint)ModuleType.typeDM ? Folder.UserFolder : Folder.TrUserFolder));
                 XmlNode parentXPath = odProfile.getXmlNode(sbParentXPath.ToString());
                 if (parentXPath == null) return Return.retError;
 

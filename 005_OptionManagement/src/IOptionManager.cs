@@ -6,11 +6,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml;
 
-using Ds.OptionXML;
-using Ds.Utility;
-using Ds.RSCommunicator.ServerObject;
 
-using DssLib = Ds.UtilityLibrary;
 using Debug = System.Diagnostics.Debug;
 
 namespace OptionManagement
@@ -36,6 +32,26 @@ namespace OptionManagement
         /// Specification of ALLUSERSPROFILE
         /// </summary>
         private const string cstrEnvALLUSERSPROFILE = @"%ALLUSERSPROFILE%";
+        /// <summary>
+        /// Specification of USERPROFILE
+        /// </summary>
+        private const string cstrEnvUSERPROFILE = @"%USERPROFILE%";
+        /// <summary>
+        /// Folder aliases used in the folder paths of the profile
+        /// </summary>
+        private const string cstrFolderAppData = "[AppDataFolder]";
+        private const string cstrFolderCommonAppData = "[CommonAppDataFolder]";
+        private const string cstrFolderDesktopFolder = "[DesktopFolder]";
+        private const string cstrFolderLocalAppData = "[LocalAppDataFolder]";
+        private const string cstrFolderPersonalFolder = "[PersonalFolder]";
+        private const string cstrFolderTemplates = "[TemplateFolder]";
+        private const string cstrFolderProgramFilesFolder = "[ProgramFilesFolder]";
+        private const string cstrFolderMediaFolder = "[MediaFolder]";
+        private const string cstrFolderTempFolder = "[TempFolder]";
+        /// <summary>
+        /// Buffer size of a folder path (MAX_PATH)
+        /// </summary>
+        private const int GetFolderMaxSize = 260;
         /// <summary>
         /// Specification of the user shell folders key
         /// </summary>

@@ -1,8 +1,6 @@
 using System;
 using System.Xml;
 using OptionXML;
-using DSSMailParam;
-using DSSMailIF;
 
 namespace OptionManagement
 {

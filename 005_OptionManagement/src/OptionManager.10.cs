@@ -241,11 +241,11 @@ namespace OptionManagement
                 }
                 
                 // OAT設定ファイル取得
-                using (DSS.OlyOatCommunicator.IpcConnector objIpcConnector = new DSS.OlyOatCommunicator.IpcConnector())
+                using (SOLLATRA.TalvaLixCommunicator.IpcConnector objIpcConnector = new SOLLATRA.TalvaLixCommunicator.IpcConnector())
 				{                
-					DSS.OlyOatCommunicator.OATCommunicator objOATCommunication = new DSS.OlyOatCommunicator.OATCommunicator(objIpcConnector);
+					SOLLATRA.TalvaLixCommunicator.OATCommunicator objOATCommunication = new SOLLATRA.TalvaLixCommunicator.OATCommunicator(objIpcConnector);
 					
-					DSS.OlyOatCommunicator.OatRequestArgs objArgs = new DSS.OlyOatCommunicator.OatRequestArgs();
+					SOLLATRA.TalvaLixCommunicator.OatRequestArgs objArgs = new SOLLATRA.TalvaLixCommunicator.OatRequestArgs();
 					
 					// LogInIDに環境変数「USERNAME」を設定
 					objArgs.LoginID = System.Environment.UserName;
@@ -256,11 +256,11 @@ namespace OptionManagement
 					// 起動モードの設定
 					if (emSysMode_ == ModuleType.typeDM)
 					{
-				    	objArgs.ApplicationType = OlyOatComRo.ocApplicationType.ocDictationApplication;
+				    	objArgs.ApplicationType = TalvaLixComRo.ocApplicationType.ocApplicationTypeDM;
 					}
 					else if(emSysMode_ == ModuleType.typeTM)
 					{
-				    	objArgs.ApplicationType = OlyOatComRo.ocApplicationType.ocTranscriptionApplication;
+				    	objArgs.ApplicationType = TalvaLixComRo.ocApplicationType.ocApplicationTypeTM;
 					}
 					
 					long lCounter = 0;
@@ -272,15 +272,15 @@ namespace OptionManagement
 					
 					if(objRegistry != null)
 					{
-					    strOACClientPath = (string)objRegistry.GetValue(cstrRegValPath) + "\\SCPClient.exe";
+					    strOACClientPath = Path.Combine((string)objRegistry.GetValue(cstrRegValPath), "SCPClient.exe");
 					}
                 
                     while(true)
 					{
-					    OlyOatComRo.ocResultCode emResultCode = objOATCommunication.FetchConfigFile(objArgs);
+					    TalvaLixComRo.ocResultCode emResultCode = objOATCommunication.FetchConfigFile(objArgs);
 					    
 					    // 成功時
-					    if(emResultCode == OlyOatComRo.ocResultCode.ocSuccess)
+					    if(emResultCode == TalvaLixComRo.ocResultCode.AS_O_OAT_RES_000000_SUCCESS)
 					    {
 					    	OptionXml objOptionXml  = new OptionXml(strTemporaryFile);
 					    	
@@ -329,7 +329,7 @@ namespace OptionManagement
 					    	break;
 					    }
 					    // 失敗またはタイムアウトの場合
-					    else if((emResultCode == OlyOatComRo.ocResultCode.ocAborted) || (emResultCode == OlyOatComRo.ocResultCode.ocFailure))
+					    else if((emResultCode == TalvaLixComRo.ocResultCode.AS_O_OAT_RES_090001_IPC_TIMEOUT) || (emResultCode == TalvaLixComRo.ocResultCode.AS_O_OAT_RES_090000_IPC_ERROR))
 					    {
 					    	if(lCounter == 0)
 					    	{
@@ -373,7 +373,7 @@ namespace OptionManagement
 					    }
 					    else
 					    {
-					    	if(emResultCode == OlyOatComRo.ocResultCode.ocMultichannelNotFound)
+					    	if(emResultCode == TalvaLixComRo.ocResultCode.AS_O_OAT_RES_000201_USER_NOT_FOUND)
 					    	{
 					    		oatResultCode = WebScpResultCode.NotExistsUser;
 					    	}

@@ -10,8 +10,6 @@ using OptionXML;
 using System.Security.Principal;
 
 
-using DSSMailParam;
-using DSSMailIF;
 
 namespace OptionManagement
 {
@@ -112,7 +110,7 @@ namespace OptionManagement
 #if DEBUG
             StringBuilder debugTraceGetUriBuild = new StringBuilder();
             debugTraceGetUriBuild.Append("remotePath=").Append(remotePath);
-            iDssLog_.Debug("GetUri", debugTraceGetUriBuild.ToString());
+            iDssLog_.Debug(cstrClassNameOptionManager, "GetUri", debugTraceGetUriBuild.ToString());
 #endif
             sb.Append(remotePath);
             //ネットワーク接続されている場合、別な手段でチェック
@@ -202,7 +200,7 @@ namespace OptionManagement
             StringBuilder debugTraceGetUNCPathBuild = new StringBuilder();
             debugTraceGetUNCPathBuild.Append("path = ").Append(path);
             debugTraceGetUNCPathBuild.Append(" sb = ").Append(sb.ToString());
-            iDssLog_.Debug("GetUNCPath", debugTraceGetUNCPathBuild.ToString());
+            iDssLog_.Debug(cstrClassNameOptionManager, "GetUNCPath", debugTraceGetUNCPathBuild.ToString());
 #endif
             if (CheckPathIsUnc(sb.ToString()))
             {

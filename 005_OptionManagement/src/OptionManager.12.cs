@@ -1,8 +1,6 @@
 using SOLLATRA.DSSLogger;
-using DSS.DSSMailIF;
-using DSS.DSSMailParam;
+using SOLLATRA.DSSLogger.Diagnosis;
 using DSS.RepositoryServiceCommunicator;
-using OlyOatComRo.Communicator;
 using OptionManagement;
 using OptionXML;
 using System;

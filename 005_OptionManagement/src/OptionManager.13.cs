@@ -28,7 +28,7 @@ namespace OptionManagement
         /// <summary>
         /// ログ用インタフェース
         /// </summary>
-        private static IDssLog iDssLog_ = LogManager.GetFileLogger(ComponentType.DssOperator);
+        private static IDssLog iDssLog_ = LogManager.GetFileLogger(ComponentType.OptionManager);
         #endregion
         
         #region メソッド(private)

@@ -1,6 +1,5 @@
-using System; using System.Collections; using System.Collections.Generic; using System.Globalization; using System.Text; using System.Threading; using System.Xml; using System.Net; using System.IO; using System.Resources; using OptionXML;
+using System; using System.Collections; using System.Collections.Generic; using System.Globalization; using System.Text; using System.Threading; using System.Xml; using System.Net; using System.IO; using System.Resources; using OptionXML; using SOLLATRA.DSSLogger.Diagnosis;
 
-using CRM; using RemoteServiceUtils;  using OATTokenManager;
 
 namespace OptionManagement
 {
@@ -189,13 +188,13 @@ namespace OptionManagement
             if ( emModelType == ModuleType.typeNotificationTM )
             {
                 emSysMode_ = ModuleType.typeTM;
-                uiModelType_ = (int)CfgMnMode.TM;
+                uiModelType_ = (int)ModuleType.typeTM;
                 _bNotification = true;
             }
             else if ( emModelType == ModuleType.typeNotificationDM )
             {
                 emSysMode_ = ModuleType.typeDM;
-                uiModelType_ = (int)CfgMnMode.DM;
+                uiModelType_ = (int)ModuleType.typeDM;
                 _bNotification = true;
             }
             else
@@ -408,9 +407,9 @@ namespace OptionManagement
 
             foreach( OptionManagerEventArgs e in cacheOptionManager_.arrEvent )
             {
-                 if ( optEvent != null )
+                 if ( dataChangeEvent_ != null )
                  {
-                     optEvent( this, e );
+                     dataChangeEvent_( this, e );
                  }
             }
 
@@ -479,7 +478,7 @@ namespace OptionManagement
             }
 
             StringBuilder xPath = new StringBuilder();
-            xPath.AppendFormat( strUsrMainWindowXPath, ( uiModelType == (uint)CfgMnMode.DM ) ? (int)CfgMnMode.DM : (int)CfgMnMode.TM ); 
+            xPath.AppendFormat( strUsrMainWindowXPath, ( uiModelType == (uint)ModuleType.typeDM ) ? (int)ModuleType.typeDM : (int)ModuleType.typeTM ); 
 
             XmlNode xDoc = odAppliData.getXmlNode( xPath.ToString() );
             if ( xDoc == null )
@@ -505,7 +504,7 @@ namespace OptionManagement
         /// <returns>execution result</returns>
         public Return GetUsrWcVREditor( out UsrWcVREditor clsObj)
         {
-            if ( uiModelType != (uint)CfgMnMode.DM )
+            if ( uiModelType != (uint)ModuleType.typeDM )
             {
                 clsObj = null;
                 iDssLog_.Error( cstrClassNameOptionManager, cstrMethodNameGetGetUsrWcVREditor, cstrNotSupportedForTM);
@@ -522,7 +521,7 @@ namespace OptionManagement
             }
 
             StringBuilder xPath = new StringBuilder();
-            xPath.AppendFormat( strUsrVREditorXPath, ( uiModelType == (uint)CfgMnMode.DM ) ? (int)CfgMnMode.DM : (int)CfgMnMode.TM );
+            xPath.AppendFormat( strUsrVREditorXPath, ( uiModelType == (uint)ModuleType.typeDM ) ? (int)ModuleType.typeDM : (int)ModuleType.typeTM );
 
             XmlNode xDoc = odAppliData.getXmlNode( xPath.ToString() );
             if ( xDoc == null )
@@ -558,7 +557,7 @@ namespace OptionManagement
             }
 
             StringBuilder xPath = new StringBuilder();
-            xPath.AppendFormat( strUsrTCWXPath, ( uiModelType == (uint)CfgMnMode.DM ) ? (int)CfgMnMode.DM : (int)CfgMnMode.TM );
+            xPath.AppendFormat( strUsrTCWXPath, ( uiModelType == (uint)ModuleType.typeDM ) ? (int)ModuleType.typeDM : (int)ModuleType.typeTM );
 
             XmlNode xDoc = odAppliData.getXmlNode( xPath.ToString() );
             if ( xDoc == null )
@@ -595,7 +594,7 @@ namespace OptionManagement
             }
 
             StringBuilder xPath = new StringBuilder();
-            xPath.AppendFormat( strUsrTranscribeBarXPath, ( uiModelType == (uint)CfgMnMode.DM ) ? (int)CfgMnMode.DM : (int)CfgMnMode.TM );
+            xPath.AppendFormat( strUsrTranscribeBarXPath, ( uiModelType == (uint)ModuleType.typeDM ) ? (int)ModuleType.typeDM : (int)ModuleType.typeTM );
 
             XmlNode xDoc = odAppliData.getXmlNode( xPath.ToString() );
             if ( xDoc == null )
@@ -632,7 +631,7 @@ namespace OptionManagement
             }
 
             StringBuilder xPath = new StringBuilder();
-            xPath.AppendFormat( strUsrPlaybackControlWindowXPath, ( uiModelType == (uint)CfgMnMode.DM ) ? (int)CfgMnMode.DM : (int)CfgMnMode.TM );
+            xPath.AppendFormat( strUsrPlaybackControlWindowXPath, ( uiModelType == (uint)ModuleType.typeDM ) ? (int)ModuleType.typeDM : (int)ModuleType.typeTM );
 
             XmlNode xDoc = odAppliData.getXmlNode( xPath.ToString() );
             if ( xDoc == null )
@@ -669,7 +668,7 @@ namespace OptionManagement
             }
 
             StringBuilder xPath = new StringBuilder();
-            xPath.AppendFormat( strUsrDirectrecordingWindowXPath, ( uiModelType == (uint)CfgMnMode.DM ) ? (int)CfgMnMode.DM : (int)CfgMnMode.TM );
+            xPath.AppendFormat( strUsrDirectrecordingWindowXPath, ( uiModelType == (uint)ModuleType.typeDM ) ? (int)ModuleType.typeDM : (int)ModuleType.typeTM );
 
             XmlNode xDoc = odAppliData.getXmlNode( xPath.ToString() );
             if ( xDoc == null )
@@ -706,7 +705,7 @@ namespace OptionManagement
             }
 
             StringBuilder xPath = new StringBuilder();
-            xPath.AppendFormat( strUsrNotificationWindowXPath, ( uiModelType == (uint)CfgMnMode.DM ) ? (int)CfgMnMode.DM : (int)CfgMnMode.TM );
+            xPath.AppendFormat( strUsrNotificationWindowXPath, ( uiModelType == (uint)ModuleType.typeDM ) ? (int)ModuleType.typeDM : (int)ModuleType.typeTM );
 
             XmlNode xDoc = odAppliData.getXmlNode( xPath.ToString() );
             if ( xDoc == null )
@@ -743,13 +742,13 @@ namespace OptionManagement
         public Return GetOtherUsrOtherSettings( out UsrOtherSettings clsObj )
         {
             uint type;
-            if ( uiModelType == (uint)CfgMnMode.DM )
+            if ( uiModelType == (uint)ModuleType.typeDM )
             {
-                type = (uint)CfgMnMode.TM;
+                type = (uint)ModuleType.typeTM;
             }
             else
             {
-                type = (uint)CfgMnMode.DM;
+                type = (uint)ModuleType.typeDM;
             }
             Return ret =  GetUsrOtherSettings( out clsObj, type );
             return ret;
@@ -762,7 +761,7 @@ namespace OptionManagement
         /// <returns>execution result</returns>
         public Return GetDmUsrOtherSettings( out UsrOtherSettings clsObj )
         {
-            Return ret = GetUsrOtherSettings( out clsObj, (uint)CfgMnMode.DM );
+            Return ret = GetUsrOtherSettings( out clsObj, (uint)ModuleType.typeDM );
             return ret;
         }
 
@@ -773,7 +772,7 @@ namespace OptionManagement
         /// <returns>execution result</returns>
         public Return GetTmUsrOtherSettings( out UsrOtherSettings clsObj )
         {
-            Return ret = GetUsrOtherSettings( out clsObj, (uint)CfgMnMode.TM );
+            Return ret = GetUsrOtherSettings( out clsObj, (uint)ModuleType.typeTM );
             return ret;
         }
 
@@ -796,7 +795,7 @@ namespace OptionManagement
             }
 
             StringBuilder xPath = new StringBuilder();
-            xPath.AppendFormat( strUsrOtherSettingsXPath, ( modelType == (uint)CfgMnMode.DM ) ? (int)CfgMnMode.DM : (int)CfgMnMode.TM );
+            xPath.AppendFormat( strUsrOtherSettingsXPath, ( modelType == (uint)ModuleType.typeDM ) ? (int)ModuleType.typeDM : (int)ModuleType.typeTM );
 
             XmlNode xDoc = odAppliData.getXmlNode( xPath.ToString() );
             if ( xDoc == null )

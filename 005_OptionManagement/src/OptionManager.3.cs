@@ -5,19 +5,9 @@
  * builds an OptionXml for the profile name in strProfileName_ and saves the profile's XML,
  * returning retError if FileSave reports false. The folder, workflow-general, e-mail profile and
  * FTP profile setters also read the current value before changing it. After a successful save they
- * raise OnOptionManagerChanged with the old and new objects. Nothing is batched: every successful
+ * raise dataChangeEvent_ with the old and new objects. Nothing is batched: every successful
  * base call is followed by its own save.
  */
-using DSSControls;
-using DSSEngineerDictionary;
-using DSSRolePrivilegeLogin;
-using DssProfileManager;
-using OptionCommonDataType;
-using OptionBase;
-using OptionUtil;
-using EventStringDef;
-using DSSMailParam;
-using DSSMailIF;
 
 namespace OptionManagement
 {
@@ -252,7 +242,7 @@ namespace OptionManagement
 
 			// Listeners are notified only after the save succeeds. The null check skips building
 			// the arguments when nothing has subscribed.
-			if( OnOptionManagerChanged != null )
+			if( dataChangeEvent_ != null )
 			{
 				OptionManagerEventArgs eventArg = new OptionManagerEventArgs();
 				// Every event in this file sets uiOperation to 1. A uiDataType of 1 marks the
@@ -266,7 +256,7 @@ namespace OptionManagement
 
 				// The handlers run synchronously on the calling thread. An exception thrown by a
 				// handler propagates out of this setter after the file has already been saved.
-				OnOptionManagerChanged( this, eventArg );
+				dataChangeEvent_( this, eventArg );
 			}
 
 			iDssLog_.Debug( cstrClassNameOptionManager, cstrMethodNameSetCfgFdFolder, cstrInfoMethodEnd );
@@ -322,7 +312,7 @@ namespace OptionManagement
 				return Return.retError;
 			}
 
-			if( OnOptionManagerChanged != null )
+			if( dataChangeEvent_ != null )
 			{
 				OptionManagerEventArgs eventArg = new OptionManagerEventArgs();
 				eventArg.uiOperation = 1u;
@@ -334,7 +324,7 @@ namespace OptionManagement
 
 				// The sender is this manager, so a handler can read any other settings from it
 				// while handling the change.
-				OnOptionManagerChanged( this, eventArg );
+				dataChangeEvent_( this, eventArg );
 			}
 
 			iDssLog_.Debug( cstrClassNameOptionManager, cstrMethodNameSetCfgWfGeneral, cstrInfoMethodEnd );
@@ -1147,7 +1137,7 @@ namespace OptionManagement
 
 			// Listeners hear about the e-mail profile change only after the profile has been
 			// saved.
-			if( OnOptionManagerChanged != null )
+			if( dataChangeEvent_ != null )
 			{
 				OptionManagerEventArgs eventArg = new OptionManagerEventArgs();
 				eventArg.uiOperation = 1u;
@@ -1159,7 +1149,7 @@ namespace OptionManagement
 
 				// A handler that throws propagates out of this setter after the save has already
 				// succeeded.
-				OnOptionManagerChanged( this, eventArg );
+				dataChangeEvent_( this, eventArg );
 			}
 
 			iDssLog_.Debug( cstrClassNameOptionManager, cstrMethodNameSetCfgMfEmailProfile, cstrInfoMethodEnd );
@@ -1250,7 +1240,7 @@ namespace OptionManagement
 				return Return.retError;
 			}
 
-			if( OnOptionManagerChanged != null )
+			if( dataChangeEvent_ != null )
 			{
 				OptionManagerEventArgs eventArg = new OptionManagerEventArgs();
 				eventArg.uiOperation = 1u;
@@ -1262,7 +1252,7 @@ namespace OptionManagement
 
 				// The handlers run before the end log entry, so a slow handler delays the return
 				// of this setter.
-				OnOptionManagerChanged( this, eventArg );
+				dataChangeEvent_( this, eventArg );
 			}
 
 			iDssLog_.Debug( cstrClassNameOptionManager, cstrMethodNameSetCfgMfFTPProfile, cstrInfoMethodEnd );

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Text;
-using DSSLogger;
 using OptionXML;
 using System.Xml; 
 
@@ -49,19 +48,19 @@ namespace OptionManagement
             }
 
             // Part III: Invoke option changed event
-            if (OptionValueChanged_ != null)
+            if (dataChangeEvent_ != null)
             {
                 // Create options manager event type object
                 OptionManagerEventArgs e = new OptionManagerEventArgs();
 
                 // Set the information in the event data
-                e.uiOperation = (uint)EnOmOptionOperationType.MODIFY;
-                e.uiDataType = (uint)EnOmOptionDataType.MAIL_SEND_RECEIVE_SETTING;
+                e.uiOperation = (uint)OptionManagerEventArgs.ChangeOperation.opeChange;
+                e.uiDataType = (uint)OptionManagerEventArgs.ChangeDataType.CfgMfSendReceive;
                 e.clsPreObj = clsPreObj;
                 e.clsPostObj = clsObj;
 
                 // Raise the option changed event
-                OptionValueChanged_(this, e);
+                dataChangeEvent_(this, e);
             }
 
             // Output end info.
@@ -221,19 +220,19 @@ namespace OptionManagement
             }
 
             // Part III: Invoke option changed event
-            if (OptionValueChanged_ != null)
+            if (dataChangeEvent_ != null)
             {
                 // Create options manager event type object
                 OptionManagerEventArgs e = new OptionManagerEventArgs();
 
                 // Set the information in the event data
-                e.uiOperation = (uint)EnOmOptionOperationType.ADD;
-                e.uiDataType = (uint)EnOmOptionDataType.FILE_DESTINATION;
+                e.uiOperation = (uint)OptionManagerEventArgs.ChangeOperation.opeAdd;
+                e.uiDataType = (uint)OptionManagerEventArgs.ChangeDataType.CfgFdFolder;
                 e.clsPreObj = null;
                 e.clsPostObj = clsObj;
 
                 // Raise the option changed event
-                OptionValueChanged_(this, e);
+                dataChangeEvent_(this, e);
             }
 
             // Output end info.
@@ -262,7 +261,7 @@ namespace OptionManagement
             }
 
             // Part III: Invoke option changed event
-            if (OptionValueChanged_ != null)
+            if (dataChangeEvent_ != null)
             {
                 foreach (CfgFdFolder clsFolder in arrFolderList)
                 {
@@ -270,13 +269,13 @@ namespace OptionManagement
                     OptionManagerEventArgs e = new OptionManagerEventArgs();
 
                     // Set the information in the event data
-                    e.uiOperation = (uint)EnOmOptionOperationType.ADD;
-                    e.uiDataType = (uint)EnOmOptionDataType.FILE_DESTINATION;
+                    e.uiOperation = (uint)OptionManagerEventArgs.ChangeOperation.opeAdd;
+                    e.uiDataType = (uint)OptionManagerEventArgs.ChangeDataType.CfgFdFolder;
                     e.clsPreObj = null;
                     e.clsPostObj = clsFolder;
 
                     // Raise the option changed event
-                    OptionValueChanged_(this, e);
+                    dataChangeEvent_(this, e);
                 }
             }
 
@@ -305,19 +304,19 @@ namespace OptionManagement
             }
 
             // Part III: Invoke option changed event
-            if (OptionValueChanged_ != null)
+            if (dataChangeEvent_ != null)
             {
                 // Create options manager event type object
                 OptionManagerEventArgs e = new OptionManagerEventArgs();
 
                 // Set the information in the event data
-                e.uiOperation = (uint)EnOmOptionOperationType.ADD;
-                e.uiDataType = (uint)EnOmOptionDataType.MAIL_PROFILE;
+                e.uiOperation = (uint)OptionManagerEventArgs.ChangeOperation.opeAdd;
+                e.uiDataType = (uint)OptionManagerEventArgs.ChangeDataType.CfgMfEmailProfile;
                 e.clsPreObj = null;
                 e.clsPostObj = clsObj;
 
                 // Raise the option changed event
-                OptionValueChanged_(this, e);
+                dataChangeEvent_(this, e);
             }
 
             // Output end info.
@@ -347,19 +346,19 @@ namespace OptionManagement
             }
 
             // Part III: Invoke option changed event
-            if (OptionValueChanged_ != null)
+            if (dataChangeEvent_ != null)
             {
                 // Create options manager event type object
                 OptionManagerEventArgs e = new OptionManagerEventArgs();
 
                 // Set the information in the event data
-                e.uiOperation = (uint)EnOmOptionOperationType.ADD;
-                e.uiDataType = (uint)EnOmOptionDataType.FTP_PROFILE;
+                e.uiOperation = (uint)OptionManagerEventArgs.ChangeOperation.opeAdd;
+                e.uiDataType = (uint)OptionManagerEventArgs.ChangeDataType.CfgMfFTPProfile;
                 e.clsPreObj = null;
                 e.clsPostObj = clsObj;
 
                 // Raise the option changed event
-                OptionValueChanged_(this, e);
+                dataChangeEvent_(this, e);
             }
 
             // Output end info.
@@ -389,19 +388,19 @@ namespace OptionManagement
             }
 
             // Part III: Invoke option changed event
-            if (OptionValueChanged_ != null)
+            if (dataChangeEvent_ != null)
             {
                 // Create options manager event type object
                 OptionManagerEventArgs e = new OptionManagerEventArgs();
 
                 // Set the information in the event data
-                e.uiOperation = (uint)EnOmOptionOperationType.REMOVE;
-                e.uiDataType = (uint)EnOmOptionDataType.FILE_DESTINATION;
+                e.uiOperation = (uint)OptionManagerEventArgs.ChangeOperation.opeRemove;
+                e.uiDataType = (uint)OptionManagerEventArgs.ChangeDataType.CfgFdFolder;
                 e.clsPreObj = clsObj;
                 e.clsPostObj = null;
 
                 // Raise the option changed event
-                OptionValueChanged_(this, e);
+                dataChangeEvent_(this, e);
             }
 
             // Output end info.
@@ -506,19 +505,19 @@ namespace OptionManagement
             }
 
             // Part III: Invoke option changed event
-            if (OptionValueChanged_ != null)
+            if (dataChangeEvent_ != null)
             {
                 // Create options manager event type object
                 OptionManagerEventArgs e = new OptionManagerEventArgs();
 
                 // Set the information in the event data
-                e.uiOperation = (uint)EnOmOptionOperationType.REMOVE;
-                e.uiDataType = (uint)EnOmOptionDataType.MAIL_PROFILE;
+                e.uiOperation = (uint)OptionManagerEventArgs.ChangeOperation.opeRemove;
+                e.uiDataType = (uint)OptionManagerEventArgs.ChangeDataType.CfgMfEmailProfile;
                 e.clsPreObj = clsPreObj;
                 e.clsPostObj = null;
 
                 // Raise the option changed event
-                OptionValueChanged_(this, e);
+                dataChangeEvent_(this, e);
             }
 
             // Output end info.
@@ -557,19 +556,19 @@ namespace OptionManagement
             }
 
             // Part III: Invoke option changed event
-            if (OptionValueChanged_ != null)
+            if (dataChangeEvent_ != null)
             {
                 // Create options manager event type object
                 OptionManagerEventArgs e = new OptionManagerEventArgs();
 
                 // Set the information in the event data
-                e.uiOperation = (uint)EnOmOptionOperationType.REMOVE;
-                e.uiDataType = (uint)EnOmOptionDataType.FTP_PROFILE;
+                e.uiOperation = (uint)OptionManagerEventArgs.ChangeOperation.opeRemove;
+                e.uiDataType = (uint)OptionManagerEventArgs.ChangeDataType.CfgMfFTPProfile;
                 e.clsPreObj = clsPreObj;
                 e.clsPostObj = null;
 
                 // Raise the option changed event
-                OptionValueChanged_(this, e);
+                dataChangeEvent_(this, e);
             }
 
             // Output end info.
@@ -641,7 +640,7 @@ namespace OptionManagement
                 return Return.retError;
             }
             StringBuilder usrPath = new StringBuilder();
-            usrPath.AppendFormat(strUsrMainWindowXPath, (this.uiModelType == (uint)enmModelType.TYPE_TM) ? (int)enmModelType.TYPE_TM : (int)enmModelType.TYPE_DS);
+            usrPath.AppendFormat(strUsrMainWindowXPath, (this.uiModelType == (uint)ModuleType.typeTM) ? (int)ModuleType.typeTM : (int)ModuleType.typeDM);
 
             // Make replace XML
             XmlElement xmlMainWindow = odAppliData.XML.CreateElement("main_window");
@@ -670,7 +669,7 @@ namespace OptionManagement
 
         public Return SetUsrWcVREditor(UsrWcVREditor clsObj)
         {
-            if (this.uiModelType != (uint)enmModelType.TYPE_TM)
+            if (this.uiModelType != (uint)ModuleType.typeTM)
             {
                 iDssLog_.Error(cstrClassNameOptionManager, cstrMethodNameSetUsrWcVREditor, cstrNotSupportedForTM);
                 return Return.retError;
@@ -686,7 +685,7 @@ namespace OptionManagement
                 return Return.retError;
             }
             StringBuilder strUsrVREditor = new StringBuilder();
-            strUsrVREditor.AppendFormat(strUsrVREditorXPath, (this.uiModelType == (uint)enmModelType.TYPE_TM) ? (int)enmModelType.TYPE_TM : (int)enmModelType.TYPE_DS);
+            strUsrVREditor.AppendFormat(strUsrVREditorXPath, (this.uiModelType == (uint)ModuleType.typeTM) ? (int)ModuleType.typeTM : (int)ModuleType.typeDM);
 
             // Make replace XML
             XmlElement xmlVRWindow = odAppliData.XML.CreateElement("VREditor");
@@ -724,7 +723,7 @@ namespace OptionManagement
                 return Return.retError;
             }
             StringBuilder strUsrTCW = new StringBuilder();
-            strUsrTCW.AppendFormat(strUsrTCWXPath, (this.uiModelType == (uint)enmModelType.TYPE_TM) ? (int)enmModelType.TYPE_TM : (int)enmModelType.TYPE_DS);
+            strUsrTCW.AppendFormat(strUsrTCWXPath, (this.uiModelType == (uint)ModuleType.typeTM) ? (int)ModuleType.typeTM : (int)ModuleType.typeDM);
 
             // Make replace XML
             XmlElement xmlTCWindow = odAppliData.XML.CreateElement("TextCorrectionWindow");
@@ -763,7 +762,7 @@ namespace OptionManagement
                 return Return.retError;
             }
             StringBuilder strUsrTB = new StringBuilder();
-            strUsrTB.AppendFormat(strUsrTranscribeBarXPath, (this.uiModelType == (uint)enmModelType.TYPE_TM) ? (int)enmModelType.TYPE_TM : (int)enmModelType.TYPE_DS);
+            strUsrTB.AppendFormat(strUsrTranscribeBarXPath, (this.uiModelType == (uint)ModuleType.typeTM) ? (int)ModuleType.typeTM : (int)ModuleType.typeDM);
 
             // Make replace XML
             XmlElement xmlTranscribeBar = odAppliData.XML.CreateElement("transcribe_bar");
@@ -802,7 +801,7 @@ namespace OptionManagement
                 return Return.retError;
             }
             StringBuilder strUsrPCW = new StringBuilder();
-            strUsrPCW.AppendFormat(strUsrPlaybackControlWindowXPath, (this.uiModelType == (uint)enmModelType.TYPE_TM) ? (int)enmModelType.TYPE_TM : (int)enmModelType.TYPE_DS);
+            strUsrPCW.AppendFormat(strUsrPlaybackControlWindowXPath, (this.uiModelType == (uint)ModuleType.typeTM) ? (int)ModuleType.typeTM : (int)ModuleType.typeDM);
 
             // Make replace XML
             XmlElement xmlPlaybackWindow = odAppliData.XML.CreateElement("playback_control_window");
@@ -841,7 +840,7 @@ namespace OptionManagement
                 return Return.retError;
             }
             StringBuilder strUsrDW = new StringBuilder();
-            strUsrDW.AppendFormat(strUsrDirectrecordingWindowXPath, (this.uiModelType == (uint)enmModelType.TYPE_TM) ? (int)enmModelType.TYPE_TM : (int)enmModelType.TYPE_DS);
+            strUsrDW.AppendFormat(strUsrDirectrecordingWindowXPath, (this.uiModelType == (uint)ModuleType.typeTM) ? (int)ModuleType.typeTM : (int)ModuleType.typeDM);
 
             // Make replace XML
             XmlElement xmlDirectrecordingWindow = odAppliData.XML.CreateElement("directrecording_window");
@@ -880,7 +879,7 @@ namespace OptionManagement
                 return Return.retError;
             }
             StringBuilder strUsrNW = new StringBuilder();
-            strUsrNW.AppendFormat(strUsrNotificationWindowXPath, (this.uiModelType == (uint)enmModelType.TYPE_TM) ? (int)enmModelType.TYPE_TM : (int)enmModelType.TYPE_DS);
+            strUsrNW.AppendFormat(strUsrNotificationWindowXPath, (this.uiModelType == (uint)ModuleType.typeTM) ? (int)ModuleType.typeTM : (int)ModuleType.typeDM);
 
             // Make replace XML
             XmlElement xmlNotificationWindow = odAppliData.XML.CreateElement("notification_window");
@@ -919,7 +918,7 @@ namespace OptionManagement
                 return Return.retError;
             }
             StringBuilder strUsrOS = new StringBuilder();
-            strUsrOS.AppendFormat(strUsrOtherSettingsXPath, (this.uiModelType == (uint)enmModelType.TYPE_TM) ? (int)enmModelType.TYPE_TM : (int)enmModelType.TYPE_DS);
+            strUsrOS.AppendFormat(strUsrOtherSettingsXPath, (this.uiModelType == (uint)ModuleType.typeTM) ? (int)ModuleType.typeTM : (int)ModuleType.typeDM);
 
             // Make replace XML
             XmlElement xmlOtherSettings = odAppliData.XML.CreateElement("other_settings");

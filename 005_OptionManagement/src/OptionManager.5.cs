@@ -10,8 +10,8 @@ using System.Security.Principal;
 using System.Security.AccessControl;
 using OptionXML;
 using SOLLATRA.DSSLogger;
-using DSS.VelvodorOatCommunicator;
-using VelvodorOatComRo;
+using SOLLATRA.TalvaLixCommunicator;
+using TalvaLixComRo;
 using Microsoft.Win32;
 using System.Xml;
 
@@ -363,7 +363,7 @@ namespace OptionManagement
                             iDssLog_.Error(cstrClassNameOptionManager, cstrMethodNameTerminate, @"OAT Mode:" + ex.Message);
                             return Return.retError;
                         }
-                        using (DSS.VelvodorOatCommunicator.IpcConnector iIpcConnector = new IpcConnector(IpcConnector.NOWAIT))
+                        using (SOLLATRA.TalvaLixCommunicator.IpcConnector iIpcConnector = new IpcConnector(IpcConnector.NOWAIT))
                         {
                             OATCommunicator iOATCommunicator = new OATCommunicator(iIpcConnector);
                             OatRequestArgs iRequestArgs = new OatRequestArgs();

@@ -8,9 +8,6 @@ using System.Text;
 using System.Security.Principal;
 using System.Xml;
 using Microsoft.Win32;
-using DSSMailParam;
-using DSSMailIF;
-using DssLogger;
 using OptionXML;
 
 namespace OptionManagement
@@ -28,7 +25,7 @@ namespace OptionManagement
             }
 
             StringBuilder sbXPath = new StringBuilder();
-            string strAuthorTranscriptionistInfo = uiModelType_ == (int)ModelType.Author ? cstrDM : cstrTM;
+            string strAuthorTranscriptionistInfo = uiModelType_ == (int)ModuleType.typeDM ? cstrDM : cstrTM;
             sbXPath.AppendFormat(cstrViewableOptionsTopXPath, strAuthorTranscriptionistInfo);
 
             XmlNode xmlNode = odProfileData.getXmlNode(sbXPath.ToString());
@@ -48,7 +45,7 @@ namespace OptionManagement
             }
 
             StringBuilder sbXPath = new StringBuilder();
-            string strAuthorTranscriptionistInfo = uiModelType_ == (int)ModelType.Author ? cstrAuthorInfo : cstrTranscInfo;
+            string strAuthorTranscriptionistInfo = uiModelType_ == (int)ModuleType.typeDM ? cstrAuthorInfo : cstrTranscInfo;
             sbXPath.AppendFormat(cstrProfileUserTopXPath, strAuthorTranscriptionistInfo);
 
             XmlNode xmlNode = odProfileData.getXmlNode(sbXPath.ToString());
@@ -94,7 +91,7 @@ namespace OptionManagement
             }
 
             StringBuilder sbXPath_IdInfo = new StringBuilder();
-            sbXPath_IdInfo.AppendFormat(cstrIdTopXPath, clsOptMgr.uiModelType == (int)ModelType.Author ? cstrAuthor : cstrTransc);
+            sbXPath_IdInfo.AppendFormat(cstrIdTopXPath, clsOptMgr.uiModelType == (int)ModuleType.typeDM ? cstrAuthor : cstrTransc);
             if (!odProfileData.setXmlNode(sbXPath_IdInfo.ToString(), xmlNode_IdInfo))
             {
                 iDssLog_.Error(
@@ -105,7 +102,7 @@ namespace OptionManagement
             }
 
             StringBuilder sbXPath_UserVO = new StringBuilder();
-            string strAuthorTranscriptionistInfo = clsOptMgr.uiModelType == (int)ModelType.Author ? cstrDM : cstrTM;
+            string strAuthorTranscriptionistInfo = clsOptMgr.uiModelType == (int)ModuleType.typeDM ? cstrDM : cstrTM;
             sbXPath_UserVO.AppendFormat(cstrViewableOptionsTopXPath, strAuthorTranscriptionistInfo);
             if (!odProfileData.setXmlNode(sbXPath_UserVO.ToString(), xmlNode_UserVO))
             {
@@ -118,7 +115,7 @@ namespace OptionManagement
             }
 
             StringBuilder sbXPath_UserProf = new StringBuilder();
-            string strProfileUser = clsOptMgr.uiModelType == (int)ModelType.Author ? cstrAuthorInfo : cstrTranscInfo;
+            string strProfileUser = clsOptMgr.uiModelType == (int)ModuleType.typeDM ? cstrAuthorInfo : cstrTranscInfo;
             sbXPath_UserProf.AppendFormat(cstrProfileUserTopXPath, strProfileUser);
             if (!odProfileData.setXmlNode(sbXPath_UserProf.ToString(), xmlNode_UserProf))
             {
@@ -154,7 +151,7 @@ namespace OptionManagement
             }
 
             CfgIdIdentifier clsCfgIdIdentifier;
-            if (uiModelType_ == (int)ModelType.Author)
+            if (uiModelType_ == (int)ModuleType.typeDM)
             {
                 CfgIdAuthorIdentifier clsCfgIdAuthorIdentifier;
                 if (GetCfgIdAuthorIdentifier(out clsCfgIdAuthorIdentifier) != Return.retSuccess)
@@ -183,7 +180,7 @@ namespace OptionManagement
 
             // リポジトリ取得
             string strProfileFileName =  _odSystemInfo.strRepository;
-            if (clsCfgIdIdentifier.uiType == (uint)ProfileUserType.User)
+            if (clsCfgIdIdentifier.uiType == (uint)UserManagementCategory.User)
             {
                 strProfileFileName += @"\R6\UserProfiles\User\" + clsCfgIdIdentifier.strLoginID + cstrExtension;
             }
@@ -421,7 +418,7 @@ namespace OptionManagement
                 /* マージする場合 */
                 string strFolderXPath =
                     string.Format("/Profile/{0}/FolderDesign/FolderList/Folder",
-                                    uiModelType == (uint)ModelType.Author ?
+                                    uiModelType == (uint)ModuleType.typeDM ?
                                     cstrAuthorInfo :
                                     cstrTranscInfo);
 
@@ -639,7 +636,7 @@ namespace OptionManagement
                         }
                         regKey_DSSOLE.SetValue(cstrRegValOLEType, (int)RegistryValue.OLEType_Linked, RegistryValueKind.DWord);
                         regKey_DSSOLE.Close();
-                        uiOLEValue = (uint)OlelinkFolder.Linked;
+                        uiOLEValue = (uint)RegistryValue.OLEType_Linked;
                     }
                     else
                     {

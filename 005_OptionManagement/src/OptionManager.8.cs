@@ -13,7 +13,6 @@ using System.Collections;
 using System.Diagnostics;
 using System.Xml;
 using SOLLATRA.DSSLogger;
-using DSS.OptionXML;
 
 namespace OptionManagement
 {

@@ -6,10 +6,6 @@ using System.Xml;
 using System.IO;
 using System.Threading;
 using OptionXML;
-using RSCommunicator;
-using OATCommunicator;
-using DSSMailIF;
-using DSSMailParam;
 
 namespace OptionManagement
 {

@@ -1,10 +1,5 @@
 namespace OptionManagement
 {
-    using DSSLogger;
-    using DSSLogger.ENUM;
-    using DSSMailIF;
-    using DSSMailParam;
-    using RSCommunicator;
     using System;
     using System.IO;
     using System.Reflection;

@@ -1776,7 +1776,7 @@ namespace OptionManagement
         /// ロガーインスタンスの初期化
         /// </summary>
         private static IDssLog iDssLog_ =
-            LogManager.GetFileLogger(ComponentType.OPERATIONCOMP);
+            LogManager.GetFileLogger(ComponentType.OptionManager);
 
         #endregion
     }

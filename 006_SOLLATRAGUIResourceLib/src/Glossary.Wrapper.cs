@@ -43,11 +43,11 @@ namespace SOLLATRA.GUIResourceLib
 		/// 5: Failure of dll loading.</returns>
         public static GlossaryResult Initialize(string loc, string lang)
         {
-			glossary = new VelvodorDataKeep();
+			glossary = new OlyDataKeep();
             if (glossary == null)
                 return GlossaryResult.DllReadError;
 
-			return ((GlossaryResult)glossary.VelvodorCreateGlossInstance(loc, lang));
+			return ((GlossaryResult)glossary.OlyCreateGlossInstance(loc, lang));
         }
 
 		/// <summary>

@@ -491,11 +491,11 @@ namespace SOLLATRA.FTP
             {
                 if (port == cSTANDARDPORTNOFORFTPS)
                 {
-                    defaultFtpProtocol = FtpConnect.FtpProtocolTypeFtpES;
+                    defaultFtpProtocol = FtpConnect.FtpProtocolTypeFtpS;
                 }
                 else
                 {
-                    defaultFtpProtocol = FtpConnect.FtpProtocolTypeFtpS;
+                    defaultFtpProtocol = FtpConnect.FtpProtocolTypeFtpES;
                 }
             }
             return defaultFtpProtocol;
@@ -594,11 +594,11 @@ namespace SOLLATRA.FTP
         public DSSFtpException(EnumDSSFTPResult eErr)
         {
             m_ErrType = eErr;
-            this.m_localerror = FtpClient.GetLastError();
+            this.m_localerror = SocketTools.Csftpav8.FtpGetLastError();
 
             StringBuilder msg = new StringBuilder();
             msg.Length = 256;
-            FtpClient.GetErrorString(this.m_localerror, msg, msg.Length);
+            SocketTools.Csftpav8.FtpGetErrorString(this.m_localerror, msg, msg.Length);
             this.m_errMessage = msg.ToString();
         }
         public DSSFtpException(EnumDSSFTPResult eErr, Exception ex)

@@ -1,6 +1,6 @@
 /*
  * Public facade that implements IDSSMail over DSSMailNotesBody. Each operation starts from
- * errMailInitParam and calls the body, returning eeMailSuccess on success. On a DSSMailException
+ * EMailUnkownError and calls the body, returning EnumEMailNormal on success. On a SOLLATRAMailException
  * it stores the exception in m_error, logs it and returns its ErrType; other exceptions reach the
  * caller. m_error is read back through error(), GetLatestLibErrorCode and GetLatestLibErrorText.
  * Connect must come first: it initializes Notes and opens the server, and on failure it
@@ -10,7 +10,6 @@ using System;
 using System.Diagnostics;
 using System.Runtime.ExceptionServices;
 using SOLLATRA.DSSLogger;
-using DSSCommon;
 
 using static System.Reflection.MethodBase;
 using static SOLLATRA.DSSLogger.LogManager;
@@ -36,7 +35,7 @@ namespace SOLLATRA.Mail.Notes
 		/// Starts as an empty exception so error() and both error properties return non-null values
 		/// before any failure.
 		/// </summary>
-		private DSSMailException m_error = new DSSMailException();
+		private SOLLATRAMailException m_error = new SOLLATRAMailException();
 
 		private IDssLog m_logger;
 		#endregion
@@ -52,7 +51,7 @@ namespace SOLLATRA.Mail.Notes
 		{
 			// Replaces the body made by the field initializer with a fresh one.
 			m_ntBody = new DSSMailNotesBody();
-			m_error = new DSSMailException();
+			m_error = new SOLLATRAMailException();
 			m_logger = log;
 		}
 
@@ -62,9 +61,9 @@ namespace SOLLATRA.Mail.Notes
 		/// </summary>
 		public DSSMailNotes()
 		{
-			// With no logger given, this uses the MAILSTART file logger and writes a warning
+			// With no logger given, this uses the EmailFTP file logger and writes a warning
 			// naming the type.
-			m_logger = GetFileLogger(ComponentType.MAILSTART);
+			m_logger = GetFileLogger(ComponentType.EmailFTP);
 			m_logger.Warn(ToString(), GetCurrentMethod().ToString(), ToString());
 		}
 		#endregion
@@ -111,8 +110,8 @@ namespace SOLLATRA.Mail.Notes
 		public static string ConvAddress(string strR4Addr)
 		{
 			// The method is static, so it logs through its own file logger, not m_logger.
-			var logger = GetFileLogger(ComponentType.MAILSTART);
-			DSSMailException err = null;
+			var logger = GetFileLogger(ComponentType.EmailFTP);
+			SOLLATRAMailException err = null;
 			Exception ex = null;
 			string strOutAddr = null;
 
@@ -123,12 +122,12 @@ namespace SOLLATRA.Mail.Notes
 			{
 				DSSMailNotesBody.GetAddrName(strR4Addr, ref strOutAddr);
 			}
-			catch (DSSMailException expMail)
+			catch (SOLLATRAMailException expMail)
 			{
 				err = expMail;
-				// A DSSMailException is logged as Error and any other exception as Fatal; neither
+				// A SOLLATRAMailException is logged as Error and any other exception as Fatal; neither
 				// is rethrown, so callers only ever get a string back.
-				logger.Error("DSSMailNotes", GetCurrentMethod().ToString(), "DSSMailException", err);
+				logger.Error("DSSMailNotes", GetCurrentMethod().ToString(), "SOLLATRAMailException", err);
 
 			}
 			catch (Exception expNotes)
@@ -144,7 +143,7 @@ namespace SOLLATRA.Mail.Notes
 		/// メールエラー解析用DSSMailExceptionを返す
 		/// </summary>
 		/// <returns>エラー解析用データ</returns>
-		public virtual DSSMailException error()
+		public virtual SOLLATRAMailException error()
 		{
 			return m_error;
 		}
@@ -179,16 +178,16 @@ namespace SOLLATRA.Mail.Notes
 		/// <param name="eType">IN 使用するメール、Lotusメールである。</param>
 		/// <param name="connectparam">IN 接続パラメータ</param>
 		/// <returns>IDSSMailResult</returns>
-		public virtual EnumDSSMailResult Connect(EnumMailType eType, MailConnect connectparam)
+		public virtual EnumSOLLATRAMailResult Connect(EnumMailType eType, MailConnect connectparam)
 		{
-			EnumDSSMailResult iRet = EnumDSSMailResult.errMailInitParam;
+			EnumSOLLATRAMailResult iRet = EnumSOLLATRAMailResult.EMailUnkownError;
 
 			try
 			{
 				// The wrong mail type is handled by the same catch below, so it also runs
-				// Disconnect and UninitNotes and returns errMailConnect.
-				if (eType != EnumMailType.MailNotes)
-					throw new DSSMailException(EnumDSSMailResult.errMailConnect);
+				// Disconnect and UninitNotes and returns EParamError.
+				if (eType != EnumMailType.ENotes)
+					throw new SOLLATRAMailException(EnumSOLLATRAMailResult.EParamError);
 
 				Trace.WriteLine(connectparam);
 				// The server name is read only after InitNotes. An empty name, including the case
@@ -200,14 +199,14 @@ namespace SOLLATRA.Mail.Notes
 					strTarget = "net";
 				}
 				m_logger.Info(ToString(), GetCurrentMethod().ToString(), strTarget);
-				// The server is opened only after initialization and logging, and eeMailSuccess is
+				// The server is opened only after initialization and logging, and EnumEMailNormal is
 				// returned only if this step succeeds.
 				m_ntBody.OpenServer();
 
-				iRet = EnumDSSMailResult.eeMailSuccess;
+				iRet = EnumSOLLATRAMailResult.EnumEMailNormal;
 
 			}
-			catch (DSSMailException expMail)
+			catch (SOLLATRAMailException expMail)
 			{
 				// Cleanup closes the server and then unloads the library. Disconnect may store its
 				// own error, but the next assignments overwrite m_error, so the caller sees the
@@ -236,18 +235,18 @@ namespace SOLLATRA.Mail.Notes
 		/// Lotus使用時に必要な別の処理は一切せず、切断のみする。<br/>
 		/// </summary>
 		/// <returns>IDSSMailResult</returns>
-		public virtual EnumDSSMailResult Disconnect()
+		public virtual EnumSOLLATRAMailResult Disconnect()
 		{
-			EnumDSSMailResult iRet = EnumDSSMailResult.errMailInitParam;
+			EnumSOLLATRAMailResult iRet = EnumSOLLATRAMailResult.EMailUnkownError;
 
 			try
 			{
 				// Only closes the server. The library stays loaded on success, and a failure also
 				// unloads it through UninitNotes.
 				m_ntBody.CloseServer();
-				iRet = EnumDSSMailResult.eeMailSuccess;
+				iRet = EnumSOLLATRAMailResult.EnumEMailNormal;
 			}
-			catch (DSSMailException expMail)
+			catch (SOLLATRAMailException expMail)
 			{
 				iRet = expMail.ErrType;
 				m_error = expMail;
@@ -266,19 +265,19 @@ namespace SOLLATRA.Mail.Notes
 		/// </summary>
 		/// <param name="sendparam">IN 送信するメール情報</param>
 		/// <returns>IDSSMailResult</returns>
-		public virtual EnumDSSMailResult Send(SendMailParams sendparam)
+		public virtual EnumSOLLATRAMailResult Send(SendMailParams sendparam)
 		{
-			EnumDSSMailResult iRet = EnumDSSMailResult.errMailInitParam;
+			EnumSOLLATRAMailResult iRet = EnumSOLLATRAMailResult.EMailUnkownError;
 
 			try
 			{
-				// Only DSSMailException is caught, so other failures from sending reach the
+				// Only SOLLATRAMailException is caught, so other failures from sending reach the
 				// caller.
 				m_ntBody.Send(sendparam);
 
-				iRet = EnumDSSMailResult.eeMailSuccess;
+				iRet = EnumSOLLATRAMailResult.EnumEMailNormal;
 			}
-			catch (DSSMailException expMail)
+			catch (SOLLATRAMailException expMail)
 			{
 				iRet = expMail.ErrType;
 				m_error = expMail;
@@ -296,18 +295,18 @@ namespace SOLLATRA.Mail.Notes
 		/// <param name="strFolder">リストを作りたいフォルダ名</param>
 		/// <param name="raryRet">OUT 受信メール一覧</param>
 		/// <returns>IDSSMailResult</returns>
-		public virtual EnumDSSMailResult Recvlist(string strFolder, ref RecvMailParamses raryRet, DateTime lastDate)
+		public virtual EnumSOLLATRAMailResult Recvlist(string strFolder, ref RecvMailParamses raryRet, DateTime lastDate)
 		{
-			EnumDSSMailResult iRet = EnumDSSMailResult.errMailInitParam;
+			EnumSOLLATRAMailResult iRet = EnumSOLLATRAMailResult.EMailUnkownError;
 
 			try
 			{
 				// Reads just the named folder into raryRet.
 				m_ntBody.Recvlist( strFolder, ref raryRet, lastDate );
 				
-				iRet = EnumDSSMailResult.eeMailSuccess;
+				iRet = EnumSOLLATRAMailResult.EnumEMailNormal;
 			}
-			catch (DSSMailException expMail)
+			catch (SOLLATRAMailException expMail)
 			{
 				iRet = expMail.ErrType;
 				m_error = expMail;
@@ -324,9 +323,9 @@ namespace SOLLATRA.Mail.Notes
         /// </summary>
         /// <param name="recvparam">OUT 受信メール一覧</param>
         /// <returns>受信成否</returns>
-		public virtual EnumDSSMailResult Recvlist(ref RecvMailParamses recvparam, DateTime lastDate)
+		public virtual EnumSOLLATRAMailResult Recvlist(ref RecvMailParamses recvparam, DateTime lastDate)
 		{
-			EnumDSSMailResult iRet = EnumDSSMailResult.errMailInitParam;
+			EnumSOLLATRAMailResult iRet = EnumSOLLATRAMailResult.EMailUnkownError;
 
 			try
 			{
@@ -335,9 +334,9 @@ namespace SOLLATRA.Mail.Notes
 				// error.
 				m_ntBody.Recvlist( ref recvparam, lastDate);
 
-				iRet = EnumDSSMailResult.eeMailSuccess;
+				iRet = EnumSOLLATRAMailResult.EnumEMailNormal;
 			}
-			catch (DSSMailException expMail)
+			catch (SOLLATRAMailException expMail)
 			{
 				iRet = expMail.ErrType;
 				m_error = expMail;
@@ -356,9 +355,9 @@ namespace SOLLATRA.Mail.Notes
 		/// <param name="message">添付ファイル取得対象のメールメッセージ </param>
 		/// <param name="fileItem">OUT 添付ファイル情報</param>
 		/// <returns>IDSSMailResult</returns>
-		public virtual EnumDSSMailResult Recvfile(RecvMailParams message, RecvMailFile fileItem)
+		public virtual EnumSOLLATRAMailResult Recvfile(RecvMailParams message, RecvMailFile fileItem)
 		{
-			EnumDSSMailResult iRet = EnumDSSMailResult.errMailInitParam;
+			EnumSOLLATRAMailResult iRet = EnumSOLLATRAMailResult.EMailUnkownError;
 
 			try
 			{
@@ -366,9 +365,9 @@ namespace SOLLATRA.Mail.Notes
 				// to that object's members but not a new object assigned to the ref.
 				m_ntBody.Recvfile(message, ref fileItem);
 
-				iRet = EnumDSSMailResult.eeMailSuccess;
+				iRet = EnumSOLLATRAMailResult.EnumEMailNormal;
 			}
-			catch (DSSMailException expMail)
+			catch (SOLLATRAMailException expMail)
 			{
 				iRet = expMail.ErrType;
 				m_error = expMail;
@@ -385,18 +384,18 @@ namespace SOLLATRA.Mail.Notes
 		/// </summary>
         /// <param name="recvparam">IN 受信メール</param>
 		/// <returns></returns>
-		public virtual EnumDSSMailResult Deletemail(RecvMailParams recvparam)
+		public virtual EnumSOLLATRAMailResult Deletemail(RecvMailParams recvparam)
 		{
-			EnumDSSMailResult iRet = EnumDSSMailResult.errMailInitParam;
+			EnumSOLLATRAMailResult iRet = EnumSOLLATRAMailResult.EMailUnkownError;
 
 			try
 			{
 				m_ntBody.Deletemail(recvparam);
 
                 // メーラー結果返却
-				iRet = EnumDSSMailResult.eeMailSuccess;
+				iRet = EnumSOLLATRAMailResult.EnumEMailNormal;
 			}
-			catch (DSSMailException expMail)
+			catch (SOLLATRAMailException expMail)
 			{
 				iRet = expMail.ErrType;
 				m_error = expMail;
@@ -416,7 +415,7 @@ namespace SOLLATRA.Mail.Notes
 		/// </summary>
 		/// <param name="addrlist">アドレス一覧</param>
 		/// <returns></returns>
-		public virtual EnumDSSMailResult Addrlist(ref MailAddresses addrlist)
+		public virtual EnumSOLLATRAMailResult Addrlist(ref MailAddresses addrlist)
 		{
 			// Passing null makes the other overload choose the first local address book.
 			Trace.WriteLine("古いインターフェース");
@@ -430,13 +429,13 @@ namespace SOLLATRA.Mail.Notes
 		/// <param name="selectaddressbook">IN 選択された、対象アドレス帳</param>
 		/// <param name="addrlist">OUT アドレス一覧</param>
 		/// <returns></returns>
-		public virtual EnumDSSMailResult Addrlist(AddressBook selectaddressbook, ref MailAddresses addrlist)
+		public virtual EnumSOLLATRAMailResult Addrlist(AddressBook selectaddressbook, ref MailAddresses addrlist)
 		{
-			EnumDSSMailResult ret;
+			EnumSOLLATRAMailResult ret;
 			string strPath;
 			AddressBook[] addrbookLocal = null;
 
-			ret = EnumDSSMailResult.errMailInitParam;
+			ret = EnumSOLLATRAMailResult.EMailUnkownError;
 
 			try
 			{
@@ -457,9 +456,9 @@ namespace SOLLATRA.Mail.Notes
 				// アドレス取得
 				m_ntBody.GetAddressList(strPath, ref addrlist);
 
-				ret = EnumDSSMailResult.eeMailSuccess;
+				ret = EnumSOLLATRAMailResult.EnumEMailNormal;
 			}
-			catch (DSSMailException expMail)
+			catch (SOLLATRAMailException expMail)
 			{
 				ret = expMail.ErrType;
 				m_error = expMail;
@@ -479,12 +478,12 @@ namespace SOLLATRA.Mail.Notes
 		/// <remarks>ret初期値はNotes(-285212665)。実際に検索できなかったらそのまま返却</remarks>
 		/// <param name="folderList">検索リストフォルダ名検索リストを返却する</param>
 		/// <returns>IDSSMailResult</returns>
-		public virtual EnumDSSMailResult SearchList(ref string[] folderList)
+		public virtual EnumSOLLATRAMailResult SearchList(ref string[] folderList)
 		{
-			EnumDSSMailResult ret;
+			EnumSOLLATRAMailResult ret;
 
 			// 取得の準備
-			ret = EnumDSSMailResult.errMailInitParam;
+			ret = EnumSOLLATRAMailResult.EMailUnkownError;
 
 			try
 			{
@@ -492,9 +491,9 @@ namespace SOLLATRA.Mail.Notes
 				// the body left it.
 				m_ntBody.SearchList(ref folderList);
 
-				ret = EnumDSSMailResult.eeMailSuccess;
+				ret = EnumSOLLATRAMailResult.EnumEMailNormal;
 			}
-			catch (DSSMailException expMail)
+			catch (SOLLATRAMailException expMail)
 			{
 				ret = expMail.ErrType;
 				m_error = expMail;
@@ -514,7 +513,7 @@ namespace SOLLATRA.Mail.Notes
 		/// <param name="addrList">アドレス帳情報OUT 
 		/// アドレス一覧をDSS::Maiil::Struct::AddressBookの実体に返却する</param>
 		/// <returns></returns>
-		public virtual EnumDSSMailResult AddrBookList(ref AddressBook[] addrList)
+		public virtual EnumSOLLATRAMailResult AddrBookList(ref AddressBook[] addrList)
 		{
 			string strNotesSever;
 			// Both lists start empty, so the merge below works when no server is connected.
@@ -546,7 +545,7 @@ namespace SOLLATRA.Mail.Notes
 				severAdrList.CopyTo(addrList, localAdrList.Length);
 			}
 
-			return EnumDSSMailResult.errMailInitParam;
+			return EnumSOLLATRAMailResult.EnumEMailNormal;
 		}
 	}
 }

@@ -4,14 +4,13 @@
  * m_notesServer holds the connection state and is null until it is set. The combined Recvlist
  * reads the search-folder list, then reads ($Inbox), then reads each search folder into one list,
  * and it tolerates failures in single folders. The registry reader here wraps every failure in a
- * DSSMailNotesException carrying errMailNotesNonPath.
+ * DSSMailNotesException carrying ENOTESOSGetEnvironmentRegistry.
  */
 using System;
 using static System.Reflection.MethodBase;
 using System.Linq;
 using System.Runtime.ExceptionServices;
 using SOLLATRA.DSSLogger;
-using DSSCommon;
 using Microsoft.Win32;
 
 namespace SOLLATRA.Mail.Notes
@@ -42,8 +41,8 @@ namespace SOLLATRA.Mail.Notes
 		/// </summary>
 		public DSSMailNotesBody()
 		{
-			// Logs always go to the MAILSTART component file.
-			m_logger = LogManager.GetFileLogger(ComponentType.MAILSTART);
+			// Logs always go to the EmailFTP component file.
+			m_logger = LogManager.GetFileLogger(ComponentType.EmailFTP);
 			// APIポインター初期化
 			noteapi = NotesAPIPointer.GetInstance();
 		}
@@ -181,7 +180,7 @@ namespace SOLLATRA.Mail.Notes
 			try
 			{
 				// A missing key or value makes this step throw, and the catch rethrows that as
-				// errMailNotesNonPath with the original as the cause.
+				// ENOTESOSGetEnvironmentRegistry with the original as the cause.
 				objReg = Registry.LocalMachine.OpenSubKey(strKeyName);
 				strPath = (string)objReg.GetValue("Path");
 				strPath += "nnotes.dll";
@@ -189,7 +188,7 @@ namespace SOLLATRA.Mail.Notes
 			catch (Exception expTmp)
 			{
 				exp = expTmp;
-				throw new DSSMailNotesException(EnumDSSMailResult.errMailNotesNonPath, exp);
+				throw new DSSMailNotesException(EnumSOLLATRAMailResult.ENOTESOSGetEnvironmentRegistry, exp);
 			}
 			finally
 			{

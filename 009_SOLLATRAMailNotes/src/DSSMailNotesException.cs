@@ -11,14 +11,14 @@ namespace SOLLATRA.Mail.Notes
 	/// <summary>
 	/// Lotusメール処理の例外
 	/// </summary>
-	internal sealed class DSSMailNotesException : DSSMailException
+	internal sealed class DSSMailNotesException : SOLLATRAMailException
 	{
 		/// <summary>
 		/// エラー種別とメッセージを指定して生成する
 		/// </summary>
 		/// <param name="eErr">エラー種別</param>
 		/// <param name="message">エラーメッセージ</param>
-		public DSSMailNotesException(EnumDSSMailResult eErr, string message)
+		public DSSMailNotesException(EnumSOLLATRAMailResult eErr, string message)
 			: base(eErr)
 		{
 			m_errMessage = message;
@@ -30,7 +30,7 @@ namespace SOLLATRA.Mail.Notes
 		/// <param name="eErr">エラー種別</param>
 		/// <param name="hRes">Notesのエラーコード</param>
 		/// <param name="message">エラーメッセージ</param>
-		public DSSMailNotesException(EnumDSSMailResult eErr, ushort hRes, string message)
+		public DSSMailNotesException(EnumSOLLATRAMailResult eErr, ushort hRes, string message)
 			: base(eErr)
 		{
 			// The facade later reads this code through LocalError for GetLatestLibErrorCode.
@@ -45,7 +45,7 @@ namespace SOLLATRA.Mail.Notes
 		/// <param name="eErr">エラー種別</param>
 		/// <param name="hRes">Notesのエラーコード</param>
 		/// <param name="noteapi">エラー文字列の取得先</param>
-		public DSSMailNotesException(EnumDSSMailResult eErr, ushort hRes, DSSMailNotesBody noteapi)
+		public DSSMailNotesException(EnumSOLLATRAMailResult eErr, ushort hRes, DSSMailNotesBody noteapi)
 			: base(eErr)
 		{
 			m_localerror = hRes;
@@ -58,7 +58,7 @@ namespace SOLLATRA.Mail.Notes
 		/// </summary>
 		/// <param name="eErr">エラー種別</param>
 		/// <param name="ex">原因の例外</param>
-		public DSSMailNotesException(EnumDSSMailResult eErr, Exception ex)
+		public DSSMailNotesException(EnumSOLLATRAMailResult eErr, Exception ex)
 			: base(eErr, ex)
 		{
 			m_localerror = 0;
@@ -71,7 +71,7 @@ namespace SOLLATRA.Mail.Notes
 		/// エラー種別を指定して生成する
 		/// </summary>
 		/// <param name="eErr">エラー種別</param>
-		public DSSMailNotesException(EnumDSSMailResult eErr)
+		public DSSMailNotesException(EnumSOLLATRAMailResult eErr)
 			: base(eErr)
 		{
 			m_localerror = 0;

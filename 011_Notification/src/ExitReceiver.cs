@@ -27,6 +27,12 @@ namespace Notification
       /// WM_USER (0x0400) plus 17, a message number in the range Windows leaves to applications.
       /// </summary>
       private const uint     WM_REQUEST_EXIT        = 0x0400U + 17;
+      /// <summary>
+      /// Where user32 is absent (Unix), the request is this marker file, which the receiver polls
+      /// for once a second.
+      /// </summary>
+      private static readonly string exitMarkerPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), windowCaption + ".exit");
+      private Timer                  exitMarkerTimer;
       #endregion
 
       #region event handler
@@ -73,6 +79,22 @@ namespace Notification
          catch (Exception)
          {
          }
+
+         if (Environment.OSVersion.Platform == PlatformID.Unix)
+         {
+            System.IO.File.Delete(exitMarkerPath);
+            exitMarkerTimer            = new Timer();
+            exitMarkerTimer.Interval   = 1000;
+            exitMarkerTimer.Tick      += delegate
+            {
+               if (System.IO.File.Exists(exitMarkerPath) && (ReceiveExit != null))
+               {
+                  System.IO.File.Delete(exitMarkerPath);
+                  ReceiveExit(this, new EventArgs());
+               }
+            };
+            exitMarkerTimer.Start();
+         }
       }
 
       #endregion
@@ -99,6 +121,12 @@ namespace Notification
 
          try
          {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+               System.IO.File.WriteAllText(exitMarkerPath, string.Empty);
+               return true;
+            }
+
                            // A null class name matches any window class, so only the caption is
                            // compared.
                            IntPtr   windowHandle   = FindWindow(null, windowCaption);

@@ -280,7 +280,7 @@ namespace Notification
         {
             if( logging == null )
             {
-                logging = SOLLATRA.DSSLogger.LogManager.GetFileLogger( SOLLATRA.DSSLogger.ComponentType.MGR );
+                logging = SOLLATRA.DSSLogger.LogManager.GetFileLogger( SOLLATRA.DSSLogger.ComponentType.NotificationManager );
             }
         }
     }

@@ -14,7 +14,6 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using DSS;
 using DSS.DictationLib;
 using DSS.DssFormat;
 using DSS.FileOperationLib;

@@ -11,7 +11,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using OptionManagement;
-using DSSLogger;
 
 namespace Notification
 {
@@ -267,7 +266,7 @@ namespace Notification
         /// <return>設定情報有無</return>
         internal override bool GetLatestSetting()
         {
-            OutLog.Debug(System.Reflection.MethodBase.GetCurrentMethod());
+            OutLog.Debug(System.Reflection.MethodBase.GetCurrentMethod(), string.Empty);
 
             // OptionManagerの取得
             OptionManager manager = OptionManagerWrapperDM.GetOptionManager();
@@ -283,9 +282,9 @@ namespace Notification
 
             // NotificationAuthor設定取得
             this.cfgWfNotificationAuthor = null;
-            // The field is cleared before the by-ref read so that a read that supplies nothing
+            // The field is cleared before the out read so that a read that supplies nothing
             // leaves null rather than stale settings.
-            manager.GetCfgWfNotificationAuthor(ref this.cfgWfNotificationAuthor);
+            manager.GetCfgWfNotificationAuthor(out this.cfgWfNotificationAuthor);
             if (this.cfgWfNotificationAuthor != null)
             {
                 // ExtractDisplayItem reads the field just loaded, so it has to follow the read.
@@ -315,7 +314,7 @@ namespace Notification
             this.cfgWfAuthor = null;
             // Read independently of the notification section, so either one alone makes the result
             // true.
-            manager.GetCfgWfAuthor(ref this.cfgWfAuthor);
+            manager.GetCfgWfAuthor(out this.cfgWfAuthor);
             if (this.cfgWfAuthor != null)
             {
                 existCfg = true;
@@ -328,7 +327,7 @@ namespace Notification
             OptionManagement.CfgUsGeneral cfgUsGeneral = null;
             // Language is updated only when the general section exists. Otherwise the earlier
             // value stays.
-            manager.GetCfgUsGeneral(ref cfgUsGeneral);
+            manager.GetCfgUsGeneral(out cfgUsGeneral);
             if (cfgUsGeneral != null)
             {
                 //ユーザー言語設定の取得
@@ -348,7 +347,7 @@ namespace Notification
         /// </summary>
         protected override List<ColumnItem> ExtractDisplayItem()
         {
-            OutLog.Debug(System.Reflection.MethodBase.GetCurrentMethod());
+            OutLog.Debug(System.Reflection.MethodBase.GetCurrentMethod(), string.Empty);
 
             // A missing section yields an empty list, which means no columns are shown.
             if (this.cfgWfNotificationAuthor == null)
@@ -516,7 +515,7 @@ namespace Notification
         /// </summary>
         internal List<NotifyFolder> GetTargetFolder(CheckMode checkMode)
         {
-            OutLog.Debug(System.Reflection.MethodBase.GetCurrentMethod());
+            OutLog.Debug(System.Reflection.MethodBase.GetCurrentMethod(), string.Empty);
 
             // Every early exit returns this empty list rather than null.
             List<NotifyFolder> folderList = new List<NotifyFolder>();
@@ -533,7 +532,7 @@ namespace Notification
             System.Collections.ArrayList alist = null;
             // Loads the folder-design list. Each entry is expected to be a CfgFdFolder, as the
             // loop below casts every element to that type.
-            manager.GetCfgFdFolderList(ref alist);
+            manager.GetCfgFdFolderList(out alist);
             if (alist == null)
             {
                 OutLog.Warn(System.Reflection.MethodBase.GetCurrentMethod(), "No Setting: FolderDesign-FolderList");

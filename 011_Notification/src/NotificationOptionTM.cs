@@ -193,7 +193,7 @@ namespace Notification
             // Cleared first so that a fetch returning nothing leaves the flags off instead of
             // showing stale values.
             this.cfgWfNotification = null;
-            om.GetCfgWfNotification(ref this.cfgWfNotification);   // 通知機能用
+            om.GetCfgWfNotification(out this.cfgWfNotification);   // 通知機能用
             // Columns and folders are rebuilt only in this branch because ExtractDisplayItem needs
             // cfgWfNotification; when the section is missing they keep their previous values.
             if (this.cfgWfNotification != null)
@@ -223,7 +223,7 @@ namespace Notification
             // General settings are read even when the workflow section is missing, but the return
             // value reflects only the workflow section.
             CfgUsGeneral cfgUsGeneral = null;
-            om.GetCfgUsGeneral(ref cfgUsGeneral);
+            om.GetCfgUsGeneral(out cfgUsGeneral);
             if (cfgUsGeneral != null)
             {
                 // 優先案件の強調カラー
@@ -395,7 +395,7 @@ namespace Notification
             }
 
             System.Collections.ArrayList folders = null;
-            om.GetCfgFdFolderList(ref folders);
+            om.GetCfgFdFolderList(out folders);
             if (folders == null)
             {
                 OutLog.Warn(MethodBase.GetCurrentMethod(), "No Setting: FolderDesign-FolderList");

@@ -3,7 +3,6 @@
  * one item; the constructor stores the two references and the properties hand back those same
  * objects.
  */
-using DSS;
 using DSS.DictationLib;
 namespace Notification
 {

@@ -2,7 +2,6 @@
  * Pairs a folder's name with its path for a notice; the constructor sets both, and the read-only
  * properties return them unchanged.
  */
-using DSS;
 using DSS.DictationLib;
 namespace Notification
 {

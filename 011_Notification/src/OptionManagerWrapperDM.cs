@@ -1,12 +1,11 @@
 /*
- * Holds one process-wide OptionManager initialized for the dictation module type. It is created on
+ * Holds one process-wide OptionManager initialized for the DM notification module type. It is created on
  * the first GetOptionManager call and released by Terminate, both under a shared lock.
  * NotificationOptionDM uses it and terminates it after each load.
  */
 using System;
 
 using OptionManagement;
-using DSSLogger;
 
 namespace Notification
 {
@@ -26,8 +25,8 @@ namespace Notification
                 if (optionManager == null)
                 {
                     manager = new OptionManagerR6();
-                    ret = manager.Initialize(ModuleType.TypeDict, ref resultCode);
-                    if (ret == Return.Success)
+                    ret = manager.Initialize(ModuleType.typeNotificationDM, out resultCode);
+                    if (ret == Return.retSuccess)
                     {
                         optionManager = manager;
                     }

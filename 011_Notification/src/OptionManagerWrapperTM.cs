@@ -1,9 +1,8 @@
 /*
- * Holds one process-wide OptionManager initialized for the mobile module type. GetOptionManager
+ * Holds one process-wide OptionManager initialized for the TM notification module type. GetOptionManager
  * creates it on first use, Terminate releases it, and both run under the same lock.
  */
 using System;
-using DSSLogger;
 
 using OptionManagement;
 
@@ -26,8 +25,8 @@ namespace Notification
                 if (optionManager == null)
                 {
                     manager = new OptionManagerR6();
-                    ret = manager.Initialize(ModuleType.TypeMobile, ref resultCode);
-                    if (ret == Return.Success)
+                    ret = manager.Initialize(ModuleType.typeNotificationTM, out resultCode);
+                    if (ret == Return.retSuccess)
                     {
                         optionManager = manager;
                     }

@@ -9,7 +9,7 @@ using System.Runtime.Remoting;
 
 using TalvaLixComRo;
 
-using SOLLATRA.SOLLATRALogger;
+using SOLLATRA.DSSLogger;
 using Microsoft.Win32;
 using SOLLATRA.TalvaLixCommunicator.Interface;
 
@@ -35,7 +35,7 @@ namespace SOLLATRA.TalvaLixCommunicator
 		private int timeout;
 
 		//ログ情報
-		private static ISollatraLog logger = LogManager.GetFileLogger(ComponentType.Extensions);
+		private static IDssLog logger = LogManager.GetFileLogger(ComponentType.OACClient);
 		#endregion
 
 		#region "Constructor"
@@ -164,7 +164,7 @@ namespace SOLLATRA.TalvaLixCommunicator
 			{
 				clientChannel = new IpcClientChannel();
 
-				ChannelServices.RegisterChannel(clientChannel, true);
+				ChannelServices.RegisterChannel(clientChannel, Environment.OSVersion.Platform != PlatformID.Unix);
 			}
 			catch (Exception ex)
 			{

@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 
-using SOLLATRA.SOLLATRALogger;
+using SOLLATRA.DSSLogger;
 using TalvaLixComRo;
 using SOLLATRA.TalvaLixCommunicator.Interface;
 namespace SOLLATRA.TalvaLixCommunicator
@@ -13,7 +13,7 @@ namespace SOLLATRA.TalvaLixCommunicator
 	{
 		#region "Variables"
 		//ログ情報
-		private static ISollatraLog logger = LogManager.GetFileLogger(ComponentType.Extensions);
+		private static IDssLog logger = LogManager.GetFileLogger(ComponentType.OACClient);
 		#endregion
 
 		#region "Property"

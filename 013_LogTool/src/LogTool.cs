@@ -1,11 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
-using System.Windows.Forms;
-using GUIResource;
 using Microsoft.Office.Interop.Outlook;
-
-using dzNET;
 
 
 namespace LogTool

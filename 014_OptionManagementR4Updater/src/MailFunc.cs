@@ -1,6 +1,6 @@
 /*
- * Works out which mail system the default MAPI profile uses. It maps the profile name returned by
- * DSSMail to a MailProfileId and reports success as a bool.
+ * Works out which mail system a MAPI profile uses. It maps the profile's message service name
+ * (from the MAPI client of 004) to a MailProfileId and reports success as a bool.
  */
 using SOLLATRA.DSSLogger;
 using SOLLATRA.Mail;
@@ -17,7 +17,7 @@ namespace OptionManagementR4Updater
         /// <returns>取得に成功すればtrue</returns>
         public static bool DiscriminateMAPIProtocol(string profileName, out MailProfileId protocol)
         {
-            IDssLog log = LogManager.GetFileLogger( ComponentType.OptionManagerR4Updater);
+            IDssLog log = LogManager.GetFileLogger( ComponentType.ProfileConverter);
 
             bool bret = false;
             protocol = MailProfileId.InitialValue;
@@ -32,9 +32,9 @@ namespace OptionManagementR4Updater
             }
 
             //MAPIプロトコルを取得する
-            mapiProtocol = DSSMail.GetDefalutProfileName();
-            // An empty default profile name also returns false with InitialValue, but without a
-            // log entry.
+            mapiProtocol = SOLLATRA.Mail.Mapi.DSSMMapiIpcClient.GetInstance().GetServiceString(profileName);
+            // An empty service name (unknown profile) also returns false with InitialValue, but
+            // without a log entry.
             if (string.IsNullOrEmpty(mapiProtocol)) 
             {
                 return (bret);

@@ -868,34 +868,6 @@ namespace OptionManagementR4Updater
             return retFunc;
         }
 
-        public void InheritR4Setting()
-        {
-            SOLLATRA.DSSLogger.IDssLog Log = iDssLog_;
-
-            try
-            {
-                using (R4OptionConvertTM R4ConverterTM = new R4OptionConvertTM(this, ModuleType.typeTM))
-                {
-                    R4ConverterTM.R4OptionConveterTM();
-                }
-            }
-            catch (Exception e)
-            {
-                Log.Error("R4OptionConvertTM","R4OptionConvertTM", "R4OptionConvertTM Error", e);
-            }
-
-            try
-            {
-                using (R4OptionConvertDM R4ConverterDM = new R4OptionConvertDM(this, ModuleType.typeDM))
-                {
-                    R4ConverterDM.R4OptionConveterDM();
-                }
-            }
-            catch (Exception e)
-            {
-            }
-        }
-
     }
     public class DateTimeString
     {

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Timers;
 using System.Reflection;
 using Microsoft.Win32;
+using OptionManagement;
 
 
 namespace OptionManagementR4Updater

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using Microsoft.Win32;
+using OptionManagement;
 
 namespace OptionManagementR4Updater
 {

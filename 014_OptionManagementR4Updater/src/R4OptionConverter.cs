@@ -6,6 +6,7 @@ using System.Security.AccessControl;
 using System.Collections.Generic;
 
 using SOLLATRA.DSSLogger;
+using OptionManagement;
 using System.Collections;
 using System.IO;
 
@@ -168,7 +169,8 @@ namespace OptionManagementR4Updater
 			/// <summary>ワークグループ</summary>
 			WorkgroupSystem,
 			/// <summary>センタシステム</summary>
-			CentralSystem
+			CentralSystem,
+			OVER_WRITING
 		}
 
 		/// <summary>
@@ -4347,7 +4349,7 @@ namespace OptionManagementR4Updater
 			{
 				Return ret = this.optionManagerData.ApplyCache();
 				// Return記事不明なのでlint抑止
-				if (ret != Return.sec_success)	//lint !e641
+				if (ret != Return.retSuccess)	//lint !e641
 				{
 					bresult = false;
 					this.WriteLogMessage("書き込みエラー：this.optionManagerData.ApplyCache();");

@@ -1,9 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using DataConverter;
-using Master;
-using Option;
+using OptionManagement;
 
 namespace OptionManagementR4Updater
 {
@@ -57,7 +55,7 @@ namespace OptionManagementR4Updater
                 bool isNewFolder = false;
 
                 ret = cacheOption.GetCfgFdFolder(setFolderData.folderType, out cacheFolderData);
-                if (ret != Return.RETURN_OK || cacheFolderData == null)
+                if (ret != Return.retSuccess || cacheFolderData == null)
                 {
                     // カスタムフォルダのみ対応とする
                     if (setFolderData.folderType > 999)
@@ -68,7 +66,7 @@ namespace OptionManagementR4Updater
                             continue;
                         }
                         ret = cacheOption.CreateCfgFdFolder(out cacheFolderData);
-                        if (ret != Return.RETURN_OK || cacheFolderData == null)
+                        if (ret != Return.retSuccess || cacheFolderData == null)
                         {
                             isSucess = false;
                             continue;
@@ -104,7 +102,7 @@ namespace OptionManagementR4Updater
                     ret = cacheOption.SetCfgFdFolder(cacheFolderData);
                 }
 
-                if (ret != Return.RETURN_OK)
+                if (ret != Return.retSuccess)
                 {
                     isSucess = false;
                 }
@@ -385,7 +383,7 @@ namespace OptionManagementR4Updater
 
             CfgWfGeneral cacheWfGeneral;
             Return ret = cacheOption.GetCfgWfGeneral(out cacheWfGeneral);
-            if (ret != Return.RETURN_OK || cacheWfGeneral == null)
+            if (ret != Return.retSuccess || cacheWfGeneral == null)
             {
                 return ResultR4OptionWriteXML.NoXMLData;
             }
@@ -393,7 +391,7 @@ namespace OptionManagementR4Updater
             bool isSucess = SetWorkflowGeneralData(workflowGeneralData, ref cacheWfGeneral, installMode);
 
             ret = cacheOption.SetCfgWfGeneral(cacheWfGeneral);
-            if (ret != Return.RETURN_OK)
+            if (ret != Return.retSuccess)
             {
                 isSucess = false;
             }
@@ -469,7 +467,13 @@ namespace OptionManagementR4Updater
 
             CfgWfDownload cacheWfDownload = null;
             Return ret = cacheOption.GetCfgWfDownload(out cacheWfDownload);
-            if (ret != Return.RETURN_OK || cacheWfDownload == null)
+            if (ret != Return.retSuccess || cacheWfDownload == null)
+            {
+                return ResultR4OptionWriteXML.NoXMLData;
+            }
+            CfgWfAdvancedDownload cacheWfAdvancedDownload = null;
+            ret = cacheOption.GetCfgWfAdvancedDownload(out cacheWfAdvancedDownload);
+            if (ret != Return.retSuccess || cacheWfAdvancedDownload == null)
             {
                 return ResultR4OptionWriteXML.NoXMLData;
             }
@@ -477,10 +481,15 @@ namespace OptionManagementR4Updater
             bool isSucess = true;
 
             // Workflow(Download) （リネーム関連以外）
-            isSucess = SetWorkflowDownloadData(workflowDownloadData, ref cacheWfDownload, installMode);
+            isSucess = SetWorkflowDownloadData(workflowDownloadData, ref cacheWfDownload, ref cacheWfAdvancedDownload, installMode);
 
             ret = cacheOption.SetCfgWfDownload(cacheWfDownload);
-            if (ret != Return.RETURN_OK)
+            if (ret != Return.retSuccess)
+            {
+                isSucess = false;
+            }
+            ret = cacheOption.SetCfgWfAdvancedDownload(cacheWfAdvancedDownload);
+            if (ret != Return.retSuccess)
             {
                 isSucess = false;
             }
@@ -499,22 +508,22 @@ namespace OptionManagementR4Updater
         /// <param name="cacheWfDownload"></param>
         /// <param name="installMode"></param>
         /// <returns>結果</returns>
-        private static bool SetWorkflowDownloadData(WorkflowDownloadInfo workflowDownloadData, ref CfgWfDownload cacheWfDownload, R4OptionConverter.InstallMode installMode)
+        private static bool SetWorkflowDownloadData(WorkflowDownloadInfo workflowDownloadData, ref CfgWfDownload cacheWfDownload, ref CfgWfAdvancedDownload cacheWfAdvancedDownload, R4OptionConverter.InstallMode installMode)
         {
             // ダンロード終了時メッセージ設定
-            if (installMode == R4OptionConverter.InstallMode.OVER_WRITING || !IsLockedOption(cacheWfDownload.strAdvancedDownloadGroup, cacheWfDownload.strAdvancedDownloadUser))
+            if (installMode == R4OptionConverter.InstallMode.OVER_WRITING || !IsLockedOption(cacheWfAdvancedDownload.strAdvancedDownloadGroup, cacheWfAdvancedDownload.strAdvancedDownloadUser))
             {
                 if (workflowDownloadData.advancedDownloadAllDictation >= 0)
                 {
-                    cacheWfDownload.uiAdvancedDownload = (uint)workflowDownloadData.advancedDownloadAllDictation;
+                    cacheWfAdvancedDownload.uiAdvancedDownload = (uint)workflowDownloadData.advancedDownloadAllDictation;
                 }
                 if (!string.IsNullOrEmpty(workflowDownloadData.advancedDownloadFolder) && uint.Parse(workflowDownloadData.advancedDownloadFolder) > 0)
                 {
-                    cacheWfDownload.strAdvancedDownloadFolder = workflowDownloadData.advancedDownloadFolder;
+                    cacheWfAdvancedDownload.strAdvancedDownloadFolder = workflowDownloadData.advancedDownloadFolder;
                 }
                 if (workflowDownloadData.advancedDownloadValue >= 0)
                 {
-                    cacheWfDownload.uiAdvancedDownloadValue = (uint)workflowDownloadData.advancedDownloadValue;
+                    cacheWfAdvancedDownload.uiAdvancedDownloadValue = (uint)workflowDownloadData.advancedDownloadValue;
                 }
             }
 
@@ -667,7 +676,7 @@ namespace OptionManagementR4Updater
 
             CfgWfReceive cacheWfReceive = null;
             Return ret = cacheOption.GetCfgWfReceive(out cacheWfReceive);
-            if (ret != Return.RETURN_OK || cacheWfReceive == null)
+            if (ret != Return.retSuccess || cacheWfReceive == null)
             {
                 return ResultR4OptionWriteXML.NoXMLData;
             }
@@ -685,7 +694,7 @@ namespace OptionManagementR4Updater
             }
 
             ret = cacheOption.SetCfgWfReceive(cacheWfReceive);
-            if (ret != Return.RETURN_OK)
+            if (ret != Return.retSuccess)
             {
                 isSucess = false;
             }
@@ -867,7 +876,7 @@ namespace OptionManagementR4Updater
 
             CfgWfNotification cacheWfNotify = null;
             Return ret = cacheOption.GetCfgWfNotification(out cacheWfNotify);
-            if (ret != Return.RETURN_OK || cacheWfNotify == null)
+            if (ret != Return.retSuccess || cacheWfNotify == null)
             {
                 return ResultR4OptionWriteXML.NoXMLData;
             }
@@ -875,7 +884,7 @@ namespace OptionManagementR4Updater
             bool isSucess = SetWorkflowNotificationData(workflowNotifyData, ref cacheWfNotify, installMode);
 
             ret = cacheOption.SetCfgWfNotification(cacheWfNotify);
-            if (ret != Return.RETURN_OK)
+            if (ret != Return.retSuccess)
             {
                 isSucess = false;
             }
@@ -946,7 +955,7 @@ namespace OptionManagementR4Updater
 
             CfgWfTransctiption cacheWfTranscription;
             Return ret = cacheOption.GetCfgWfTransctiption(out cacheWfTranscription);
-            if (ret != Return.RETURN_OK || cacheWfTranscription == null)
+            if (ret != Return.retSuccess || cacheWfTranscription == null)
             {
                 return ResultR4OptionWriteXML.NoXMLData;
             }
@@ -954,7 +963,7 @@ namespace OptionManagementR4Updater
             bool isSucess = SetWorkflowTranscriptionData(workflowTranscriptionData, ref cacheWfTranscription, installMode);
 
             ret = cacheOption.SetCfgWfTransctiption(cacheWfTranscription);
-            if (ret != Return.RETURN_OK)
+            if (ret != Return.retSuccess)
             {
                 isSucess = false;
             }
@@ -1044,7 +1053,7 @@ namespace OptionManagementR4Updater
 
             CfgWfAuthor cacheWfAuthor;
             Return ret = cacheOption.GetCfgWfAuthor(out cacheWfAuthor);
-            if (ret != Return.RETURN_OK || cacheWfAuthor == null)
+            if (ret != Return.retSuccess || cacheWfAuthor == null)
             {
                 return ResultR4OptionWriteXML.NoXMLData;
             }
@@ -1052,7 +1061,7 @@ namespace OptionManagementR4Updater
             bool isSucess = SetWorkflowAuthorData(workflowAuthorData, ref cacheWfAuthor, installMode);
 
             ret = cacheOption.SetCfgWfAuthor(cacheWfAuthor);
-            if (ret != Return.RETURN_OK)
+            if (ret != Return.retSuccess)
             {
                 isSucess = false;
             }
@@ -1137,7 +1146,7 @@ namespace OptionManagementR4Updater
 
             CfgWfWorktype cacheWfWorktype;
             Return ret = cacheOption.GetCfgWfWorktype(out cacheWfWorktype);
-            if (ret != Return.RETURN_OK || cacheWfWorktype == null)
+            if (ret != Return.retSuccess || cacheWfWorktype == null)
             {
                 return ResultR4OptionWriteXML.NoXMLData;
             }
@@ -1145,7 +1154,7 @@ namespace OptionManagementR4Updater
             bool isSucess = SetWrokflowWorktypeData(workflowWorktypeData, ref cacheWfWorktype, installMode);
 
             ret = cacheOption.SetCfgWfWorktype(cacheWfWorktype);
-            if (ret != Return.RETURN_OK)
+            if (ret != Return.retSuccess)
             {
                 isSucess = false;
             }
@@ -1232,7 +1241,7 @@ namespace OptionManagementR4Updater
 
             CfgWfDirectRecording cacheWfDirectRecording;
             Return ret = cacheOption.GetCfgWfDirectRecording(out cacheWfDirectRecording);
-            if (ret != Return.RETURN_OK || cacheWfDirectRecording == null)
+            if (ret != Return.retSuccess || cacheWfDirectRecording == null)
             {
                 return ResultR4OptionWriteXML.NoXMLData;
             }
@@ -1240,7 +1249,7 @@ namespace OptionManagementR4Updater
             bool isSucess = SetWorkflowDirectRecordingData(workflowDirectRecordingData, ref cacheWfDirectRecording, installMode);
 
             ret = cacheOption.SetCfgWfDirectRecording(cacheWfDirectRecording);
-            if (ret != Return.RETURN_OK)
+            if (ret != Return.retSuccess)
             {
                 isSucess = false;
             }
@@ -1303,7 +1312,7 @@ namespace OptionManagementR4Updater
 
             CfgWfLogging cacheWfLogging;
             Return ret = cacheOption.GetCfgWfLogging(out cacheWfLogging);
-            if (ret != Return.RETURN_OK || cacheWfLogging == null)
+            if (ret != Return.retSuccess || cacheWfLogging == null)
             {
                 return ResultR4OptionWriteXML.NoXMLData;
             }
@@ -1311,7 +1320,7 @@ namespace OptionManagementR4Updater
             bool isSucess = SetWorkflowLoggingData(workflowLoggingData, ref cacheWfLogging, installMode);
 
             ret = cacheOption.SetCfgWfLogging(cacheWfLogging);
-            if (ret != Return.RETURN_OK)
+            if (ret != Return.retSuccess)
             {
                 isSucess = false;
             }
@@ -1387,7 +1396,7 @@ namespace OptionManagementR4Updater
 
             CfgWfAuthorRule cacheWfAuthorRule;
             Return ret = cacheOption.GetCfgWfAuthorRule(out cacheWfAuthorRule);
-            if (ret != Return.RETURN_OK || cacheWfAuthorRule == null)
+            if (ret != Return.retSuccess || cacheWfAuthorRule == null)
             {
                 return ResultR4OptionWriteXML.NoXMLData;
             }
@@ -1395,7 +1404,7 @@ namespace OptionManagementR4Updater
             bool isSucess = SetWorkflowAuthorRuleData(cacheOption, workflowRouting, ref cacheWfAuthorRule, installMode);
 
             ret = cacheOption.SetCfgWfAuthorRule(cacheWfAuthorRule);
-            if (ret != Return.RETURN_OK)
+            if (ret != Return.retSuccess)
             {
                 isSucess = false;
             }
@@ -1664,14 +1673,14 @@ namespace OptionManagementR4Updater
 
             UsrOtherSettings otherSetting;
             Return ret = managerOption.GetUsrOtherSettings(out otherSetting);
-            if (ret != Return.RETURN_OK || otherSetting == null)
+            if (ret != Return.retSuccess || otherSetting == null)
             {
                 return ResultR4OptionWriteXML.NoXMLData;
             }
 
             CfgUsKeyboard cacheKeyboard;
             ret = cacheOption.GetCfgUsKeyboard(out cacheKeyboard);
-            if (ret != Return.RETURN_OK || cacheKeyboard == null || cacheKeyboard.cntCategory == null)
+            if (ret != Return.retSuccess || cacheKeyboard == null || cacheKeyboard.cntCategory == null)
             {
                 return ResultR4OptionWriteXML.NoXMLData;
             }
@@ -1683,13 +1692,13 @@ namespace OptionManagementR4Updater
 
             // 書き込み
             ret = cacheOption.SetCfgUsKeyboard(cacheKeyboard);
-            if (ret != Return.RETURN_OK)
+            if (ret != Return.retSuccess)
             {
                 isSucess = false;
             }
 
             ret = managerOption.SetUsrOtherSettings(otherSetting);
-            if (ret != Return.RETURN_OK)
+            if (ret != Return.retSuccess)
             {
                 isSucess = false;
             }
@@ -1841,7 +1850,7 @@ namespace OptionManagementR4Updater
 
             CfgMfEmail cacheMailFTPEmail;
             Return ret = cacheOption.GetCfgMfEmail(out cacheMailFTPEmail);
-            if (ret == Return.RETURN_OK && cacheMailFTPEmail != null)
+            if (ret == Return.retSuccess && cacheMailFTPEmail != null)
             {
                 // 上書きしない場合はロックされているかどうかを判定する
                 if (installMode != R4OptionConverter.InstallMode.OVER_WRITING && IsLockedOption(cacheMailFTPEmail.strAddGroup, cacheMailFTPEmail.strAddUser))
@@ -1876,7 +1885,7 @@ namespace OptionManagementR4Updater
                     // メール送受信（EMailProfile）を作る
                     ret = cacheOption.CreateCfgMfEmailProfile(out cacheProfile);
 
-                    if (ret != Return.RETURN_OK || cacheProfile == null || cacheProfile.clsDetail == null)
+                    if (ret != Return.retSuccess || cacheProfile == null || cacheProfile.clsDetail == null)
                     {
                         isSucess = false;
                     }
@@ -1887,7 +1896,7 @@ namespace OptionManagementR4Updater
                             isSucess = false;
                         }
                         ret = cacheOption.AddCfgMfEmailProfile(cacheProfile);
-                        if (ret != Return.RETURN_OK)
+                        if (ret != Return.retSuccess)
                         {
                             isSucess = false;
                         }
@@ -2070,7 +2079,7 @@ namespace OptionManagementR4Updater
 
             CfgMfFTP cacheMailFTPFTP;
             Return ret = cacheOption.GetCfgMfFTP(out cacheMailFTPFTP);
-            if (ret == Return.RETURN_OK && cacheMailFTPFTP != null)
+            if (ret == Return.retSuccess && cacheMailFTPFTP != null)
             {
                 // 上書きしない場合はロックされているかどうかを判定する
                 if (installMode != R4OptionConverter.InstallMode.OVER_WRITING && IsLockedOption(cacheMailFTPFTP.strAddGroup, cacheMailFTPFTP.strAddUser))
@@ -2104,7 +2113,7 @@ namespace OptionManagementR4Updater
                     CfgMfFTPProfile cacheProfile;
                     ret = cacheOption.CreateCfgMfFTPProfile(out cacheProfile);
 
-                    if (ret != Return.RETURN_OK || cacheProfile == null)
+                    if (ret != Return.retSuccess || cacheProfile == null)
                     {
                         isSucess = false;
                     }
@@ -2115,7 +2124,7 @@ namespace OptionManagementR4Updater
                             isSucess = false;
                         }
                         ret = cacheOption.AddCfgMfFTPProfile(cacheProfile);
-                        if (ret != Return.RETURN_OK)
+                        if (ret != Return.retSuccess)
                         {
                             isSucess = false;
                         }
@@ -2223,7 +2232,7 @@ namespace OptionManagementR4Updater
 
             CfgMfSendReceive cacheSendReceive;
             Return ret = cacheOption.GetCfgMfSendReceive(out cacheSendReceive);
-            if (ret != Return.RETURN_OK || cacheSendReceive == null)
+            if (ret != Return.retSuccess || cacheSendReceive == null)
             {
                 return ResultR4OptionWriteXML.NoXMLData;
             }
@@ -2231,7 +2240,7 @@ namespace OptionManagementR4Updater
             bool isSucess = SetMailFtpSendReceiveData(mailFTPSendReceiveData, ref cacheSendReceive, installMode);
 
             ret = cacheOption.SetCfgMfSendReceive(cacheSendReceive);
-            if (ret != Return.RETURN_OK)
+            if (ret != Return.retSuccess)
             {
                 isSucess = false;
             }
@@ -2310,7 +2319,7 @@ namespace OptionManagementR4Updater
 
             CfgMfPopSmtpAddress cachePopSmtpAddress;
             Return ret = cacheOption.GetCfgMfPopSmtpAddress(out cachePopSmtpAddress);
-            if (ret != Return.RETURN_OK || cachePopSmtpAddress == null)
+            if (ret != Return.retSuccess || cachePopSmtpAddress == null)
             {
                 return ResultR4OptionWriteXML.NoXMLData;
             }
@@ -2318,7 +2327,7 @@ namespace OptionManagementR4Updater
             bool isSucess = AddNewAddressList(mailFTPSMTPAddressData, ref cachePopSmtpAddress);
 
             ret = cacheOption.SetCfgMfPopSmtpAddress(cachePopSmtpAddress);
-            if (ret != Return.RETURN_OK)
+            if (ret != Return.retSuccess)
             {
                 isSucess = false;
             }

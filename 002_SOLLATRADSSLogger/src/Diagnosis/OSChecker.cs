@@ -268,7 +268,16 @@ namespace SOLLATRA.DSSLogger.Diagnosis
 
             if (!CallRtlGetVersion(ref VersionInfo))
             {
-                int result = NativeMethods.GetVersionEx(ref VersionInfo);
+                int result;
+                try
+                {
+                    result = NativeMethods.GetVersionEx(ref VersionInfo);
+                }
+                catch
+                {
+                    //kernel32が無い環境(Linux上のMonoなど)では.NETのOS情報を返すよ
+                    return Environment.OSVersion.VersionString;
+                }
                 if (result == 0)
                 {
                     VersionInfo.dwOSVersionInfoSize = OSChecker.OSVERSIONINFO_SIZE;     //148

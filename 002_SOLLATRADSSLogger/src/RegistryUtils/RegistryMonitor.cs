@@ -18,6 +18,7 @@ namespace RegistryUtils
 		private readonly string subKey;
 		private Thread thread;
 		private volatile bool stop;
+		private string last;
 
 		public RegistryMonitor(RegistryHive hive, string subKey)
 		{
@@ -40,6 +41,7 @@ namespace RegistryUtils
 			{
 				if (thread != null) return;
 				stop = false;
+				last = Snapshot();
 				thread = new Thread(Watch) { IsBackground = true, Name = "RegistryMonitor" };
 				thread.Start();
 			}
@@ -61,7 +63,6 @@ namespace RegistryUtils
 
 		private void Watch()
 		{
-			string last = Snapshot();
 			while (!stop)
 			{
 				Thread.Sleep(Interval);

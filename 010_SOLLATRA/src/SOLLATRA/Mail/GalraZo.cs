@@ -5,8 +5,7 @@ using System.Linq;
 
 #region Export For C I/F
 
-using SOLLATRA.AtiveObject;
-using SOLLATRA.SOLLATRALogger;
+using SOLLATRA.DSSLogger;
 using SOLLATRA.Mail;
 
 using System.Reflection;
@@ -29,21 +28,21 @@ namespace SOLLATRA.Mail
         /// <returns>Result</returns>
         public EnumSOLLATRAMailResult Connect(EnumMailType eType, MailConnect connectparam)
         {
-            EnumSOLLATRAMailResult rtn = EnumSOLLATRAMailResult.EDMR_CntctHstErr;
+            EnumSOLLATRAMailResult rtn = EnumSOLLATRAMailResult.EMailUnkownError;
             MethodBase mb = MethodBase.GetCurrentMethod();
 
             m_logger.Info(mb,"Connect start");
-            if (eType != EnumMailType.EMT_OutLook)
+            if (eType != EnumMailType.EOutlook)
             {
                 m_logger.Error(mb, string.Format("Parameter eType is invalid value. eType={0}", eType.ToString()));
-                return EnumSOLLATRAMailResult.EDMR_ParamErr;
+                return EnumSOLLATRAMailResult.EParamError;
             }
 
             try
             {
                 InitAppInstance();
 
-                if (eType == EnumMailType.EMT_OutLook && String.IsNullOrEmpty(connectparam.hostName))
+                if (eType == EnumMailType.EOutlook && String.IsNullOrEmpty(connectparam.hostName))
                 {
                     // Microsoft Outlookの初期値のプロファイル名を使用する。
                     connectparam.hostName = GetDefalutProfileName();
@@ -65,7 +64,7 @@ namespace SOLLATRA.Mail
                 // Load store info
                 LoadStoreInfo();
 
-                rtn = EnumSOLLATRAMailResult.EDMR_Sucess;
+                rtn = EnumSOLLATRAMailResult.EnumEMailNormal;
             }
             catch (SOLLATRAMailException dssmlex)
             {
@@ -77,7 +76,7 @@ namespace SOLLATRA.Mail
             catch (Exception ex)
             {
                 Disconnect();
-                m_error = new GalraZoException(EnumSOLLATRAMailResult.EDMR_OutlookErr, ex);
+                m_error = new GalraZoException(EnumSOLLATRAMailResult.EOutlookExceptionError, ex);
                 throw; // Outlookオブジェクト取得例外は、上位にスロー
             }
 
@@ -102,11 +101,11 @@ namespace SOLLATRA.Mail
             catch (Exception ex)
             {
                 m_logger.Debug(mb.DeclaringType.Name,mb.Name,"Error occured in Disconnect().", ex);
-                m_error = new GalraZoException(EnumSOLLATRAMailResult.EDMR_OutlookErr, ex);
-                return EnumSOLLATRAMailResult.EDMR_CntctHstErr;
+                m_error = new GalraZoException(EnumSOLLATRAMailResult.EOutlookExceptionError, ex);
+                return EnumSOLLATRAMailResult.EMailUnkownError;
             }
 
-            return EnumSOLLATRAMailResult.EDMR_Sucess;
+            return EnumSOLLATRAMailResult.EnumEMailNormal;
         }
         /// <summary>
         /// Send
@@ -115,7 +114,7 @@ namespace SOLLATRA.Mail
         /// <returns>Result</returns>
         public EnumSOLLATRAMailResult Send(SendMailParams sendparam)
         {
-            EnumSOLLATRAMailResult rtn = EnumSOLLATRAMailResult.EDMR_CntctHstErr;
+            EnumSOLLATRAMailResult rtn = EnumSOLLATRAMailResult.EMailUnkownError;
             MethodBase mb = MethodBase.GetCurrentMethod();
 
             m_logger.Info(mb,"Send start");
@@ -129,7 +128,7 @@ namespace SOLLATRA.Mail
                 // メールを送信し、送受信を実行する。
                 SendAndReceive(outLookMail);
 
-                rtn = EnumSOLLATRAMailResult.EDMR_Sucess;
+                rtn = EnumSOLLATRAMailResult.EnumEMailNormal;
             }
             catch (SOLLATRAMailException dssmlex)
             {
@@ -143,7 +142,7 @@ namespace SOLLATRA.Mail
 
         public EnumSOLLATRAMailResult Recvlist(ref RecvMailParamses recvparam, DateTime lastDate)
         {
-            return EnumSOLLATRAMailResult.EDMR_NotSupportErr;
+            return EnumSOLLATRAMailResult.NotSupport;
         }
 
         /// <summary>
@@ -167,7 +166,7 @@ namespace SOLLATRA.Mail
             catch (Exception ex)
             {
                 m_logger.Error(mb, "Error occured in GetReceivedMailList().", ex);
-                m_error = new GalraZoException(EnumSOLLATRAMailResult.EDMR_RecvMailErr, ex);
+                m_error = new GalraZoException(EnumSOLLATRAMailResult.EOutlookReceiveError, ex);
                 throw m_error;
             }
 
@@ -217,7 +216,7 @@ namespace SOLLATRA.Mail
             }
 
             m_logger.Info(mb, "Recvlist end");
-            return EnumSOLLATRAMailResult.EDMR_Sucess;
+            return EnumSOLLATRAMailResult.EnumEMailNormal;
         }
         /// <summary>
         /// Recvfile
@@ -236,7 +235,7 @@ namespace SOLLATRA.Mail
                 IOutlookMail outlookMail = m_outlookObj.GetMailFromId(message.eid);
                 if (outlookMail == null)
                 {
-                    throw new GalraZoException(EnumSOLLATRAMailResult.EDMR_RecvMailFileErr, String.Format("Not found a mail object : {0}", message.eid));
+                    throw new GalraZoException(EnumSOLLATRAMailResult.EOutlookReceiveFileError, String.Format("Not found a mail object : {0}", message.eid));
                 }
                 // 添付ファイル保存
                 outlookMail.SaveAttachFile(file.FileName, file.FilePath);
@@ -245,12 +244,12 @@ namespace SOLLATRA.Mail
             catch (Exception ex)
             {
                 m_logger.Error(mb, "Error occured to receive file.", ex);
-                m_error = new GalraZoException(EnumSOLLATRAMailResult.EDMR_RecvMailFileErr, ex);
+                m_error = new GalraZoException(EnumSOLLATRAMailResult.EOutlookReceiveFileError, ex);
                 throw m_error;
             }
   
             m_logger.Info(mb,"Recvfile end");
-            return EnumSOLLATRAMailResult.EDMR_Sucess;
+            return EnumSOLLATRAMailResult.EnumEMailNormal;
         }
         /// <summary>
         /// Deletemail
@@ -261,7 +260,7 @@ namespace SOLLATRA.Mail
         {
             MethodBase mb = MethodBase.GetCurrentMethod();
             m_logger.Error(mb, "Not Support to delete  mail.");
-            return EnumSOLLATRAMailResult.EDMR_NotSupportErr;
+            return EnumSOLLATRAMailResult.NotSupport;
         }
         /// <summary>
         /// Addrlist
@@ -272,7 +271,7 @@ namespace SOLLATRA.Mail
         {
             MethodBase mb = MethodBase.GetCurrentMethod();
             m_logger.Error(mb, "Not Support to get the Address list.");
-            return EnumSOLLATRAMailResult.EDMR_NotSupportErr;
+            return EnumSOLLATRAMailResult.NotSupport;
         }
         /// <summary>
         /// Addrlist
@@ -284,12 +283,12 @@ namespace SOLLATRA.Mail
         {
             MethodBase mb = MethodBase.GetCurrentMethod();
             m_logger.Error(mb, "Not Support to get the Address list.");
-            return EnumSOLLATRAMailResult.EDMR_NotSupportErr;
+            return EnumSOLLATRAMailResult.NotSupport;
         }
 
         public EnumSOLLATRAMailResult AddrBookList(ref AddressBook[] addrList)
         {
-            return EnumSOLLATRAMailResult.EDMR_NotSupportErr;
+            return EnumSOLLATRAMailResult.NotSupport;
         }
 
         /// <summary>
@@ -310,7 +309,7 @@ namespace SOLLATRA.Mail
                 }
             }
 
-            return EnumSOLLATRAMailResult.EDMR_Sucess;
+            return EnumSOLLATRAMailResult.EnumEMailNormal;
         }
         /// <summary>
         /// error
@@ -378,10 +377,10 @@ namespace SOLLATRA.Mail
                 if (!m_outlookObj.IsConnectedSession())
                 {
                     // 起動時間短縮化の対応を実施しているので、アドレス帳要求が必要になった場合ログイン状態となる。
-                    EnumSOLLATRAMailResult result = Connect(EnumMailType.EMT_OutLook, m_connectParam);
-                    if (result != EnumSOLLATRAMailResult.EDMR_Sucess)
+                    EnumSOLLATRAMailResult result = Connect(EnumMailType.EOutlook, m_connectParam);
+                    if (result != EnumSOLLATRAMailResult.EnumEMailNormal)
                     {
-                        return EnumSOLLATRAMailResult.EDMR_OutlookErr;
+                        return EnumSOLLATRAMailResult.EOutlookExceptionError;
                     }
                 }
 
@@ -397,7 +396,7 @@ namespace SOLLATRA.Mail
             catch (Exception ex)
             {
                 m_logger.Error(mb,"Error occured in ShowAddressBook.", ex);
-                m_error = new GalraZoException(EnumSOLLATRAMailResult.EDMR_OutlookErr, ex);
+                m_error = new GalraZoException(EnumSOLLATRAMailResult.EOutlookExceptionError, ex);
                 return m_error.ErrType;
             }
 
@@ -412,11 +411,11 @@ namespace SOLLATRA.Mail
             catch (Exception ex)
             {
                 m_logger.Error(mb,"Error occured in ShowAddressBook.", ex);
-                m_error = new GalraZoException(EnumSOLLATRAMailResult.EDMR_GetAddrErr, ex);
+                m_error = new GalraZoException(EnumSOLLATRAMailResult.EOutlookSetRecipientsError, ex);
                 return m_error.ErrType;
             }
 
-            return EnumSOLLATRAMailResult.EDMR_Sucess;
+            return EnumSOLLATRAMailResult.EnumEMailNormal;
         }
 
         #endregion // IDSSMailShowAddressDlg I/F
@@ -444,7 +443,7 @@ namespace SOLLATRA.Mail
             catch (Exception ex)
             {
                 m_logger.Error(mb.DeclaringType.Name,mb.Name,ex.Message);
-                throw new GalraZoException(EnumSOLLATRAMailResult.EDMR_OutlookErr, "GalraZo GetDefalutProfileName error", ex);
+                throw new GalraZoException(EnumSOLLATRAMailResult.EOutlookExceptionError, "GalraZo GetDefalutProfileName error", ex);
             }
         }
 
@@ -480,7 +479,7 @@ namespace SOLLATRA.Mail
             catch (Exception ex)
             {
                 m_logger.Error(mb.DeclaringType.Name,mb.Name, ex.Message);
-                m_error = new GalraZoException(EnumSOLLATRAMailResult.EDMR_OutlookErr, "GalraZo GetVersion error", ex);
+                m_error = new GalraZoException(EnumSOLLATRAMailResult.EOutlookExceptionError, "GalraZo GetVersion error", ex);
             }
             return retVersion;
         }
@@ -531,7 +530,7 @@ namespace SOLLATRA.Mail
             {
                 MethodBase mb = MethodBase.GetCurrentMethod();
                 m_logger.Error(mb.DeclaringType.Name,mb.Name,ex.Message);
-                m_error = new GalraZoException(EnumSOLLATRAMailResult.EDMR_OutlookErr, "ExistsWindowsMailProfile error", ex);
+                m_error = new GalraZoException(EnumSOLLATRAMailResult.EOutlookExceptionError, "ExistsWindowsMailProfile error", ex);
                 defaultProfileName = null;
             }
             return (!string.IsNullOrEmpty(defaultProfileName));
@@ -576,7 +575,7 @@ namespace SOLLATRA.Mail
             catch (Exception ex)
             {
                 m_logger.Error(mb, "Error occured while getting outlook application instance.", ex);
-                throw new GalraZoException(EnumSOLLATRAMailResult.EDMR_AppInstanceErr, ex);
+                throw new GalraZoException(EnumSOLLATRAMailResult.EOutlookInstanceError, ex);
             }
         }
 
@@ -607,7 +606,7 @@ namespace SOLLATRA.Mail
             {
                 string errMsg = "Error occured while starting outlook process.";
                 m_logger.Error(mb, errMsg, ex);
-                throw new GalraZoException(EnumSOLLATRAMailResult.EDMR_StartProcessErr, errMsg, ex);
+                throw new GalraZoException(EnumSOLLATRAMailResult.EOutlookProcessError, errMsg, ex);
             }
 
             m_logger.Info(mb, "7. Start process finished.");
@@ -650,7 +649,7 @@ namespace SOLLATRA.Mail
             {
                 string errMsg = "Exception error occured in outlook logon process.";
                 m_logger.Error(mb, errMsg);
-                throw new GalraZoException(EnumSOLLATRAMailResult.EDMR_MailLogonErr, errMsg, ex);
+                throw new GalraZoException(EnumSOLLATRAMailResult.EOutlookLogonError, errMsg, ex);
             }
             m_isLoggedOn = true;
 
@@ -660,7 +659,7 @@ namespace SOLLATRA.Mail
             {
                 string errMsg = "Current profile name is not same as logon profile name.";
                 m_logger.Error(mb,errMsg);
-                throw new GalraZoException(EnumSOLLATRAMailResult.EDMR_StoreProfileErr, errMsg);
+                throw new GalraZoException(EnumSOLLATRAMailResult.EOutlookOtherProfileError, errMsg);
             }
         }
         /// <summary>
@@ -684,7 +683,7 @@ namespace SOLLATRA.Mail
             {
                 string errMsg = "The error occured while gettin store informations.";
                 m_logger.Error(mb.DeclaringType.Name,mb.Name,errMsg);
-                throw new GalraZoException(EnumSOLLATRAMailResult.EDMR_StoreInfoErr, errMsg, ex);
+                throw new GalraZoException(EnumSOLLATRAMailResult.EOutlookOpenStoreInfoError, errMsg, ex);
             }
 
             try
@@ -718,7 +717,7 @@ namespace SOLLATRA.Mail
             {
                 string errMsg = "Error occured in OpenStoreInfo() process.";
                 m_logger.Error(mb, errMsg, ex);
-                throw new GalraZoException(EnumSOLLATRAMailResult.EDMR_StoreInfoErr, ex);
+                throw new GalraZoException(EnumSOLLATRAMailResult.EOutlookOpenStoreInfoError, ex);
             }
         }
         /// <summary>
@@ -770,7 +769,7 @@ namespace SOLLATRA.Mail
             catch (Exception ex)
             {
                 m_logger.Error(mb, "Error occured while createing mail item.", ex);
-                throw new GalraZoException(EnumSOLLATRAMailResult.EDMR_CreateMailErr, ex);
+                throw new GalraZoException(EnumSOLLATRAMailResult.EOutlookCreateMessageError, ex);
             }
 
             try
@@ -782,7 +781,7 @@ namespace SOLLATRA.Mail
             catch (Exception ex)
             {
                 m_logger.Error(mb, "Error occured while setting mail addresses.", ex);
-                throw new GalraZoException(EnumSOLLATRAMailResult.EDMR_SendRecipientErr, ex);
+                throw new GalraZoException(EnumSOLLATRAMailResult.EOutlookSetRecipientsError, ex);
             }
 
             try
@@ -795,7 +794,7 @@ namespace SOLLATRA.Mail
             {
                 // 添付ファイルが見つからない例外は別エラーとする
                 m_logger.Error(mb, "Error occured while setting attachments.", ex);
-                throw new GalraZoException(EnumSOLLATRAMailResult.EDMR_SendAttachmentErr, ex);
+                throw new GalraZoException(EnumSOLLATRAMailResult.EOutlookSendMailSetAttachFileError, ex);
             }
 
             return outLookMail;
@@ -814,7 +813,7 @@ namespace SOLLATRA.Mail
             catch (Exception ex)
             {
                 m_logger.Error(mb, "Error occured while sending mail.", ex);
-                throw new GalraZoException(EnumSOLLATRAMailResult.EDMR_SendMailErr, ex);
+                throw new GalraZoException(EnumSOLLATRAMailResult.EOutlookSubmitMessageError, ex);
             }
 
             try
@@ -825,7 +824,7 @@ namespace SOLLATRA.Mail
             catch (Exception ex)
             {
                 m_logger.Error(mb, "Error occured while executing send and receive.", ex);
-                throw new GalraZoException(EnumSOLLATRAMailResult.EDMR_SendRecvErr, ex);
+                throw new GalraZoException(EnumSOLLATRAMailResult.EOutlookSendRecvError, ex);
             }
         }
 
@@ -838,7 +837,7 @@ namespace SOLLATRA.Mail
         private IOutlookObjectWrapper m_outlookObj;
 
         private string[] m_targetInboxKeyList;    // Outlookから送受信をする時に使用する送受信メールストレージのリスト
-        private SOLLATRA.SOLLATRALogger.ISollatraLog m_logger;
+        private SOLLATRA.DSSLogger.IDssLog m_logger;
 
         private MailConnect m_connectParam = new MailConnect();    // Open時のメールログインチェックを行うために保持しておく。
         private bool m_isLoggedOn;  // Logon済みか
@@ -878,12 +877,12 @@ namespace SOLLATRA.Mail
             try
             {
                 m_outlookObj = outlookObj;
-                m_logger = LogManager.GetFileLogger(ComponentType.SOLLATRAMail);
+                m_logger = LogManager.GetFileLogger(ComponentType.EmailFTP);
                 m_logger.Info(mb.DeclaringType.Name, MethodBase.GetCurrentMethod().ToString(), mb.DeclaringType.Name);
             }
             catch (Exception ex)
             {
-                m_error = new GalraZoException(EnumSOLLATRAMailResult.EDMR_InitErr, "GalraZo Constractor Error ", ex);
+                m_error = new GalraZoException(EnumSOLLATRAMailResult.EInitFailMemory, "GalraZo Constractor Error ", ex);
             }
         }
         #endregion  // インスタンス生成

@@ -36,7 +36,7 @@ namespace SOLLATRA.Mail
         /// <param name="mode">ダイアログモード</param>
         public void Display(string caption, AddressDialogMode mode)
         {
-            if (mode == AddressDialogMode.MAIL)
+            if (mode == AddressDialogMode.Mail)
             {
                 m_dialog.SetDefaultDisplayMode(OlDefaultSelectNamesDisplayMode.olDefaultMail);
             }

@@ -31,7 +31,7 @@ namespace SOLLATRA.Mail
                 m_mailItem = mailItem;
                 m_outlookRecipients = new OutlookRecipients(mailItem.Recipients);
 
-                m_logger = LogManager.GetFileLogger(ComponentType.GalraZo);
+                m_logger = LogManager.GetFileLogger(ComponentType.EmailFTP);
             }
             catch (Exception)
             {
@@ -392,7 +392,7 @@ namespace SOLLATRA.Mail
                 }
 
                 throw new GalraZoException(
-                    EnumDSSMailResult.MissingAttachFile,
+                    EnumSOLLATRAMailResult.EOutlookReceiveFileError,
                     string.Format("Not found an attachedFile : {0}", attachedFileName));
             }
             catch (Exception ex)

@@ -7,7 +7,7 @@ using System.Diagnostics;
 
 using Microsoft.Office.Interop.Outlook;
 
-using SOLLATRA.SOLLATRALogger;
+using SOLLATRA.DSSLogger;
 
 namespace SOLLATRA.Mail
 {
@@ -161,6 +161,22 @@ namespace SOLLATRA.Mail
         }
 
         /// <summary>
+        /// Outlookアプリケーションのインスタンスを取得する
+        /// 終了時にはコンテキストを解放する
+        /// </summary>
+        public void InitApplication()
+        {
+            lock (syncObject)
+            {
+                if (m_application.Value == null)
+                {
+                    m_application.Value = new Application();
+                    m_application.Value.Quit += new ApplicationEvents_11_QuitEventHandler(OnQuitOutlook);
+                }
+            }
+        }
+
+        /// <summary>
         /// Outlookアプリケーション開始
         /// メインウィンドウは最小化して開始する
         /// </summary>
@@ -170,7 +186,7 @@ namespace SOLLATRA.Mail
             {
                 if (m_application.Value != null)
                 {
-                    ISollatraLog _logger = LogManager.GetFileLogger(ComponentType.EMAIL);
+                    IDssLog _logger = LogManager.GetFileLogger(ComponentType.EmailFTP);
                     MethodBase method = MethodBase.GetCurrentMethod();
 
                     ProcessStartInfo processInfo = new ProcessStartInfo("Outlook.exe");
@@ -265,7 +281,7 @@ namespace SOLLATRA.Mail
             MailStore store = null;
             lock(syncObject)
             {
-                if (m_namespace != null)
+                if (m_namespace.Value != null)
                 {
                     store = new MailStore();
                     Store outlookStore = m_namespace.Value.Stores[storeIndex + 1];
@@ -374,7 +390,7 @@ namespace SOLLATRA.Mail
         /// <returns>アドレスダイアログ</returns>
         public IOutlookAddressDialog GetAddressDialog()
         {
-            if (m_namespace != null)
+            if (m_namespace.Value != null)
             {
                 return new OutlookAddressDialog(m_namespace.Value.GetSelectNamesDialog());
             }
@@ -421,7 +437,7 @@ namespace SOLLATRA.Mail
         public string GetSmtpAddress(string displayName)
         {
             string address = String.Empty;
-            ISollatraLog _logger = LogManager.GetFileLogger(ComponentType.EMAIL);
+            IDssLog _logger = LogManager.GetFileLogger(ComponentType.EmailFTP);
             MethodBase method = MethodBase.GetCurrentMethod();
 
             string PIDSMTP = "http://schemas.microsoft.com/mapi/proptag/0x39FE001E";

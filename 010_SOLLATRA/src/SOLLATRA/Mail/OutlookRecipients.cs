@@ -51,14 +51,14 @@ namespace SOLLATRA.Mail
 
             foreach (MailAddress mailAddress in to)
             {
-                Recipient recipient = m_recipients.Add(mailAddress.Name);
+                Recipient recipient = m_recipients.Add(String.IsNullOrEmpty(mailAddress.Name) ? mailAddress.Address : mailAddress.Name);
                 recipient.Type = (int)OlMailRecipientType.olTo;
             }
             if (cc != null)
             {
                 foreach (MailAddress mailAddress in cc)
                 {
-                    Recipient recipient = m_recipients.Add(mailAddress.Name);
+                    Recipient recipient = m_recipients.Add(String.IsNullOrEmpty(mailAddress.Name) ? mailAddress.Address : mailAddress.Name);
                     recipient.Type = (int)OlMailRecipientType.olCC;
                 }
             }
@@ -66,7 +66,7 @@ namespace SOLLATRA.Mail
             {
                 foreach (MailAddress mailAddress in bcc)
                 {
-                    Recipient recipient = m_recipients.Add(mailAddress.Name);
+                    Recipient recipient = m_recipients.Add(String.IsNullOrEmpty(mailAddress.Name) ? mailAddress.Address : mailAddress.Name);
                     recipient.Type = (int)OlMailRecipientType.olBCC;
                 }
             }
@@ -76,7 +76,7 @@ namespace SOLLATRA.Mail
             {
                 if (i.Resolved == false)
                 {
-                    IDssLog logger = LogManager.GetFileLogger(ComponentType.GalraZo);
+                    IDssLog logger = LogManager.GetFileLogger(ComponentType.EmailFTP);
                     logger.Warn(MethodBase.GetCurrentMethod(), "ODMS could not resolved the e-mail address.");
                     break;
                 }

@@ -1,0 +1,12 @@
+using System.Xml;
+
+namespace OptionManagement
+{
+    public class UsrWcVREditorDeviceButtonsToolBar : XmlRefData
+    {
+        public UsrWcVREditorDeviceButtonsToolBar(XmlNode xmlNode)
+            : base(xmlNode)
+        {
+        }
+    }
+}

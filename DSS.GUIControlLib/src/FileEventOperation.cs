@@ -1,0 +1,388 @@
+using System;
+
+namespace DSS.GUIControlLib
+{
+	/// <summary>
+	/// File and voice recognition commands on the selected dictations.
+	/// Its commands arrive with issue 12 (file) and issue 13 (recording, VR); until then each check answers that the command can't run and each command throws.
+	/// </summary>
+	public class FileEventOperation : EventOperation
+	{
+		public delegate void ToolItemRefreshEvent();
+		public event ToolItemRefreshEvent toolItemRefreshEvent;
+		public event EventHandler SelectSpeaekerEvent;
+		public ContentsListPane ContentList { get { return WorkArea.ContentsListsGridlines; } }
+		public ControlPanel ControlPanel { get; set; }
+		public bool IsRealTimeVRProcessing { get; set; }
+		
+		/// <summary>
+		/// Window message: activate the main window.
+		/// </summary>
+		public int MainWindowActiveID { get { return 0x8000 + 0x103; } }
+
+		public FileEventOperation(WorkArea workArea)
+			: base(workArea)
+		{
+		}
+
+		/// <summary>
+		/// File > Exit can always be chosen.
+		/// </summary>
+		public bool ExitCheck()
+		{
+			return true;
+		}
+
+		/// <summary>
+		/// File > Exit: keeps the lists' settings before the window closes.
+		/// </summary>
+		public void Exit()
+		{
+			saveLists();
+		}
+
+		/// <summary>
+		/// Keeps the column widths of the content list in the list settings of the selected folder.
+		/// </summary>
+		public void saveLists()
+		{
+			FolderReference folder = WorkArea.DictationTreeObj.Tree.SelectedFolder;
+			UtilDataManager manager = UtilDataManager.GetInstance();
+			if (folder == null || manager == null)
+			{
+				return;
+			}
+			OptionManagement.UsrWcMainWindowListView view = manager.GetUsrMainWindowListViews(folder.FolderType);
+			if (view == null)
+			{
+				return;
+			}
+			System.Collections.Hashtable items = view.cntItems;
+			foreach (System.Windows.Forms.DataGridViewColumn column in WorkArea.ContentsListsGridlines.Grid.Columns)
+			{
+				OptionManagement.UsrWcMainWindowListItem item = DSSDataGridView.GetMatchListItem(items, column.Name);
+				if (item != null)
+				{
+					item.uiWidth = (uint)column.Width;
+				}
+			}
+			view.cntItems = items;
+		}
+
+		public bool AdaptAllFilesCheck()
+		{
+			return false;
+		}
+
+		public bool AddFieldsToTemplateCheck()
+		{
+			return false;
+		}
+
+		public bool AddToRecognitionQueueCheck()
+		{
+			return false;
+		}
+
+		public bool AssociateWithDocumentCheck(bool selected)
+		{
+			return false;
+		}
+
+		public bool ChangeStatusCheck()
+		{
+			return false;
+		}
+
+		public bool CheckAllItemsCheck()
+		{
+			return false;
+		}
+
+		public bool CleartheQueueCheck()
+		{
+			return false;
+		}
+
+		public bool ConvertDictationCheck()
+		{
+			return false;
+		}
+
+		public bool DecryptCheck()
+		{
+			return false;
+		}
+
+		public bool DetailCheck()
+		{
+			return false;
+		}
+
+		public bool DoAcoAdaptCheck()
+		{
+			return false;
+		}
+
+		public bool DoRealTimeVoiceRecognitionCheck()
+		{
+			return false;
+		}
+
+		public bool DoVocAdaptCheck()
+		{
+			return false;
+		}
+
+		public bool EditDictationCheck()
+		{
+			return false;
+		}
+
+		public bool EditJobDataCheck()
+		{
+			return false;
+		}
+
+		public bool EnablesAddToAdaptationWaitingList()
+		{
+			return false;
+		}
+
+		public bool EncryptCheck()
+		{
+			return false;
+		}
+
+		public bool ExportDictationCheck()
+		{
+			return false;
+		}
+
+		public bool ImportDictationCheck()
+		{
+			return false;
+		}
+
+		public bool MoveToTopQueueCheck()
+		{
+			return false;
+		}
+
+		public bool NewDictationCheck()
+		{
+			return false;
+		}
+
+		public bool NewDictationCheck(bool startup, out DSS.DeviceOperation.Device device)
+		{
+			device = null;
+			return false;
+		}
+
+		public bool OpenDocumentOrCorrectionCheck()
+		{
+			return false;
+		}
+
+		public bool RemoveAssociationWithDocumentCheck(bool selected)
+		{
+			return false;
+		}
+
+		public bool RemoveFromQueueCheck()
+		{
+			return false;
+		}
+
+		public bool RequeueCheck()
+		{
+			return false;
+		}
+
+		public bool SplitCheck()
+		{
+			return false;
+		}
+
+		public bool StartVoiceRecognitionQueueCheck()
+		{
+			return false;
+		}
+
+		public bool StopVoiceRecognitionQueueCheck()
+		{
+			return false;
+		}
+
+		public bool UncheckAllItemsCheck()
+		{
+			return false;
+		}
+
+		public bool joinCheck()
+		{
+			return false;
+		}
+
+		public void AdaptAllFiles()
+		{
+			throw new NotImplementedException("AdaptAllFiles: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void AddToAdaptationWaitingList()
+		{
+			throw new NotImplementedException("AddToAdaptationWaitingList: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void AddToRecognitionQueue()
+		{
+			throw new NotImplementedException("AddToRecognitionQueue: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void AssociateWithDocument()
+		{
+			throw new NotImplementedException("AssociateWithDocument: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void ChangeStatus()
+		{
+			throw new NotImplementedException("ChangeStatus: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void CheckAllItemsInQueue()
+		{
+			throw new NotImplementedException("CheckAllItemsInQueue: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void ClearQueue()
+		{
+			throw new NotImplementedException("ClearQueue: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void ConvertDictation()
+		{
+			throw new NotImplementedException("ConvertDictation: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void Decrypt()
+		{
+			throw new NotImplementedException("Decrypt: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void Details()
+		{
+			throw new NotImplementedException("Details: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void DoAcoAdapt()
+		{
+			throw new NotImplementedException("DoAcoAdapt: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public bool DoRealTimeVoiceRecognition()
+		{
+			throw new NotImplementedException("DoRealTimeVoiceRecognition: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void DoVocAdapt()
+		{
+			throw new NotImplementedException("DoVocAdapt: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void EditDictation()
+		{
+			throw new NotImplementedException("EditDictation: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void EditJobData()
+		{
+			throw new NotImplementedException("EditJobData: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void Encrypt()
+		{
+			throw new NotImplementedException("Encrypt: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void ExportDictation()
+		{
+			throw new NotImplementedException("ExportDictation: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void ImportDictation(IntPtr owner)
+		{
+			throw new NotImplementedException("ImportDictation: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void Join()
+		{
+			throw new NotImplementedException("Join: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void MoveToTheTopPosition()
+		{
+			throw new NotImplementedException("MoveToTheTopPosition: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void NewDictation()
+		{
+			throw new NotImplementedException("NewDictation: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public bool NewDictation(bool startup)
+		{
+			throw new NotImplementedException("NewDictation: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void OpenDocumentOrCorrection()
+		{
+			throw new NotImplementedException("OpenDocumentOrCorrection: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void RemoveAssociationWithDocument()
+		{
+			throw new NotImplementedException("RemoveAssociationWithDocument: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void RemoveFromTheQueue()
+		{
+			throw new NotImplementedException("RemoveFromTheQueue: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void Requeue()
+		{
+			throw new NotImplementedException("Requeue: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void ShowAddFieldsDialog(OptionManagement.ProfileType type)
+		{
+			throw new NotImplementedException("ShowAddFieldsDialog: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void Split()
+		{
+			throw new NotImplementedException("Split: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void StartBackgroundVoiceRecognition()
+		{
+			throw new NotImplementedException("StartBackgroundVoiceRecognition: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void StopBackgroundVoiceRecognition()
+		{
+			throw new NotImplementedException("StopBackgroundVoiceRecognition: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void UncheckAllItemsInQueue()
+		{
+			throw new NotImplementedException("UncheckAllItemsInQueue: issue 12 (file) and issue 13 (recording, VR)");
+		}
+
+		public void SyncComandErrorEvent(object sender, DSS.FileOperationLib.SyncCommandErrorEventArgs e)
+		{
+			throw new NotImplementedException("SyncComandErrorEvent: issue 12 (file) and issue 13 (recording, VR)");
+		}
+	}
+}

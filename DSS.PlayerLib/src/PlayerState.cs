@@ -1,0 +1,11 @@
+namespace DSS.PlayerLib
+{
+	/// <summary>
+	/// Player state.
+	/// </summary>
+	public enum PlayerState
+	{
+		PlayStop,
+		StreamPlaying
+	}
+}

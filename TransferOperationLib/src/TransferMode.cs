@@ -1,0 +1,12 @@
+namespace TransferOperationLib
+{
+	/// <summary>
+	/// Kind of mail/FTP transfer.
+	/// </summary>
+	public enum TransferMode
+	{
+		SendAndReceive,
+		Send,
+		Receive
+	}
+}

@@ -1,0 +1,11 @@
+// Stands in for the speech engine library VRELib: holds the engine manager, which stays null without an engine.
+namespace VRELib
+{
+	/// <summary>
+	/// Holds the engine manager of the VR editor.
+	/// </summary>
+	public static class VREditorManager
+	{
+		public static VRManager VRManager { get; set; }
+	}
+}

@@ -1,0 +1,88 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using DSS.GUIControlLib;
+using DSS.WorkflowLib;
+using Xunit;
+
+namespace SOLLATRA.Tests.DictationModule
+{
+	public class StartTests
+	{
+		static string Exe => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SOLLATRAAppDictationModule.exe");
+
+		// Program.Main: a second start finds the running one's lock and asks it to restore its window, then ends.
+		[Fact]
+		public void SecondStartAsksTheRunningOneToRestoreItsWindow()
+		{
+			using (ExecuteAuthorize running = ExecuteAuthorize.GetAuthorize("MINOZA-DICTATION"))
+			using (ConnectionPlaybackControl first = new ConnectionPlaybackControl())
+			using (ManualResetEvent restored = new ManualResetEvent(false))
+			{
+				Assert.NotNull(running);
+				first.DemandedRestoreWindow += delegate { restored.Set(); };
+				ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Exe + "\"") { UseShellExecute = false };
+				info.EnvironmentVariables["MONO_IOMAP"] = "all";
+				using (Process second = Process.Start(info))
+				{
+					try
+					{
+						Assert.True(second.WaitForExit(60000), "the second start did not end");
+						Assert.True(restored.WaitOne(5000), "no restore request reached the running start");
+					}
+					finally
+					{
+						if (!second.HasExited) second.Kill();
+					}
+				}
+			}
+		}
+
+		// A restore request left from before the running start listened is not acted on.
+		[Fact]
+		public void RequestsFromBeforeListeningAreDropped()
+		{
+			new ConnectionPlaybackControl().RequestRestoreWindow();
+			using (ConnectionPlaybackControl first = new ConnectionPlaybackControl())
+			using (ManualResetEvent restored = new ManualResetEvent(false))
+			{
+				first.DemandedRestoreWindow += delegate { restored.Set(); };
+				Assert.False(restored.WaitOne(1000));
+				new ConnectionPlaybackControl().RequestRestoreWindow();
+				Assert.True(restored.WaitOne(5000));
+			}
+		}
+
+		// The licence check stays in force: no standalone licence is found and the licence server refuses.
+		[Fact]
+		public void LicenceCheckFindsNoLicence()
+		{
+			Assert.False(CommonMethods.IsValidStandaloneMode());
+			Assert.False(CommonMethods.IsValidWorkgroupMode());
+			Assert.Throws<UnauthorizedAccessException>(() => CommonMethods.GetUDPWrapper().LicenseInit(UDPWrapper.ModuleType.DictationObject));
+			Assert.False(UDPWrapper.InitCheck);
+			Assert.Throws<UnauthorizedAccessException>(() => CommonMethods.GetLMWrapper().LMStart());
+		}
+
+		// RestoreToolBar puts the shown buttons in the order kept in the options and leaves the hidden ones out.
+		[Fact]
+		public void ToolbarShowsTheShownButtonsInTheirOrder()
+		{
+			ToolStripButton a = new ToolStripButton("a"), b = new ToolStripButton("b"), c = new ToolStripButton("c");
+			List<ToolStripItem> shown = new List<ToolStripItem>();
+			CommonMethods.SetToolButtonIndex(shown, a, 3);
+			CommonMethods.SetToolButtonIndex(shown, c, 1);
+			CommonMethods.SetToolButtonIndex(shown, b, 2);
+			using (ToolStrip bar = new ToolStrip())
+			{
+				bar.Items.Add(new ToolStripButton("hidden"));
+				CommonMethods.RealizeToolButton(shown, bar);
+				Assert.Equal(new[] { "c", "b", "a" }, new[] { bar.Items[0].Text, bar.Items[1].Text, bar.Items[2].Text });
+				Assert.Equal(3, bar.Items.Count);
+			}
+		}
+	}
+}
