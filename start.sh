@@ -8,6 +8,7 @@ case "$1" in
 		shift
 		dotnet build 001_SOLLATRAAppDictationModule/SOLLATRAAppDictationModule.csproj -nologo -v q -clp:ErrorsOnly
 		EXE=001_SOLLATRAAppDictationModule/bin/Debug/SOLLATRAAppDictationModule.exe
+		tools/install-registry.sh "$(dirname "$EXE")"
 		if [ -n "$DISPLAY" ]; then exec mono "$EXE" "$@"; else exec xvfb-run -a mono "$EXE" "$@"; fi
 		;;
 	notification)

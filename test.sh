@@ -3,7 +3,7 @@
 set -e
 cd "$(dirname "$0")"
 ROOT=$(pwd)
-PKGS="mono-devel xvfb xauth libgdiplus python3-pyftpdlib python3-openssl dovecot-pop3d dovecot-imapd python3-aiosmtpd gcc libc6-dev"
+PKGS="mono-devel xvfb xauth libgdiplus python3-pyftpdlib python3-openssl dovecot-pop3d dovecot-imapd python3-aiosmtpd gcc libc6-dev x11-utils"
 missing=""
 for p in $PKGS; do dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"; done
 if [ -n "$missing" ]; then

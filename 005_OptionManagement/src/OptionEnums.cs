@@ -95,6 +95,16 @@ namespace OptionManagement
         , Level_17 = 109
         , TM_SetFileTray = Level_11
         , TM_TranscribingTrayB = Level_17
+        , LICENSE_FREE = 200
+        , LICENSE_SEND_TO_WORD_PRO = 201
+        , LICENSE_SEND_TO_WORD_PRO_TEMPLACE = 202
+        , LICENSE_SEND_TO_WORD_EXPERT = 203
+        , LICENSE_SEND_TO_WORD_EXPERT_TEMPLACE = 204
+        , LICENSE_SEND_TO_EXCEL_EXPERT = 205
+        , LICENSE_SEND_TO_EXCEL_EXPERT_TEMPLACE = 206
+        , LICENSE_SEND_TO_EXCEL_LITE = 207
+        , LICENSE_AMLITETASK = 208
+        , LICENSE_QUALITYMANAGER = 209
     }
 
     /// <summary>

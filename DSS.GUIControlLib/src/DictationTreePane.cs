@@ -5,9 +5,18 @@ namespace DSS.GUIControlLib
 	/// </summary>
 	public class DictationTreePane
 	{
+		private System.Windows.Forms.TreeNode rightClickedNode;
+
 		public DictationTreePane(DictationTreeView tree)
 		{
 			Tree = tree;
+			Tree.NodeMouseClick += delegate(object sender, System.Windows.Forms.TreeNodeMouseClickEventArgs e)
+			{
+				if (e.Button == System.Windows.Forms.MouseButtons.Right)
+				{
+					rightClickedNode = e.Node;
+				}
+			};
 		}
 
 		/// <summary>
@@ -21,11 +30,15 @@ namespace DSS.GUIControlLib
 		public DictationTreeView Tree { get; private set; }
 
 		/// <summary>
-		/// Refreshes the folder that was right-clicked: issue 12 (folders).
+		/// Makes the folder that was right-clicked the selected one, so that the folder commands act on it.
 		/// </summary>
 		public void RightClickedFolderRefresh()
 		{
-			throw new System.NotImplementedException("folder refresh: issue 12");
+			if (rightClickedNode != null && rightClickedNode.TreeView == Tree)
+			{
+				Tree.SelectedNode = rightClickedNode;
+			}
+			rightClickedNode = null;
 		}
 	}
 }

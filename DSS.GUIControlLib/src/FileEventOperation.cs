@@ -6,7 +6,7 @@ namespace DSS.GUIControlLib
 	/// File and voice recognition commands on the selected dictations.
 	/// Its commands arrive with issue 12 (file) and issue 13 (recording, VR); until then each check answers that the command can't run and each command throws.
 	/// </summary>
-	public class FileEventOperation : EventOperation
+	public partial class FileEventOperation : EventOperation
 	{
 		public delegate void ToolItemRefreshEvent();
 		public event ToolItemRefreshEvent toolItemRefreshEvent;
@@ -84,32 +84,12 @@ namespace DSS.GUIControlLib
 			return false;
 		}
 
-		public bool AssociateWithDocumentCheck(bool selected)
-		{
-			return false;
-		}
-
-		public bool ChangeStatusCheck()
-		{
-			return false;
-		}
-
 		public bool CheckAllItemsCheck()
 		{
 			return false;
 		}
 
 		public bool CleartheQueueCheck()
-		{
-			return false;
-		}
-
-		public bool ConvertDictationCheck()
-		{
-			return false;
-		}
-
-		public bool DecryptCheck()
 		{
 			return false;
 		}
@@ -139,27 +119,7 @@ namespace DSS.GUIControlLib
 			return false;
 		}
 
-		public bool EditJobDataCheck()
-		{
-			return false;
-		}
-
 		public bool EnablesAddToAdaptationWaitingList()
-		{
-			return false;
-		}
-
-		public bool EncryptCheck()
-		{
-			return false;
-		}
-
-		public bool ExportDictationCheck()
-		{
-			return false;
-		}
-
-		public bool ImportDictationCheck()
 		{
 			return false;
 		}
@@ -180,27 +140,12 @@ namespace DSS.GUIControlLib
 			return false;
 		}
 
-		public bool OpenDocumentOrCorrectionCheck()
-		{
-			return false;
-		}
-
-		public bool RemoveAssociationWithDocumentCheck(bool selected)
-		{
-			return false;
-		}
-
 		public bool RemoveFromQueueCheck()
 		{
 			return false;
 		}
 
 		public bool RequeueCheck()
-		{
-			return false;
-		}
-
-		public bool SplitCheck()
 		{
 			return false;
 		}
@@ -220,11 +165,6 @@ namespace DSS.GUIControlLib
 			return false;
 		}
 
-		public bool joinCheck()
-		{
-			return false;
-		}
-
 		public void AdaptAllFiles()
 		{
 			throw new NotImplementedException("AdaptAllFiles: issue 12 (file) and issue 13 (recording, VR)");
@@ -240,16 +180,6 @@ namespace DSS.GUIControlLib
 			throw new NotImplementedException("AddToRecognitionQueue: issue 12 (file) and issue 13 (recording, VR)");
 		}
 
-		public void AssociateWithDocument()
-		{
-			throw new NotImplementedException("AssociateWithDocument: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
-		public void ChangeStatus()
-		{
-			throw new NotImplementedException("ChangeStatus: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
 		public void CheckAllItemsInQueue()
 		{
 			throw new NotImplementedException("CheckAllItemsInQueue: issue 12 (file) and issue 13 (recording, VR)");
@@ -258,16 +188,6 @@ namespace DSS.GUIControlLib
 		public void ClearQueue()
 		{
 			throw new NotImplementedException("ClearQueue: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
-		public void ConvertDictation()
-		{
-			throw new NotImplementedException("ConvertDictation: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
-		public void Decrypt()
-		{
-			throw new NotImplementedException("Decrypt: issue 12 (file) and issue 13 (recording, VR)");
 		}
 
 		public void Details()
@@ -295,31 +215,6 @@ namespace DSS.GUIControlLib
 			throw new NotImplementedException("EditDictation: issue 12 (file) and issue 13 (recording, VR)");
 		}
 
-		public void EditJobData()
-		{
-			throw new NotImplementedException("EditJobData: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
-		public void Encrypt()
-		{
-			throw new NotImplementedException("Encrypt: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
-		public void ExportDictation()
-		{
-			throw new NotImplementedException("ExportDictation: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
-		public void ImportDictation(IntPtr owner)
-		{
-			throw new NotImplementedException("ImportDictation: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
-		public void Join()
-		{
-			throw new NotImplementedException("Join: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
 		public void MoveToTheTopPosition()
 		{
 			throw new NotImplementedException("MoveToTheTopPosition: issue 12 (file) and issue 13 (recording, VR)");
@@ -335,16 +230,6 @@ namespace DSS.GUIControlLib
 			throw new NotImplementedException("NewDictation: issue 12 (file) and issue 13 (recording, VR)");
 		}
 
-		public void OpenDocumentOrCorrection()
-		{
-			throw new NotImplementedException("OpenDocumentOrCorrection: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
-		public void RemoveAssociationWithDocument()
-		{
-			throw new NotImplementedException("RemoveAssociationWithDocument: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
 		public void RemoveFromTheQueue()
 		{
 			throw new NotImplementedException("RemoveFromTheQueue: issue 12 (file) and issue 13 (recording, VR)");
@@ -358,11 +243,6 @@ namespace DSS.GUIControlLib
 		public void ShowAddFieldsDialog(OptionManagement.ProfileType type)
 		{
 			throw new NotImplementedException("ShowAddFieldsDialog: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
-		public void Split()
-		{
-			throw new NotImplementedException("Split: issue 12 (file) and issue 13 (recording, VR)");
 		}
 
 		public void StartBackgroundVoiceRecognition()

@@ -6,7 +6,7 @@ namespace DSS.GUIControlLib
 	/// <summary>
 	/// A pane of the work area holding a dictation grid. The owner puts the handlers of its context menu commands into the handler slots.
 	/// </summary>
-	public class PaneBase : UserControl
+	public partial class PaneBase : UserControl
 	{
 		/// <summary>
 		/// The toolbar states must be refreshed.

@@ -6,7 +6,7 @@ namespace DSS.GUIControlLib
 	/// Tools menu commands: speaker, e-mail/FTP submit, send and receive, hotkeys, options.
 	/// Its commands arrive with issue 13 (speaker) and issue 14 (mail, FTP, hotkeys, options); until then each check answers that the command can't run and each command throws.
 	/// </summary>
-	public class ToolsEventOperation : EventOperation
+	public partial class ToolsEventOperation : EventOperation
 	{
 		public delegate void MailEvent();
 		public delegate void ToolItemEvent();
@@ -52,22 +52,7 @@ namespace DSS.GUIControlLib
 			return false;
 		}
 
-		public bool SendAndReceiveCheck()
-		{
-			return false;
-		}
-
 		public bool SetupWizardCheck()
-		{
-			return false;
-		}
-
-		public bool SubmitForEmailCheck()
-		{
-			return false;
-		}
-
-		public bool SubmitForFTPCheck()
 		{
 			return false;
 		}
@@ -109,29 +94,9 @@ namespace DSS.GUIControlLib
 			throw new NotImplementedException("Options: issue 13 (speaker) and issue 14 (mail, FTP, hotkeys, options)");
 		}
 
-		public void Receive()
-		{
-			throw new NotImplementedException("Receive: issue 13 (speaker) and issue 14 (mail, FTP, hotkeys, options)");
-		}
-
 		public void SelectSpeaker(DSS.PlayerLib.DeviceType type)
 		{
 			throw new NotImplementedException("SelectSpeaker: issue 13 (speaker) and issue 14 (mail, FTP, hotkeys, options)");
-		}
-
-		public void Send()
-		{
-			throw new NotImplementedException("Send: issue 13 (speaker) and issue 14 (mail, FTP, hotkeys, options)");
-		}
-
-		public void SendAndReceive()
-		{
-			throw new NotImplementedException("SendAndReceive: issue 13 (speaker) and issue 14 (mail, FTP, hotkeys, options)");
-		}
-
-		public void SetSendMode()
-		{
-			throw new NotImplementedException("SetSendMode: issue 13 (speaker) and issue 14 (mail, FTP, hotkeys, options)");
 		}
 
 		/// <summary>
@@ -144,26 +109,6 @@ namespace DSS.GUIControlLib
 		public void ShowSetupWizard()
 		{
 			throw new NotImplementedException("ShowSetupWizard: issue 13 (speaker) and issue 14 (mail, FTP, hotkeys, options)");
-		}
-
-		public void StopTransferOperation(TransferOperationLib.TransferMode mode)
-		{
-			throw new NotImplementedException("StopTransferOperation: issue 13 (speaker) and issue 14 (mail, FTP, hotkeys, options)");
-		}
-
-		public void SubmitForEmail()
-		{
-			throw new NotImplementedException("SubmitForEmail: issue 13 (speaker) and issue 14 (mail, FTP, hotkeys, options)");
-		}
-
-		public void SubmitForEmail(string profileName)
-		{
-			throw new NotImplementedException("SubmitForEmail: issue 13 (speaker) and issue 14 (mail, FTP, hotkeys, options)");
-		}
-
-		public void SubmitForFTP()
-		{
-			throw new NotImplementedException("SubmitForFTP: issue 13 (speaker) and issue 14 (mail, FTP, hotkeys, options)");
 		}
 
 		public void VROptions()

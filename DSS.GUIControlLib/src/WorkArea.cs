@@ -11,7 +11,7 @@ namespace DSS.GUIControlLib
 	/// with the information pane below it, and the property pane on the right. The command groups (FileEvent, ViewEvent, ...)
 	/// act on it; all of them exist from construction on.
 	/// </summary>
-	public class WorkArea : UserControl
+	public partial class WorkArea : UserControl
 	{
 		public delegate void ChangeFolderEvent();
 		public delegate void UpdateDevice();
@@ -285,6 +285,7 @@ namespace DSS.GUIControlLib
 			UtilDataManager manager = UtilDataManager.GetInstance();
 			Hashtable items = (folder != null && manager != null) ? manager.GetListViewItems(folder.FolderType) : null;
 			ContentsListsGridlines.Grid.SetColumns(items);
+			FillContentList();
 		}
 
 		/// <summary>
@@ -483,11 +484,6 @@ namespace DSS.GUIControlLib
 			{
 				StatusStripBar.SetDefaultStatus(ContentsListsGridlines.Grid);
 			}
-		}
-
-		public string GetVirtualSelectedItmPath(object sender, EventArgs e)
-		{
-			throw new NotImplementedException("selected item path: issue 12");
 		}
 
 		/// <summary>

@@ -41,6 +41,46 @@ namespace SOLLATRA.Tests.DictationModule
 			}
 		}
 
+		// Program.Main and MainWindow's constructor: with the installed options and glossary the start gets as far as the
+		// licence check, which finds no licence and shows its message (the one box titled "Error").
+		[Fact]
+		public void StartEndsAtTheLicenceMessage()
+		{
+			using (new DictationOptions())
+			{
+				ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Exe + "\"") { UseShellExecute = false };
+				info.EnvironmentVariables["MONO_IOMAP"] = "all";
+				using (Process start = Process.Start(info))
+				{
+					try
+					{
+						bool shown = false;
+						for (int i = 0; i < 60 && !shown && !start.HasExited; i++)
+						{
+							Thread.Sleep(1000);
+							shown = WindowNames().Contains("\"Error\"");
+						}
+						Assert.True(shown, "no licence message");
+					}
+					finally
+					{
+						if (!start.HasExited) start.Kill();
+					}
+				}
+			}
+		}
+
+		static string WindowNames()
+		{
+			ProcessStartInfo info = new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true };
+			using (Process p = Process.Start(info))
+			{
+				string names = p.StandardOutput.ReadToEnd();
+				p.WaitForExit(10000);
+				return names;
+			}
+		}
+
 		// A restore request left from before the running start listened is not acted on.
 		[Fact]
 		public void RequestsFromBeforeListeningAreDropped()
@@ -65,6 +105,14 @@ namespace SOLLATRA.Tests.DictationModule
 			Assert.Throws<UnauthorizedAccessException>(() => CommonMethods.GetUDPWrapper().LicenseInit(UDPWrapper.ModuleType.DictationObject));
 			Assert.False(UDPWrapper.InitCheck);
 			Assert.Throws<UnauthorizedAccessException>(() => CommonMethods.GetLMWrapper().LMStart());
+		}
+
+		// InitializeComponent reads the control panel's background from MainWindow's resources.
+		[Fact]
+		public void MainWindowResourcesHoldTheControlPanelBackground()
+		{
+			var resources = new System.ComponentModel.ComponentResourceManager(typeof(SOLLATRA.App.DictationModule.MainWindow));
+			Assert.IsAssignableFrom<System.Drawing.Image>(resources.GetObject("_tspiControlPanel.BackgroundImage"));
 		}
 
 		// RestoreToolBar puts the shown buttons in the order kept in the options and leaves the hidden ones out.
