@@ -15,10 +15,16 @@ case "$1" in
 		shift
 		dotnet build 011_Notification/Notification.csproj -nologo -v q -clp:ErrorsOnly
 		EXE=011_Notification/bin/Debug/Notification.exe
-		# what the installer writes (install paths, registry values)
-		if [ -x tools/install-registry.sh ]; then tools/install-registry.sh; fi
 		# /exit only leaves a request for the running instance and needs no display
-		if [ -n "$DISPLAY" ] || [ $# -gt 0 ]; then exec mono "$EXE" "$@"; else exec xvfb-run -a mono "$EXE"; fi
+		if [ $# -gt 0 ]; then exec mono "$EXE" "$@"; fi
+		# what the installer writes: registry values naming the install folder, and there the client
+		# programs the popup starts (the Transcription Module is not part of this repository)
+		DIR=011_Notification/bin/Debug
+		sh tools/install-registry.sh "$DIR"
+		printf '#!/bin/sh\nexec "%s/start.sh" dictation "$@"\n' "$(pwd)" > "$DIR/DictationModule.exe"
+		printf '#!/bin/sh\necho "The Transcription Module is not part of this repository." >&2\nexit 1\n' > "$DIR/TranscriptionModule.exe"
+		chmod +x "$DIR/DictationModule.exe" "$DIR/TranscriptionModule.exe"
+		if [ -n "$DISPLAY" ]; then exec mono "$EXE"; else exec xvfb-run -a mono "$EXE"; fi
 		;;
 	*) echo "usage: $0 dictation|notification [args]"; exit 2 ;;
 esac

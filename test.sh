@@ -15,6 +15,8 @@ dotnet build SOLLATRA.sln -c Debug -nologo -v q -clp:ErrorsOnly
 export MONO_IOMAP=all
 RUNNER=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 OUT=$(mktemp)
+# the tests run as a new user: a fresh home keeps the Mono registry (HKCU) and the profiles of earlier runs out
+export HOME=$(mktemp -d); unset XDG_CONFIG_HOME XDG_DATA_HOME
 set +e
 xvfb-run -a mono "$RUNNER" tests/SOLLATRA.Tests/bin/Debug/SOLLATRA.Tests.dll -noshadow -parallel none "$@" | tee "$OUT"
 RC=${PIPESTATUS[0]}

@@ -14,15 +14,15 @@ namespace OptionManagement
     }
 
     /// <summary>
-    /// プロファイル/環境設定ファイル読込み結果
+    /// プロファイル/環境設定ファイル読込み結果 (重い順に大きい値)
     /// </summary>
     public enum OpenProfileStatusCode
     {
           SUCCESS = 0
-        , LOAD_FAIL
-        , LOAD_DEFAULTFILE
-        , LOAD_BACKUPFILE
         , LASTTIME_SETTINGWASFAILED
+        , LOAD_BACKUPFILE
+        , LOAD_DEFAULTFILE
+        , LOAD_FAIL
     }
 
     /// <summary>

@@ -11,7 +11,7 @@ namespace OptionManagement
     {
         private static IDssLog iDssLog_ = LogManager.GetFileLogger(ComponentType.OptionManager);
 
-        public override Return Initialize( ModuleType emModelType, out WebScpResultCode webScpResultCode )
+        public new Return Initialize( ModuleType emModelType, out WebScpResultCode webScpResultCode )
         {
             Return ret = base.Initialize( emModelType, out webScpResultCode );
             // 通知(typeNotificationDM/TM)はプロファイルを読むだけなので継承しない

@@ -21,6 +21,23 @@ namespace OptionManagementR4Updater
 		DocumentTray = 18,
 	}
 
+	/// <summary>フォルダ種別(R4変換で使用するもの)。A～G・トレイはR6のFolder/@type、R4にしか無いフォルダはR6に無い番号(変換時に見つからず飛ばされる)</summary>
+	enum FolderType : uint
+	{
+		Unknown = 0,
+		DM_DownloadTray = OptionManagement.FolderType.DM_DownloadTray,
+		DM_FolderA = OptionManagement.FolderType.Level_1, DM_FolderB, DM_FolderC, DM_FolderD, DM_FolderE, DM_FolderF, DM_FolderG,
+		DM_DocumentTray = DssFolder.DocumentTray,
+		TM_DownloadTray = OptionManagement.FolderType.TM_DownloadTray,
+		TM_FolderA = OptionManagement.FolderType.Level_11, TM_FolderB, TM_FolderC, TM_FolderD, TM_FolderE, TM_FolderF, TM_FolderG,
+		TM_Inbox = 110,
+		TM_MyDocument = 119,
+		DM_RecordingTray = 50, DM_Outbox, DM_SentItems, DM_Finished, DM_Backup, DM_MyDocument, DM_DocumentsFolder, DM_MessageTray,
+		DM_SentItemsFolder = DM_SentItems, DM_FinishedFolder = DM_Finished, DM_BackupFolder = DM_Backup,
+		TM_SentItems = 150, TM_Finished, TM_Document, TM_Received, TM_MyWork, TM_EmailOfDocumentTray, TM_FTPOfDocumentTray,
+		TM_SentItem = TM_SentItems,
+	}
+
 	/// <summary>キーボードコマンド(CfgUsKeyboardCommand.uiName)</summary>
 	enum KeyboardCommand : uint
 	{

@@ -28,5 +28,13 @@ namespace DSS.DictationLib
 		public string Comment { get; set; }
 		public DateTime SentDate { get; set; }
 		public string LinkFilePath { get; set; }
+		/// <summary>
+		/// Positions (seconds) of the index marks, in order.
+		/// </summary>
+		public double[] IndexMarks { get; set; }
+		/// <summary>
+		/// Positions (seconds) where the verbal (instruction) comments start, in order.
+		/// </summary>
+		public double[] VerbalComments { get; set; }
 	}
 }

@@ -4,7 +4,7 @@ namespace DSS.FileOperationLib
 {
 	/// <summary>
 	/// File commands of the Dictation Module (copy, move, upload, background VR) and their events.
-	/// The commands arrive with issue 12; until then none runs.
+	/// The commands on dictation files themselves are in FileOperation.Files.cs.
 	/// </summary>
 	public partial class FileOperation
 	{

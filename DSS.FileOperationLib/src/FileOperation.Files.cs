@@ -147,12 +147,17 @@ namespace DSS.FileOperationLib
 			}
 			DssAudio[] parts = audio.Split(seconds);
 			DictationReference dictation = GetJobData(dictationPath);
+			double[] indexMarks = dictation.IndexMarks, verbalComments = dictation.VerbalComments;
 			string second = GetFreeName(Path.GetDirectoryName(dictationPath), Path.GetFileNameWithoutExtension(dictationPath), Path.GetExtension(dictationPath));
 			parts[1].Write(second);
 			parts[0].Write(dictationPath);
+			dictation.IndexMarks = ShiftMarks(indexMarks, 0, seconds, 0, null);
+			dictation.VerbalComments = ShiftMarks(verbalComments, 0, seconds, 0, null);
 			SetDictationToPath(dictationPath, dictation);
 			dictation.GUID = Guid.NewGuid();
 			dictation.FileName = Path.GetFileName(second);
+			dictation.IndexMarks = ShiftMarks(indexMarks, seconds, double.MaxValue, -seconds, null);
+			dictation.VerbalComments = ShiftMarks(verbalComments, seconds, double.MaxValue, -seconds, null);
 			SetDictationToPath(second, dictation);
 			return second;
 		}
@@ -163,11 +168,16 @@ namespace DSS.FileOperationLib
 		public static void JoinDictation(IList<string> dictationPaths)
 		{
 			DssAudio joined = DssAudio.Read(dictationPaths[0]);
+			DictationReference dictation = GetJobData(dictationPaths[0]);
 			for (int i = 1; i < dictationPaths.Count; i++)
 			{
+				DictationReference appended = GetJobData(dictationPaths[i]);
+				dictation.IndexMarks = ShiftMarks(appended.IndexMarks, 0, double.MaxValue, joined.Seconds, dictation.IndexMarks);
+				dictation.VerbalComments = ShiftMarks(appended.VerbalComments, 0, double.MaxValue, joined.Seconds, dictation.VerbalComments);
 				joined.Append(DssAudio.Read(dictationPaths[i]));
 			}
 			joined.Write(dictationPaths[0]);
+			SetDictationToPath(dictationPaths[0], dictation);
 			for (int i = 1; i < dictationPaths.Count; i++)
 			{
 				DeleteDictation(dictationPaths[i]);
@@ -205,6 +215,22 @@ namespace DSS.FileOperationLib
 			SetDictationToPath(target, dictation);
 			DeleteDictation(dictationPath);
 			return target;
+		}
+
+		/// <summary>
+		/// The marks (seconds) in [from, to), moved by the offset and put after the marks kept before.
+		/// </summary>
+		private static double[] ShiftMarks(double[] marks, double from, double to, double offset, double[] before)
+		{
+			List<double> result = new List<double>(before ?? new double[0]);
+			foreach (double mark in marks ?? new double[0])
+			{
+				if (mark >= from && mark < to)
+				{
+					result.Add(mark + offset);
+				}
+			}
+			return result.ToArray();
 		}
 
 		private static string GetFreeName(string folder, string name, string extension)

@@ -27,6 +27,7 @@ namespace DSS.GUIControlLib
 		{
 			workArea.ContentsListsGridlines.CreateContextMenu(workArea);
 			workArea.InformationGridlines.CreateContextMenu(workArea);
+			workArea.ContentsListsGridlines.selectionChangedEvent += delegate { workArea.ContentSelectionChanged(); };
 		}
 
 		public bool CopyCheck()

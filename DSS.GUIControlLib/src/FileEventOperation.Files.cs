@@ -154,20 +154,22 @@ namespace DSS.GUIControlLib
 		}
 
 		/// <summary>
-		/// Copies the selected dictations into the folder chosen in a folder dialog.
+		/// Copies the selected dictations into the directory asked for (made when missing).
 		/// </summary>
 		public void ExportDictation()
 		{
 			List<string> selected = WorkArea.GetSelectedDictations();
-			using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+			using (InputForm form = new InputForm("Export"))
 			{
-				if (selected.Count == 0 || dialog.ShowDialog(WorkArea.ParentFormMain) != DialogResult.OK)
+				TextBox folder = form.AddText("Export to folder", null, false);
+				if (selected.Count == 0 || form.ShowDialog(WorkArea.ParentFormMain) != DialogResult.OK || folder.Text.Trim().Length == 0)
 				{
 					return;
 				}
+				Directory.CreateDirectory(folder.Text.Trim());
 				foreach (string path in selected)
 				{
-					FileOperation.CopyDictation(path, dialog.SelectedPath, false);
+					FileOperation.CopyDictation(path, folder.Text.Trim(), false);
 				}
 			}
 		}
@@ -210,7 +212,15 @@ namespace DSS.GUIControlLib
 			{
 				return;
 			}
-			FileOperation.JoinDictation(WorkArea.GetSelectedDictations());
+			try
+			{
+				FileOperation.JoinDictation(WorkArea.GetSelectedDictations());
+			}
+			catch (InvalidDataException e)
+			{
+				MessageBox.Show(WorkArea.ParentFormMain, e.Message, "Join");
+				return;
+			}
 			WorkArea.RefreshList();
 		}
 
@@ -383,6 +393,15 @@ namespace DSS.GUIControlLib
 			DictationReference dictation = FileOperation.GetJobData(path);
 			dictation.Document = null;
 			FileOperation.SetDictationToPath(path, dictation);
+			WorkArea.RefreshList();
+		}
+
+		/// <summary>
+		/// A file command failed: tells the user and shows the lists as they are now.
+		/// </summary>
+		public void SyncComandErrorEvent(object sender, SyncCommandErrorEventArgs e)
+		{
+			MessageBox.Show(WorkArea.ParentFormMain, (e.Error != null) ? e.Error.Message : e.Command, e.Command);
 			WorkArea.RefreshList();
 		}
 

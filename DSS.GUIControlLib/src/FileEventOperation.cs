@@ -114,11 +114,6 @@ namespace DSS.GUIControlLib
 			return false;
 		}
 
-		public bool EditDictationCheck()
-		{
-			return false;
-		}
-
 		public bool EnablesAddToAdaptationWaitingList()
 		{
 			return false;
@@ -126,17 +121,6 @@ namespace DSS.GUIControlLib
 
 		public bool MoveToTopQueueCheck()
 		{
-			return false;
-		}
-
-		public bool NewDictationCheck()
-		{
-			return false;
-		}
-
-		public bool NewDictationCheck(bool startup, out DSS.DeviceOperation.Device device)
-		{
-			device = null;
 			return false;
 		}
 
@@ -210,24 +194,9 @@ namespace DSS.GUIControlLib
 			throw new NotImplementedException("DoVocAdapt: issue 12 (file) and issue 13 (recording, VR)");
 		}
 
-		public void EditDictation()
-		{
-			throw new NotImplementedException("EditDictation: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
 		public void MoveToTheTopPosition()
 		{
 			throw new NotImplementedException("MoveToTheTopPosition: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
-		public void NewDictation()
-		{
-			throw new NotImplementedException("NewDictation: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
-		public bool NewDictation(bool startup)
-		{
-			throw new NotImplementedException("NewDictation: issue 12 (file) and issue 13 (recording, VR)");
 		}
 
 		public void RemoveFromTheQueue()
@@ -258,11 +227,6 @@ namespace DSS.GUIControlLib
 		public void UncheckAllItemsInQueue()
 		{
 			throw new NotImplementedException("UncheckAllItemsInQueue: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
-		public void SyncComandErrorEvent(object sender, DSS.FileOperationLib.SyncCommandErrorEventArgs e)
-		{
-			throw new NotImplementedException("SyncComandErrorEvent: issue 12 (file) and issue 13 (recording, VR)");
 		}
 	}
 }

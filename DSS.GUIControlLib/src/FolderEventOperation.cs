@@ -97,7 +97,7 @@ namespace DSS.GUIControlLib
 		}
 
 		/// <summary>
-		/// Adds a directory chosen in a folder dialog as a folder below the selected folder.
+		/// Adds an existing directory, asked for, as a folder below the selected folder.
 		/// </summary>
 		public void AddFolder()
 		{
@@ -105,13 +105,20 @@ namespace DSS.GUIControlLib
 			{
 				return;
 			}
-			using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+			using (InputForm form = new InputForm("Add folder"))
 			{
-				if (dialog.ShowDialog(WorkArea.ParentFormMain) != DialogResult.OK)
+				TextBox directory = form.AddText("Folder", null, false);
+				if (form.ShowDialog(WorkArea.ParentFormMain) != DialogResult.OK)
 				{
 					return;
 				}
-				AddToOptions(WorkArea.DictationTreeObj.Tree.SelectedFolder, Path.GetFileName(dialog.SelectedPath.TrimEnd(Path.DirectorySeparatorChar)), dialog.SelectedPath);
+				string path = directory.Text.Trim().TrimEnd(Path.DirectorySeparatorChar);
+				if (!Directory.Exists(path))
+				{
+					MessageBox.Show(WorkArea.ParentFormMain, "The folder doesn't exist: " + path, "Add folder");
+					return;
+				}
+				AddToOptions(WorkArea.DictationTreeObj.Tree.SelectedFolder, Path.GetFileName(path), path);
 			}
 		}
 

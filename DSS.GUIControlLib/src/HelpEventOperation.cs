@@ -1,10 +1,10 @@
 using System;
+using System.Windows.Forms;
 
 namespace DSS.GUIControlLib
 {
 	/// <summary>
 	/// Help menu commands.
-	/// Its commands arrive with issue 14 (help); until then each check answers that the command can't run and each command throws.
 	/// </summary>
 	public class HelpEventOperation : EventOperation
 	{
@@ -27,14 +27,22 @@ namespace DSS.GUIControlLib
 			HelpTextPath = System.IO.Path.Combine(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help"), DSS.WorkflowLib.CommonData.DefaultLanguage);
 		}
 
+		/// <summary>
+		/// Only administrators may check for updates.
+		/// </summary>
 		public bool UpdatesDictationModuleCheck()
 		{
-			return false;
+			return CommonMethods.IsAnAdministrator();
 		}
 
+		/// <summary>
+		/// Shows the program's name and version.
+		/// </summary>
 		public void AboutDictationModule()
 		{
-			throw new NotImplementedException("AboutDictationModule: issue 14 (help)");
+			System.Reflection.Assembly program = System.Reflection.Assembly.GetEntryAssembly() ?? typeof(HelpEventOperation).Assembly;
+			MessageBox.Show(WorkArea.ParentFormMain, Application.ProductName + Environment.NewLine + "Version " + program.GetName().Version,
+				"About " + Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 
 		public void DisplayDeviceManualDownloadSite()
@@ -47,9 +55,27 @@ namespace DSS.GUIControlLib
 			throw new NotImplementedException("UpdatesDeviceFirmware: issue 14 (help)");
 		}
 
+		/// <summary>
+		/// Asks the update server for a newer version; when one was downloaded the program closes and its installer runs.
+		/// </summary>
 		public void UpdatesDictationModule()
 		{
-			throw new NotImplementedException("UpdatesDictationModule: issue 14 (help)");
+			OptionManagement.UsrOtherSettings settings = UtilDataManager.GetInstance().UserOtherSettings;
+			string updateFile;
+			string patchOption;
+			if (!AutoUpdater.ExecuteAutoSoftwareUpdate(OptionManagement.ModuleType.typeDM, ref settings, (int)SOLLATRA.DSSLogger.Diagnosis.PatchVersion.GetPatchVersion(true), out updateFile, out patchOption))
+			{
+				Log.Output(Log.LogType.INFO, "HelpEventOperation", "UpdatesDictationModule", "no update");
+				return;
+			}
+			if (WorkArea.ParentFormMain != null)
+			{
+				WorkArea.ParentFormMain.Close();
+			}
+			if (!string.IsNullOrEmpty(updateFile))
+			{
+				AutoUpdater.ExecutePatch(updateFile, patchOption);
+			}
 		}
 	}
 }

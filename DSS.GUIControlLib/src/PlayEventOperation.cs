@@ -1,213 +1,405 @@
-using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DSS.FileOperationLib;
+using DSS.PlayerLib;
 
 namespace DSS.GUIControlLib
 {
 	/// <summary>
 	/// Play menu commands on the selected dictation.
-	/// Its commands arrive with issue 13 (playback); until then each check answers that the command can't run and each command throws.
 	/// </summary>
 	public class PlayEventOperation : EventOperation
 	{
+		/// <summary>
+		/// Fast forward and rewind move the position by this many seconds.
+		/// </summary>
+		public const double SkipSeconds = 3;
+
+		/// <summary>
+		/// Intro scan plays this many seconds of each dictation.
+		/// </summary>
+		public const double IntroScanSeconds = 3;
+
 		public delegate void resetCommandCheck();
 		public event resetCommandCheck resetCheck;
 		public ControlPanel ControlPanel { get; set; }
 		public bool IntroScanFlag { get; set; }
 		public PlayButtonEventOperation PlayButtonEventOperation { get; private set; }
 
+		private readonly Timer introScanTimer = new Timer();
+
 		public PlayEventOperation(WorkArea workArea)
 			: base(workArea)
 		{
 			PlayButtonEventOperation = new PlayButtonEventOperation();
+			introScanTimer.Interval = 200;
+			introScanTimer.Tick += delegate { IntroScanNext(); };
+		}
+
+		private DictationPlayer Player
+		{
+			get { return PlayButtonEventOperation.Player; }
+		}
+
+		/// <summary>
+		/// The dictation the commands play: the one selected in the list, or else the open one.
+		/// </summary>
+		private string TargetDictation
+		{
+			get
+			{
+				List<string> selected = WorkArea.GetSelectedDictations();
+				if (selected.Count == 1 && !FileOperation.IsEncrypted(selected[0]))
+				{
+					return selected[0];
+				}
+				return Player.FilePath;
+			}
+		}
+
+		/// <summary>
+		/// Opens the dictation to play when it is not the open one; false when there is none.
+		/// </summary>
+		private bool OpenTarget()
+		{
+			string path = TargetDictation;
+			if (path == null)
+			{
+				return false;
+			}
+			if (path != Player.FilePath)
+			{
+				PlayButtonEventOperation.OpenDictation(path);
+			}
+			return true;
+		}
+
+		private void CommandDone()
+		{
+			PlayButtonEventOperation.UpdateState();
+			if (resetCheck != null)
+			{
+				resetCheck();
+			}
+		}
+
+		private bool IsOpen
+		{
+			get { return Player.FilePath != null; }
+		}
+
+		private static double? Next(List<double> marks, double position)
+		{
+			foreach (double mark in marks)
+			{
+				if (mark > position + PlayButtonEventOperation.IndexMarkRange)
+				{
+					return mark;
+				}
+			}
+			return null;
+		}
+
+		private static double? Previous(List<double> marks, double position)
+		{
+			for (int i = marks.Count - 1; i >= 0; i--)
+			{
+				if (marks[i] < position - PlayButtonEventOperation.IndexMarkRange)
+				{
+					return marks[i];
+				}
+			}
+			return null;
 		}
 
 		public bool DeleteIndexMarkCheck()
 		{
-			return false;
+			return PlayButtonEventOperation.IsExecuteRemoveIndexMark();
 		}
 
 		public bool DictationInstructionCheck()
 		{
-			return false;
+			return IsOpen && PlayButtonEventOperation.VerbalComments.Count > 0;
 		}
 
 		public bool FastForwardCheck()
 		{
-			return false;
+			return IsOpen && Player.Position < Player.Length;
 		}
 
 		public bool InsertIndexMarkCheck()
 		{
-			return false;
+			return PlayButtonEventOperation.IsExecuteAddIndexMark();
 		}
 
 		public bool IntroScanCheck()
 		{
-			return false;
+			return IntroScanFlag || WorkArea.ContentsListsGridlines.Grid.Rows.Count > 0;
 		}
 
 		public bool NextIndexMarkCheck()
 		{
-			return false;
+			return IsOpen && Next(PlayButtonEventOperation.IndexMarks, Player.Position).HasValue;
 		}
 
 		public bool NextVerbalCommentCheck()
 		{
-			return false;
+			return IsOpen && Next(PlayButtonEventOperation.VerbalComments, Player.Position).HasValue;
 		}
 
 		public bool NoiseDownCheck()
 		{
-			return false;
+			return PlayButtonEventOperation.ButtonInterface.NoiseValue > 0;
 		}
 
 		public bool NoiseUpCheck()
 		{
-			return false;
+			return PlayButtonEventOperation.ButtonInterface.NoiseValue < DictationPlayer.MaxNoiseLevel;
 		}
 
 		public bool PlayStopCheck()
 		{
-			return false;
+			return TargetDictation != null;
 		}
 
 		public bool PreviousIndexMarkCheck()
 		{
-			return false;
+			return IsOpen && Previous(PlayButtonEventOperation.IndexMarks, Player.Position).HasValue;
 		}
 
 		public bool PreviousVerbalCommentCheck()
 		{
-			return false;
+			return IsOpen && Previous(PlayButtonEventOperation.VerbalComments, Player.Position).HasValue;
 		}
 
 		public bool RewindCheck()
 		{
-			return false;
+			return IsOpen && Player.Position > 0;
 		}
 
 		public bool SpeedDownCheck()
 		{
-			return false;
+			return Player.Speed > -DictationPlayer.MaxSpeed;
 		}
 
 		public bool SpeedUpCheck()
 		{
-			return false;
+			return Player.Speed < DictationPlayer.MaxSpeed;
 		}
 
 		public bool ToneDownCheck()
 		{
-			return false;
+			return Player.Tone > -DictationPlayer.MaxTone;
 		}
 
 		public bool ToneUpCheck()
 		{
-			return false;
+			return Player.Tone < DictationPlayer.MaxTone;
 		}
 
 		public bool ViewAllIndexMarkCheck()
 		{
-			return false;
+			return IsOpen && PlayButtonEventOperation.IndexMarks.Count > 0;
 		}
 
 		public bool VolumeDownCheck()
 		{
-			return false;
+			return Player.Volume > 0;
 		}
 
 		public bool VolumeUpCheck()
 		{
-			return false;
+			return Player.Volume < DictationPlayer.MaxVolume;
 		}
 
 		public void DeleteIndexMark()
 		{
-			throw new NotImplementedException("DeleteIndexMark: issue 13 (playback)");
+			PlayButtonEventOperation.RemoveIndexMark();
+			CommandDone();
 		}
 
 		public void DictationInstructionCommentMode()
 		{
-			throw new NotImplementedException("DictationInstructionCommentMode: issue 13 (playback)");
+			PlayButtonEventOperation.SwitchInstructionCommentMode();
+			CommandDone();
 		}
 
 		public void FastForward()
 		{
-			throw new NotImplementedException("FastForward: issue 13 (playback)");
+			Player.Position += SkipSeconds;
+			CommandDone();
 		}
 
 		public void InsertIndexMark()
 		{
-			throw new NotImplementedException("InsertIndexMark: issue 13 (playback)");
+			PlayButtonEventOperation.AddIndexMark();
+			CommandDone();
 		}
 
+		/// <summary>
+		/// Plays the first seconds of each dictation of the list, from the selected one on, selecting each in turn; a second call ends the scan.
+		/// </summary>
 		public void IntroScan()
 		{
-			throw new NotImplementedException("IntroScan: issue 13 (playback)");
+			if (IntroScanFlag)
+			{
+				EndIntroScan();
+				return;
+			}
+			DataGridView grid = WorkArea.ContentsListsGridlines.Grid;
+			int row = grid.CurrentRow == null ? 0 : grid.CurrentRow.Index;
+			IntroScanFlag = true;
+			PlayIntro(row);
+		}
+
+		private void PlayIntro(int row)
+		{
+			DataGridView grid = WorkArea.ContentsListsGridlines.Grid;
+			for (; row < grid.Rows.Count; row++)
+			{
+				string path = grid.Rows[row].Tag as string;
+				if (path == null || FileOperation.IsEncrypted(path))
+				{
+					continue;
+				}
+				grid.ClearSelection();
+				grid.Rows[row].Selected = true;
+				PlayButtonEventOperation.OpenDictation(path);
+				Player.Play(IntroScanSeconds);
+				introScanTimer.Start();
+				CommandDone();
+				return;
+			}
+			EndIntroScan();
+		}
+
+		/// <summary>
+		/// When the intro of a dictation is played, goes on with the next one.
+		/// </summary>
+		public void IntroScanNext()
+		{
+			if (!IntroScanFlag || Player.IsPlaying)
+			{
+				return;
+			}
+			DataGridView grid = WorkArea.ContentsListsGridlines.Grid;
+			int row = 0;
+			for (int i = 0; i < grid.Rows.Count; i++)
+			{
+				if (string.Equals(grid.Rows[i].Tag as string, Player.FilePath))
+				{
+					row = i + 1;
+				}
+			}
+			PlayIntro(row);
+		}
+
+		private void EndIntroScan()
+		{
+			introScanTimer.Stop();
+			IntroScanFlag = false;
+			Player.Stop();
+			CommandDone();
 		}
 
 		public void NextIndexMark()
 		{
-			throw new NotImplementedException("NextIndexMark: issue 13 (playback)");
+			Player.Position = Next(PlayButtonEventOperation.IndexMarks, Player.Position).Value;
+			CommandDone();
 		}
 
 		public void NextVerbalComment()
 		{
-			throw new NotImplementedException("NextVerbalComment: issue 13 (playback)");
+			Player.Position = Next(PlayButtonEventOperation.VerbalComments, Player.Position).Value;
+			CommandDone();
 		}
 
+		/// <summary>
+		/// Plays the selected dictation from its position, or stops it when it plays; at the end it plays again from the top.
+		/// </summary>
 		public void PlayStop()
 		{
-			throw new NotImplementedException("PlayStop: issue 13 (playback)");
+			if (Player.IsPlaying)
+			{
+				Player.Stop();
+			}
+			else if (OpenTarget())
+			{
+				if (Player.Position >= Player.Length)
+				{
+					Player.Position = 0;
+				}
+				Player.Play();
+			}
+			CommandDone();
 		}
 
 		public void PreviousIndexMark()
 		{
-			throw new NotImplementedException("PreviousIndexMark: issue 13 (playback)");
+			Player.Position = Previous(PlayButtonEventOperation.IndexMarks, Player.Position).Value;
+			CommandDone();
 		}
 
 		public void PreviousVerbalComment()
 		{
-			throw new NotImplementedException("PreviousVerbalComment: issue 13 (playback)");
+			Player.Position = Previous(PlayButtonEventOperation.VerbalComments, Player.Position).Value;
+			CommandDone();
 		}
 
 		public void Rewind()
 		{
-			throw new NotImplementedException("Rewind: issue 13 (playback)");
+			Player.Position -= SkipSeconds;
+			CommandDone();
 		}
 
 		public void SpeedDown()
 		{
-			throw new NotImplementedException("SpeedDown: issue 13 (playback)");
+			Player.Speed--;
+			RestartAtSpeed();
 		}
 
 		public void SpeedUp()
 		{
-			throw new NotImplementedException("SpeedUp: issue 13 (playback)");
+			Player.Speed++;
+			RestartAtSpeed();
+		}
+
+		/// <summary>
+		/// A playing dictation goes on at the new speed.
+		/// </summary>
+		private void RestartAtSpeed()
+		{
+			Player.Position = Player.Position;
+			CommandDone();
 		}
 
 		public void ToneDown()
 		{
-			throw new NotImplementedException("ToneDown: issue 13 (playback)");
+			Player.Tone--;
+			CommandDone();
 		}
 
 		public void ToneUp()
 		{
-			throw new NotImplementedException("ToneUp: issue 13 (playback)");
+			Player.Tone++;
+			CommandDone();
 		}
 
 		public void ViewAllIndexMark()
 		{
-			throw new NotImplementedException("ViewAllIndexMark: issue 13 (playback)");
+			PlayButtonEventOperation.ShowIndexMarks();
 		}
 
 		public void VolumeDown()
 		{
-			throw new NotImplementedException("VolumeDown: issue 13 (playback)");
+			Player.Volume--;
+			CommandDone();
 		}
 
 		public void VolumeUp()
 		{
-			throw new NotImplementedException("VolumeUp: issue 13 (playback)");
+			Player.Volume++;
+			CommandDone();
 		}
 	}
 }

@@ -32,7 +32,6 @@ namespace DSS.GUIControlLib
 		/// </summary>
 		private static readonly string[] DictationExtensions = { ".dss", ".ds2" };
 
-		private Thread transferThread;
 		private volatile bool stopTransfer;
 
 		private static IOptionManager OptionData
@@ -48,12 +47,12 @@ namespace DSS.GUIControlLib
 
 		public bool SubmitForEmailCheck()
 		{
-			return GetSelectedDictations().Count > 0 && GetEmailProfiles().Count > 0;
+			return WorkArea.GetSelectedDictations().Count > 0 && GetEmailProfiles().Count > 0;
 		}
 
 		public bool SubmitForFTPCheck()
 		{
-			return GetSelectedDictations().Count > 0 && GetFTPProfiles().Count > 0;
+			return WorkArea.GetSelectedDictations().Count > 0 && GetFTPProfiles().Count > 0;
 		}
 
 		public bool SendAndReceiveCheck()
@@ -94,7 +93,7 @@ namespace DSS.GUIControlLib
 		{
 			CfgMfEmailProfile profile = null;
 			OptionData.GetCfgMfEmailProfile(OptionData.GetCfgMfEmailProfileNameToId(profileName), out profile);
-			List<string> files = GetSelectedDictations();
+			List<string> files = WorkArea.GetSelectedDictations();
 			if (profile == null || files.Count == 0)
 			{
 				Log.Output(Log.LogType.ERROR, ClassName, "SubmitForEmail", "no profile \"{0}\" or nothing selected", profileName);
@@ -133,7 +132,7 @@ namespace DSS.GUIControlLib
 			FolderReference folder = WorkArea.DictationTreeObj.Tree.SelectedFolder;
 			CfgFdFolder cfgFolder = GetCfgFolder(folder);
 			CfgMfFTPProfile profile = GetFTPProfile((cfgFolder != null) ? cfgFolder.clsAutoFTP.uiFTPProfile : 0);
-			List<string> files = GetSelectedDictations();
+			List<string> files = WorkArea.GetSelectedDictations();
 			if (profile == null || files.Count == 0)
 			{
 				Log.Output(Log.LogType.ERROR, ClassName, "SubmitForFTP", "no FTP profile or nothing selected");
@@ -204,7 +203,7 @@ namespace DSS.GUIControlLib
 			{
 				MailStart();
 			}
-			transferThread = new Thread(delegate()
+			Thread transferThread = new Thread(delegate()
 			{
 				try
 				{
@@ -656,30 +655,6 @@ namespace DSS.GUIControlLib
 		{
 			CfgFdFolder cfgFolder = GetCfgFolder(folder);
 			return (cfgFolder != null) ? cfgFolder.clsAutoMail : null;
-		}
-
-		/// <summary>
-		/// The dictations of the selected rows of the content list: the path a row keeps in its Tag, else the file of its
-		/// file name column in the selected folder.
-		/// </summary>
-		private List<string> GetSelectedDictations()
-		{
-			List<string> files = new List<string>();
-			FolderReference folder = WorkArea.DictationTreeObj.Tree.SelectedFolder;
-			DSSDataGridView grid = WorkArea.ContentsListsGridlines.Grid;
-			string key = DSSDataGridView.GetColumnKey((int)DSSDataGridView.ColumnType.FileName);
-			foreach (DataGridViewRow row in grid.SelectedRows)
-			{
-				if (row.Tag is string)
-				{
-					files.Add((string)row.Tag);
-				}
-				else if (folder != null && grid.Columns.Contains(key) && row.Cells[key].Value != null)
-				{
-					files.Add(Path.Combine(GetFolderPath(folder.Path), row.Cells[key].Value.ToString()));
-				}
-			}
-			return files;
 		}
 
 		/// <summary>

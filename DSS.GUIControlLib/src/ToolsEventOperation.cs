@@ -3,8 +3,8 @@ using System;
 namespace DSS.GUIControlLib
 {
 	/// <summary>
-	/// Tools menu commands: speaker, e-mail/FTP submit, send and receive, hotkeys, options.
-	/// Its commands arrive with issue 13 (speaker) and issue 14 (mail, FTP, hotkeys, options); until then each check answers that the command can't run and each command throws.
+	/// Tools menu commands: speaker, e-mail/FTP submit, send and receive (ToolsEventOperation.Transfer.cs), hotkeys, OLE, options.
+	/// The speaker arrives with issue 13; the keyboard settings and setup wizard still throw.
 	/// </summary>
 	public partial class ToolsEventOperation : EventOperation
 	{
@@ -34,7 +34,7 @@ namespace DSS.GUIControlLib
 		/// </summary>
 		public DSS.PlayerLib.DeviceType SelectSpearkerCheck()
 		{
-			return DSS.PlayerLib.DeviceType.PC;
+			return WorkArea.PlayEvent.PlayButtonEventOperation.SpeakerType;
 		}
 
 		public bool KeyboardSettingsCheck()
@@ -42,14 +42,17 @@ namespace DSS.GUIControlLib
 			return false;
 		}
 
+		/// <summary>
+		/// The OLE setting can be changed while the options can be written.
+		/// </summary>
 		public bool OLEsettinsCheck()
 		{
-			return false;
+			return !CommonMethods.IsOptionDisable();
 		}
 
 		public bool OptionCheck()
 		{
-			return false;
+			return !CommonMethods.IsOptionDisable();
 		}
 
 		public bool SetupWizardCheck()
@@ -59,12 +62,22 @@ namespace DSS.GUIControlLib
 
 		public bool hotKeysOnOffCheck()
 		{
-			return false;
+			return true;
 		}
 
+		/// <summary>
+		/// The network came or went: the menus and toolbars check their commands again.
+		/// </summary>
 		public void ChangeNetWork(object sender, System.Net.NetworkInformation.NetworkAvailabilityEventArgs e)
 		{
-			throw new NotImplementedException("ChangeNetWork: issue 13 (speaker) and issue 14 (mail, FTP, hotkeys, options)");
+			Log.Output(Log.LogType.INFO, "ToolsEventOperation", "ChangeNetWork", "network available: {0}", e.IsAvailable);
+			RunOnWorkArea(delegate
+			{
+				if (toolItemRefreshEvent != null)
+				{
+					toolItemRefreshEvent();
+				}
+			});
 		}
 
 		/// <summary>
@@ -74,9 +87,13 @@ namespace DSS.GUIControlLib
 		{
 		}
 
+		/// <summary>
+		/// Switches the hotkeys on or off (UsrOtherSettings.uiHotKey 1/0); the toolbar shows the state.
+		/// </summary>
 		public void HotkeysOnOff()
 		{
-			throw new NotImplementedException("HotkeysOnOff: issue 13 (speaker) and issue 14 (mail, FTP, hotkeys, options)");
+			OptionManagement.UsrOtherSettings settings = UtilDataManager.GetInstance().UserOtherSettings;
+			settings.uiHotKey = (settings.uiHotKey == 0) ? 1u : 0u;
 		}
 
 		public void KeyboardSettings()
@@ -84,19 +101,44 @@ namespace DSS.GUIControlLib
 			throw new NotImplementedException("KeyboardSettings: issue 13 (speaker) and issue 14 (mail, FTP, hotkeys, options)");
 		}
 
+		/// <summary>
+		/// Switches between linked and embedded dictations in documents and keeps the choice (OLEType of the system settings).
+		/// </summary>
+		/// <returns>true when linked now</returns>
 		public bool OLESettings()
 		{
-			throw new NotImplementedException("OLESettings: issue 13 (speaker) and issue 14 (mail, FTP, hotkeys, options)");
+			OptionManagement.OptionManager manager = UtilDataManager.GetInstance().OptionManager;
+			OptionManagement.OdSystemInfo info;
+			manager.GetSystemInfo(out info);
+			bool linked = info.uiOLE != (uint)OptionManagement.RegistryValue.OLEType_Linked;
+			info.uiOLE = (uint)(linked ? OptionManagement.RegistryValue.OLEType_Linked : OptionManagement.RegistryValue.OLEType_Embedded);
+			if (manager.SetSystemInfo(info) != OptionManagement.Return.retSuccess)
+			{
+				return DSS.PlayerLib.OLESetting.Value == DSS.PlayerLib.OLELinkParam.Linked;
+			}
+			DSS.PlayerLib.OLESetting.Value = linked ? DSS.PlayerLib.OLELinkParam.Linked : DSS.PlayerLib.OLELinkParam.Embedded;
+			return linked;
 		}
 
+		/// <summary>
+		/// Tools > Options (the e-mail and FTP profiles); afterwards the option data are read again and the menus show the profiles.
+		/// </summary>
 		public void Options()
 		{
-			throw new NotImplementedException("Options: issue 13 (speaker) and issue 14 (mail, FTP, hotkeys, options)");
+			using (OptionsDialog dialog = new OptionsDialog(UtilDataManager.GetInstance().OptionManager))
+			{
+				dialog.ShowDialog(WorkArea.ParentFormMain);
+			}
+			UtilDataManager.UpdateData();
+			if (ProfileRefresh != null)
+			{
+				ProfileRefresh();
+			}
 		}
 
 		public void SelectSpeaker(DSS.PlayerLib.DeviceType type)
 		{
-			throw new NotImplementedException("SelectSpeaker: issue 13 (speaker) and issue 14 (mail, FTP, hotkeys, options)");
+			WorkArea.PlayEvent.PlayButtonEventOperation.SelectSpeaker(type);
 		}
 
 		/// <summary>

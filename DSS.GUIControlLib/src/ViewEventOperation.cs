@@ -138,11 +138,25 @@ namespace DSS.GUIControlLib
 		}
 
 		/// <summary>
-		/// Column chooser dialog: issue 12 (lists).
+		/// Lets the user choose the columns of the selected folder's list and keeps the choice in its list settings.
 		/// </summary>
 		public void ColumnsToDisplay()
 		{
-			throw new NotImplementedException("Columns to display: issue 12");
+			FolderReference folder = dictationTreeView.SelectedFolder;
+			UsrWcMainWindowListView view = (folder != null) ? UtilDataManager.GetInstance().GetUsrMainWindowListViews(folder.FolderType) : null;
+			if (view == null)
+			{
+				return;
+			}
+			System.Collections.Hashtable items = view.cntItems;
+			using (ColumnsDialog dialog = new ColumnsDialog(items))
+			{
+				if (dialog.ShowDialog(WorkArea.ParentFormMain) == System.Windows.Forms.DialogResult.OK)
+				{
+					view.cntItems = items;
+					WorkArea.RefreshList();
+				}
+			}
 		}
 
 		/// <summary>

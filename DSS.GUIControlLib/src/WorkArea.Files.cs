@@ -63,11 +63,12 @@ namespace DSS.GUIControlLib
 		}
 
 		/// <summary>
-		/// Puts the dictations of the selected folder into the content list, one row each.
+		/// Puts the dictations of the selected folder into the content list, one row each; dictations that were selected stay selected.
 		/// </summary>
 		private void FillContentList()
 		{
 			DSSDataGridView grid = ContentsListsGridlines.Grid;
+			List<string> selected = GetSelectedDictations();
 			grid.Rows.Clear();
 			string directory = SelectedFolderDirectory;
 			if (directory == null || grid.Columns.Count == 0)
@@ -87,6 +88,10 @@ namespace DSS.GUIControlLib
 				grid.Rows.Add(row);
 			}
 			grid.ClearSelection();
+			foreach (DataGridViewRow row in grid.Rows)
+			{
+				row.Selected = selected.Contains((string)row.Tag);
+			}
 		}
 
 		private static string GetCellText(string columnKey, string path, DictationReference dictation)
@@ -113,6 +118,17 @@ namespace DSS.GUIControlLib
 					return dictation.Comment;
 				default:
 					return null;
+			}
+		}
+
+		/// <summary>
+		/// The selection of the content list changed: the toolbar buttons are enabled as it allows.
+		/// </summary>
+		internal void ContentSelectionChanged()
+		{
+			if (ToolbarRefresh != null)
+			{
+				ToolbarRefresh();
 			}
 		}
 

@@ -1,10 +1,11 @@
 using System;
+using System.Windows.Forms;
+using OptionManagement;
 
 namespace DSS.GUIControlLib
 {
 	/// <summary>
-	/// Workgroup menu commands.
-	/// Its commands arrive with issue 14 (workgroup); until then each check answers that the command can't run and each command throws.
+	/// Workgroup menu commands: the repository (folder of the shared options) and the licence server.
 	/// </summary>
 	public class WorkgroupEventOperation : EventOperation
 	{
@@ -32,24 +33,76 @@ namespace DSS.GUIControlLib
 				&& manager.OptionManager.ManagementType == OptionManagement.SystemManagementType.WorkgroupSystem;
 		}
 
+		/// <summary>
+		/// The licence server can be changed when the licence comes from one.
+		/// </summary>
 		public bool ChangeLicenseServerCheck()
 		{
-			return false;
+			return CommonMethods.LicenseType == CommonMethods.LicenseCheckType.LICENSE_SERVER;
 		}
 
+		/// <summary>
+		/// The repository can be changed while the options are kept for a workgroup and can be written.
+		/// </summary>
 		public bool ChangeRepositoryCheck()
 		{
-			return false;
+			return DisplaysWorkgroup() && !CommonMethods.IsOptionDisable();
 		}
 
+		/// <summary>
+		/// Asks for the licence server's address and port, keeps them in the options and for the licence manager, restarts
+		/// the licence service and asks the server for the workgroup licence again.
+		/// </summary>
 		public void ChangeLicenseServer()
 		{
-			throw new NotImplementedException("ChangeLicenseServer: issue 14 (workgroup)");
+			OptionManager manager = UtilDataManager.GetInstance().OptionManager;
+			CfgMnWorkgroup workgroup;
+			((IOptionManager)manager).GetCfgMnWorkgroup(out workgroup);
+			uint port;
+			using (InputDialog dialog = new InputDialog("Change License Server", new string[] { "Address:", "Port:" },
+				new string[] { workgroup.strLicenseServerAddress, workgroup.uiLicenseServerPort.ToString() }))
+			{
+				if (dialog.ShowDialog(WorkArea.ParentFormMain) != DialogResult.OK || !uint.TryParse(dialog.Values[1], out port))
+				{
+					return;
+				}
+				workgroup.strLicenseServerAddress = dialog.Values[0];
+			}
+			workgroup.uiLicenseServerPort = port;
+			workgroup.dtLicenseServerTime = DateTime.Now;
+			manager.SetCfgMnWorkgroup(workgroup);
+			CommonMethods.GetLMWrapper().SetRegistry(workgroup.strLicenseServerAddress, (int)port);
+			CommonMethods.RestartUAService();
+			if (!CommonMethods.IsValidWorkgroupMode())
+			{
+				Log.Output(Log.LogType.ERROR, "WorkgroupEventOperation", "ChangeLicenseServer", "the licence server {0}:{1} grants no licence", workgroup.strLicenseServerAddress, port);
+				if (WorkArea.ParentFormMain != null)
+				{
+					MessageBox.Show(WorkArea.ParentFormMain, "The license server grants no license.", WorkArea.ParentFormMain.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				}
+			}
 		}
 
+		/// <summary>
+		/// Asks for the repository (folder of the shared options) and keeps it; the options are read from there at the next start.
+		/// </summary>
 		public void ChangeRepository()
 		{
-			throw new NotImplementedException("ChangeRepository: issue 14 (workgroup)");
+			OptionManager manager = UtilDataManager.GetInstance().OptionManager;
+			OdSystemInfo info;
+			manager.GetSystemInfo(out info);
+			using (InputDialog dialog = new InputDialog("Change Repository", new string[] { "Repository:" }, new string[] { info.strRepository }))
+			{
+				if (dialog.ShowDialog(WorkArea.ParentFormMain) != DialogResult.OK)
+				{
+					return;
+				}
+				info.strRepository = dialog.Values[0];
+			}
+			if (manager.SetSystemInfo(info) != Return.retSuccess)
+			{
+				Log.Output(Log.LogType.ERROR, "WorkgroupEventOperation", "ChangeRepository", "the repository {0} could not be kept", info.strRepository);
+			}
 		}
 	}
 }

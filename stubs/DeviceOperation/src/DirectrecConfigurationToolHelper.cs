@@ -22,8 +22,20 @@ namespace DSS.DeviceOperation
 		/// </summary>
 		public void CloseDCT()
 		{
-			foreach (Process process in Process.GetProcessesByName(ProcessName))
+			foreach (Process process in Process.GetProcesses())
 			{
+				// a process that ends while the list is read has no name any more (Mono then throws)
+				try
+				{
+					if (process.ProcessName != ProcessName)
+					{
+						continue;
+					}
+				}
+				catch (System.InvalidOperationException)
+				{
+					continue;
+				}
 				process.CloseMainWindow();
 				if (waitForExit)
 				{

@@ -18,7 +18,14 @@ namespace SOLLATRA.Tests.DictationModule
 		[Fact]
 		public void SecondStartAsksTheRunningOneToRestoreItsWindow()
 		{
-			using (ExecuteAuthorize running = ExecuteAuthorize.GetAuthorize("MINOZA-DICTATION"))
+			// the lock is one per machine: wait while another start of the module (e.g. another area's test) holds it
+			ExecuteAuthorize held = null;
+			for (int i = 0; i < 120 && held == null; i++)
+			{
+				held = ExecuteAuthorize.GetAuthorize("MINOZA-DICTATION");
+				if (held == null) Thread.Sleep(500);
+			}
+			using (ExecuteAuthorize running = held)
 			using (ConnectionPlaybackControl first = new ConnectionPlaybackControl())
 			using (ManualResetEvent restored = new ManualResetEvent(false))
 			{
@@ -46,10 +53,13 @@ namespace SOLLATRA.Tests.DictationModule
 		[Fact]
 		public void StartEndsAtTheLicenceMessage()
 		{
-			using (new DictationOptions())
+			using (DictationOptions options = new DictationOptions())
 			{
 				ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Exe + "\"") { UseShellExecute = false };
 				info.EnvironmentVariables["MONO_IOMAP"] = "all";
+				info.EnvironmentVariables["XDG_CONFIG_HOME"] = options.ConfigHome;
+				// its own temp folder, so that no other start of the module on this machine holds its single-instance lock
+				info.EnvironmentVariables["TMPDIR"] = options.ConfigHome;
 				using (Process start = Process.Start(info))
 				{
 					try
@@ -60,7 +70,7 @@ namespace SOLLATRA.Tests.DictationModule
 							Thread.Sleep(1000);
 							shown = WindowNames().Contains("\"Error\"");
 						}
-						Assert.True(shown, "no licence message");
+						Assert.True(shown, start.HasExited ? "the start ended with " + start.ExitCode : "no licence message");
 					}
 					finally
 					{

@@ -1,5 +1,8 @@
 using System;
+using System.Collections;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using DSS.GUIControlLib;
 using Microsoft.Win32;
 using OptionManagement;
@@ -7,20 +10,26 @@ using Xunit;
 
 namespace SOLLATRA.Tests.DictationModule
 {
-	// Reads the user's options as the Dictation Module does, from the install folder the installer names in the registry.
+	// Reads the user's options as the Dictation Module does, from the install folder the installer names in the registry;
+	// the user's profile lies in a fresh folder of its own (XDG_CONFIG_HOME, where Mono puts ApplicationData).
 	public class DictationOptions : IDisposable
 	{
 		const string InstallKey = @"SOFTWARE\Minoza\ODMSR6\Dictation Module\Install";
 		readonly object oldPath;
+		readonly string oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+		public readonly string ConfigHome = Path.Combine(Path.GetTempPath(), "dm-options-" + Guid.NewGuid().ToString("N"));
 
 		public DictationOptions()
 		{
+			Directory.CreateDirectory(ConfigHome);
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", ConfigHome);
 			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(InstallKey))
 			{
 				oldPath = key.GetValue("Path");
 				key.SetValue("Path", AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
 			}
 			UtilDataManager.CreateInstance(ModuleType.typeDM, true);
+			SOLLATRA.GUIResourceLib.Glossary.Initialize("app", UtilDataManager.GetInstance().CfgGeneral.strLanguageSelectionLanguage);
 		}
 
 		public void Dispose()
@@ -30,6 +39,8 @@ namespace SOLLATRA.Tests.DictationModule
 			{
 				if (oldPath != null) key.SetValue("Path", oldPath); else key.DeleteValue("Path", false);
 			}
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", oldConfigHome);
+			Directory.Delete(ConfigHome, true);
 		}
 	}
 
@@ -123,6 +134,45 @@ namespace SOLLATRA.Tests.DictationModule
 				w.ViewEvent.ContentList.InlineEditEnable = w.ViewEvent.InlineEdit ? 1u : 0u;
 				Assert.Equal(1u, w.ViewEvent.ContentList.InlineEditEnable);
 				Assert.False(w.GetCurrentContentListPaneView().ReadOnly);
+			}
+		}
+
+		// View > Columns to display: the columns left checked are shown and kept in the folder's list settings; Sort by sorts by a shown column.
+		[Fact]
+		public void ChosenColumnsAreShownAndSortable()
+		{
+			using (WorkArea w = NewWorkArea())
+			{
+				Hashtable items = Options.GetListViewItems(w.ViewEvent.dictationTreeView.SelectedFolder.FolderType);
+				Assert.NotNull(items);
+				((UsrWcMainWindowListItem)items["author_id"]).uiEnabled = 1;
+				Options.GetUsrMainWindowListViews(w.ViewEvent.dictationTreeView.SelectedFolder.FolderType).cntItems = items;
+				w.ViewEvent.Refresh();
+				int shown = w.GetCurrentContentListPaneView().Columns.Count;
+				Timer answer = new Timer { Interval = 300 };
+				answer.Tick += delegate
+				{
+					foreach (Form form in Application.OpenForms)
+					{
+						ColumnsDialog dialog = form as ColumnsDialog;
+						if (dialog == null) continue;
+						answer.Stop();
+						CheckedListBox list = dialog.Controls.OfType<CheckedListBox>().First();
+						list.SetItemChecked(list.Items.IndexOf(DSSDataGridView.GetColumnName(DSSDataGridView.GetResourceID((int)DSSDataGridView.ColumnType.AuthorID))), false);
+						dialog.AcceptButton.PerformClick();
+						return;
+					}
+				};
+				answer.Start();
+				w.ViewEvent.ColumnsToDisplay();
+				Assert.Equal(shown - 1, w.GetCurrentContentListPaneView().Columns.Count);
+				Assert.Null(w.GetCurrentContentListPaneView().Columns["author_id"]);
+				Assert.Equal(0u, ((UsrWcMainWindowListItem)Options.GetListViewItems(w.ViewEvent.dictationTreeView.SelectedFolder.FolderType)["author_id"]).uiEnabled);
+
+				w.ViewEvent.ContentList.Sort(DSSDataGridView.ColumnType.FileName);
+				Assert.Equal("file_name", w.GetCurrentContentListPaneView().SortedColumn.Name);
+				w.ViewEvent.ContentList.Sort(DSSDataGridView.ColumnType.FileName);
+				Assert.Equal(SortOrder.Descending, w.GetCurrentContentListPaneView().SortOrder);
 			}
 		}
 

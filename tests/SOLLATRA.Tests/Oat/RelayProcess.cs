@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Threading;
 
 namespace SOLLATRA.Tests.Oat
 {
@@ -18,6 +17,20 @@ namespace SOLLATRA.Tests.Oat
 			// ready once it has registered its channel and printed its first line
 			if (!process.StandardOutput.ReadLineAsync().Wait(15000))
 				throw new TimeoutException("SCPClient stand-in did not start");
+		}
+
+		/// <summary>Ends the stand-ins that another part started (e.g. 005 from its install path) in an environment holding marker.</summary>
+		internal static void KillStartedWith(string marker)
+		{
+			foreach (string dir in Directory.GetDirectories("/proc"))
+			{
+				try
+				{
+					if (File.ReadAllText(Path.Combine(dir, "cmdline")).Contains("SCPClient.exe") && File.ReadAllText(Path.Combine(dir, "environ")).Contains(marker))
+						using (Process p = Process.GetProcessById(int.Parse(Path.GetFileName(dir)))) { p.Kill(); p.WaitForExit(5000); }
+				}
+				catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is FormatException || ex is ArgumentException || ex is InvalidOperationException) { }
+			}
 		}
 
 		public void Dispose()
