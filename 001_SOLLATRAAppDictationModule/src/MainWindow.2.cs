@@ -924,6 +924,8 @@ namespace SOLLATRA.App.DictationModule
 			connectionPlayBack.RequestCloseWindow();
 
 			wkaDataField.ParentFormMain = this;
+			// requests of other programs (Win32 messages where there are none) reach WndProc
+			messageRelay = new WindowMessageRelay(WindowMessageRelay.DictationModule, this, delegate(int msg, IntPtr wParam) { Message m = Message.Create(Handle, msg, wParam, IntPtr.Zero); WndProc(ref m); });
 
 			// データ
 			NetworkChange.NetworkAvailabilityChanged += new NetworkAvailabilityChangedEventHandler(wkaDataField.ToolsEvent.ChangeNetWork);

@@ -605,6 +605,7 @@ namespace SOLLATRA.App.DictationModule
             optionMainData.uiInformationPane = (uint)((wkaDataField.DisplayInformationPane == true) ? 0 : 1);
             optionMainData.uiPropertyPane = (uint)((wkaDataField.DisplayPropertyPane == true) ? 0 : 1);
 			this.wkaDataField.ToolsEvent.GuiHotkey.Dispose();
+			messageRelay.Dispose();
 
             // ユーザオプションマネージャにウィンドウ情報を反映させる。
             UtilDataManager.GetInstance().UserMainWindow = optionMainData;

@@ -183,6 +183,7 @@ namespace SOLLATRA.App.DictationModule
 		/// 現在実行中の処理
 		/// </summary>
 		private WaitProcess nowProcess = WaitProcess.NonProcess;
+		private WindowMessageRelay messageRelay;
 
 		/// <summary>
 		/// メイン画面の処理終了時にアップロードチェックするかどうか

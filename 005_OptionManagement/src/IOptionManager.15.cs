@@ -396,8 +396,8 @@ namespace OptionManagement
                         {
                             SOLLATRA.Mail.MailConnect cfg = default(SOLLATRA.Mail.MailConnect);
                             cfg.hostName      = cfgEmailProfile.strProfileName;
-                            SOLLATRA.Mail.IDSSMailShowAddressDlg idssMailShowAddressDlg = SOLLATRA.Mail.ShowAddressDlg.Create(SOLLATRA.Mail.EnumMailType.ESMTP);
-                            idssMailShowAddressDlg.Connect(SOLLATRA.Mail.EnumMailType.ESMTP, cfg);
+                            SOLLATRA.Mail.IDSSMailShowAddressDlg idssMailShowAddressDlg = SOLLATRA.Mail.ShowAddressDlg.Create(SOLLATRA.Mail.EnumMailType.EOutlook);
+                            idssMailShowAddressDlg.Connect(SOLLATRA.Mail.EnumMailType.EOutlook, cfg);
 
                             foreach (XmlNode ruleChildNode in invalidMailAddrList)
                             {

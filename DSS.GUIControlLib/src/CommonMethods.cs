@@ -319,14 +319,20 @@ namespace DSS.GUIControlLib
 			}
 		}
 
+		/// <summary>
+		/// Help > Legal notice > Trademarks.
+		/// </summary>
 		public static void ShowTrademarks()
 		{
-			throw new NotImplementedException("Help > Legal notice: issue 14");
+			HelpEventOperation.ShowHelpText(null, "Trademarks", "Trademarks.txt");
 		}
 
+		/// <summary>
+		/// Help > Legal notice > Third-party software.
+		/// </summary>
 		public static void ShowThirdPartySoftware()
 		{
-			throw new NotImplementedException("Help > Legal notice: issue 14");
+			HelpEventOperation.ShowHelpText(null, "Third-party software", "ThirdPartySoftware.txt");
 		}
 	}
 }

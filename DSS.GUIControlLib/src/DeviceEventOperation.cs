@@ -23,9 +23,41 @@ namespace DSS.GUIControlLib
 		/// </summary>
 		public int MainWindowCloseID { get { return 0x8000 + 0x105; } }
 
+		/// <summary>
+		/// Looks for connected and removed recorders this often (ms).
+		/// </summary>
+		public const int DetectInterval = 1000;
+
+		private readonly Timer detectTimer = new Timer();
+
 		public DeviceEventOperation(WorkArea workArea)
 			: base(workArea)
 		{
+			detectTimer.Interval = DetectInterval;
+			detectTimer.Tick += delegate { DetectDevices(); };
+			detectTimer.Start();
+			workArea.Disposed += delegate { detectTimer.Dispose(); };
+		}
+
+		/// <summary>
+		/// When the recorders connected are not those the device tree shows, shows them anew (the tree tells of added and removed ones).
+		/// </summary>
+		private void DetectDevices()
+		{
+			List<string> shown = new List<string>();
+			foreach (TreeNode node in WorkArea.DeviceTreeObj.Tree.Nodes)
+			{
+				shown.Add(node.Text);
+			}
+			List<string> connected = new List<string>();
+			foreach (Device device in DeviceController.GetInstance().Devices)
+			{
+				connected.Add(device.Name);
+			}
+			if (string.Join("\n", shown.ToArray()) != string.Join("\n", connected.ToArray()))
+			{
+				WorkArea.RefreshList();
+			}
 		}
 
 		/// <summary>

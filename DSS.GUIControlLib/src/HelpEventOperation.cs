@@ -24,7 +24,24 @@ namespace DSS.GUIControlLib
 		/// </summary>
 		public void GetHelpTextPath()
 		{
-			HelpTextPath = System.IO.Path.Combine(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help"), DSS.WorkflowLib.CommonData.DefaultLanguage);
+			HelpTextPath = HelpFolder;
+		}
+
+		private static string HelpFolder
+		{
+			get { return System.IO.Path.Combine(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help"), DSS.WorkflowLib.CommonData.DefaultLanguage); }
+		}
+
+		/// <summary>
+		/// Shows a help text of the interface language (Help > Contents, the legal notices).
+		/// </summary>
+		/// <param name="owner">window the text is shown over</param>
+		/// <param name="title">title of the text</param>
+		/// <param name="fileName">file in the help folder</param>
+		public static void ShowHelpText(IWin32Window owner, string title, string fileName)
+		{
+			string text = System.IO.File.ReadAllText(System.IO.Path.Combine(HelpFolder, fileName));
+			MessageBox.Show(owner, text, title, MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 
 		/// <summary>

@@ -256,8 +256,8 @@ namespace DSS.GUIControlLib
 				{
 					continue;
 				}
-				bool byMail = folder.clsAutoMail.uiEnable != 0;
-				bool byFTP = folder.clsAutoFTP.uiEnable != 0;
+				bool byMail = folder.clsAutoMail.uiEnable == 1;
+				bool byFTP = folder.clsAutoFTP.uiEnable == 1;
 				if (!byMail && !byFTP)
 				{
 					continue;
@@ -329,7 +329,7 @@ namespace DSS.GUIControlLib
 				{
 					return;
 				}
-				if (profile.uiProfileUseReceive == 0)
+				if (profile.uiProfileUseReceive != 1)
 				{
 					continue;
 				}
@@ -578,7 +578,7 @@ namespace DSS.GUIControlLib
 				}
 				string remote = RemotePath(profile.strDirectryForDictation, entry.szFileName);
 				ret = ftp.Download(GetFreePath(folder, entry.szFileName), remote);
-				if (ret == EnumDSSFTPResult.EnumFTPNormal && profile.uiDetailDeleteFile != 0)
+				if (ret == EnumDSSFTPResult.EnumFTPNormal && profile.uiDetailDeleteFile == 1)
 				{
 					ret = ftp.Delete(remote);
 				}
@@ -712,15 +712,14 @@ namespace DSS.GUIControlLib
 			}
 		}
 
+		/// <summary>
+		/// Runs the action on the window's thread (nothing to tell while the work area has no window).
+		/// </summary>
 		private void RunOnWorkArea(MethodInvoker action)
 		{
 			if (WorkArea.IsHandleCreated)
 			{
 				WorkArea.BeginInvoke(action);
-			}
-			else
-			{
-				action();
 			}
 		}
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using OptionManagement;
+using OptionManagementR4Updater;
 
 namespace DSS.GUIControlLib
 {
@@ -47,6 +48,10 @@ namespace DSS.GUIControlLib
 			{
 				WebScpResultCode webScpResult;
 				ret = manager.optionManager.Initialize(type, out webScpResult);
+				if (ret == Return.retSuccess && OptionManager.IsR4Upgrade())
+				{
+					R4OptionUpdater.InheritR4Setting(manager.optionManager);
+				}
 				if (webScpResult == WebScpResultCode.NotExistsUser)
 				{
 					throw new NotExistsUserOnWebSCPException((int)webScpResult);

@@ -470,9 +470,12 @@ namespace DSS.GUIControlLib
 			throw new NotImplementedException("inline edit: issue 12");
 		}
 
+		/// <summary>
+		/// Help > Contents.
+		/// </summary>
 		public void ContentsHelp()
 		{
-			throw new NotImplementedException("help contents: issue 14");
+			HelpEventOperation.ShowHelpText(ParentFormMain, "Contents", "Contents.txt");
 		}
 
 		/// <summary>

@@ -291,15 +291,21 @@ namespace SOLLATRA.Tests.DictationPlayback
 			}
 		}
 
-		// Device > Download folder A, download all and upload selected between the recorder and folders A-G.
+		// A recorder connected is detected; Device > Download folder A, download all and upload selected between the
+		// recorder and folders A-G.
 		[Fact]
-		public void DeviceDownloadsAndUploads()
+		public void RecorderIsDetectedAndDownloadsAndUploads()
 		{
 			using (Desk d = Open())
 			{
 				DeviceEventOperation dev = d.Area.DeviceEvent;
 				Assert.False(dev.DownloadAllCheck());
+				bool added = false;
+				d.Area.AddDevice += delegate { added = true; };
 				string rec = Recorder("DS-9500");
+				Pump(() => added, 5000);
+				Assert.True(added);
+				Assert.Equal("DS-9500", d.Area.DeviceTreeObj.Tree.Nodes[0].Text);
 				DictationFilesFixture.MakeDictation(Path.Combine(rec, "Internal", "A"), "x.dss", 1);
 				DictationFilesFixture.MakeDictation(Path.Combine(rec, "Internal", "C"), "y.ds2", 1);
 				Assert.True(dev.DownloadFolderCheck(FolderType.Level_1));

@@ -183,6 +183,38 @@ namespace SOLLATRA.Tests.DictationTools
 			}
 		}
 
+		// Help > Contents, the legal notices and About show their texts; check for updates is for administrators, and the
+		// update server (stand-in) has none, so the program keeps running.
+		[Fact]
+		public void HelpShowsItsTextsAndFindsNoUpdate()
+		{
+			List<string> shown = new List<string>();
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+			timer.Tick += delegate
+			{
+				foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+				{
+					shown.Add(box.Text);
+					box.Close();
+				}
+			};
+			timer.Start();
+			using (Form main = new Form())
+			using (WorkArea w = new WorkArea())
+			{
+				w.ParentFormMain = main;
+				w.ContentsHelp();
+				CommonMethods.ShowTrademarks();
+				CommonMethods.ShowThirdPartySoftware();
+				w.HelpEvent.AboutDictationModule();
+				Assert.Equal(CommonMethods.IsAnAdministrator(), w.HelpEvent.UpdatesDictationModuleCheck());
+				w.HelpEvent.UpdatesDictationModule();
+				Assert.False(main.IsDisposed);
+			}
+			timer.Stop();
+			Assert.Equal(new[] { "Contents", "Trademarks", "Third-party software", "About " + Application.ProductName }, shown);
+		}
+
 		// Another program's request (close, activate, submit...) reaches the running window's thread; requests from before
 		// it listened are dropped.
 		[Fact]

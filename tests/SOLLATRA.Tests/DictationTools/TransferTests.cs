@@ -155,6 +155,7 @@ namespace SOLLATRA.Tests.DictationTools
 		WorkArea NewWorkArea(params string[] selected)
 		{
 			WorkArea w = new WorkArea();
+			w.CreateControl();
 			w.Initialize();
 			TreeView tree = w.DictationTreeObj.Tree;
 			tree.SelectedNode = All(tree.Nodes).First(n => ((FolderReference)n.Tag).FolderType == (FolderType)FolderA);
@@ -183,7 +184,8 @@ namespace SOLLATRA.Tests.DictationTools
 				ToolsEventOperation.ToolItemEvent end = () => done.Set();
 				tools.SendAndreceiveCompEvent += end;
 				start();
-				Assert.True(done.WaitOne(60000), "send/receive did not end");
+				for (int i = 0; i < 1200 && !done.WaitOne(0); i++) { Application.DoEvents(); Thread.Sleep(50); }
+				Assert.True(done.WaitOne(0), "send/receive did not end");
 				tools.SendAndreceiveCompEvent -= end;
 				Assert.False(tools.IsProcessing);
 			}

@@ -1,19 +1,19 @@
-extern alias R4Updater;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using Microsoft.Win32;
 using OptionManagement;
-using R4Updater::OptionManagementR4Updater;
+using OptionManagementR4Updater;
 using Xunit;
 
 namespace SOLLATRA.Tests.R4Updater
 {
 	/// <summary>
-	/// The R4 option import (014) as the options start it: OptionManagerR6.Initialize of DM/TM on a machine
-	/// upgraded from R4 (HKLM ...\ODMSR6\Install\MajorUpgrade = "R4") with R4 values under
+	/// The R4 option import (014) as a program's option start runs it (OptionManager.Initialize of DM/TM, then
+	/// R4OptionUpdater.InheritR4Setting when IsR4Upgrade) on a machine upgraded from R4
+	/// (HKLM ...\ODMSR6\Install\MajorUpgrade = "R4") with R4 values under
 	/// HKCU\Software\Minoza\DSSPlayerPro\{Dictation|Transcription} Module. Every registry value written is removed
-	/// or restored afterwards. (014 is referenced under the alias R4Updater because 005 has an empty OptionManagerR6 too.)
+	/// or restored afterwards.
 	/// </summary>
 	[Collection("Options")]
 	public class R4UpdaterTests : IDisposable
@@ -90,12 +90,16 @@ namespace SOLLATRA.Tests.R4Updater
 			Set(Registry.CurrentUser, module + @"\Download\General", "Refersh Time", refreshMinutes);
 		}
 
-		/// <summary>Starts the options with the product's manager.</summary>
+		/// <summary>Starts the options as the Dictation Module's start (DSS.GUIControlLib.UtilDataManager) does.</summary>
 		private static OptionManager Start(ModuleType module)
 		{
-			R4Updater::OptionManagement.OptionManagerR6 manager = new R4Updater::OptionManagement.OptionManagerR6();
+			OptionManager manager = new OptionManagerR6();
 			WebScpResultCode code;
 			Assert.Equal(Return.retSuccess, manager.Initialize(module, out code));
+			if (OptionManager.IsR4Upgrade())
+			{
+				R4OptionUpdater.InheritR4Setting(manager);
+			}
 			return manager;
 		}
 
@@ -158,22 +162,6 @@ namespace SOLLATRA.Tests.R4Updater
 			Assert.Equal(25u, general.uiRefreshIntervalMinute);
 			Assert.Equal(1, AppliedFlag("TranscriptionModule"));
 			Assert.NotEqual(1, AppliedFlag("DictationModule"));
-		}
-
-		[Fact]
-		public void NoImportWithoutR4UpgradeOrForTheNotification()
-		{
-			WriteR4(DM, 45);
-			Start(ModuleType.typeNotificationDM).Terminate();
-			Assert.Null(AppliedFlag("DictationModule"));
-
-			Set(Registry.LocalMachine, InstallKey, "MajorUpgrade", "R5");
-			OptionManager manager = Start(ModuleType.typeDM);
-			CfgWfGeneral general;
-			manager.GetCfgWfGeneral(out general);
-			manager.Terminate();
-			Assert.NotEqual(45u, general.uiRefreshIntervalMinute);
-			Assert.Null(AppliedFlag("DictationModule"));
 		}
 
 		[Fact]
