@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using MailKit;
 using MailKit.Security;
 using MimeKit;
 using SOLLATRA.DSSLogger;
@@ -22,8 +23,53 @@ namespace SOLLATRA.Mail.EMail
             m_logger = logger;
         }
 
+        protected MailService m_service = null;
+
         public abstract EnumSOLLATRAMailResult Connect(EnumMailType eType, MailConnect connectparam);
-        public abstract EnumSOLLATRAMailResult Disconnect();
+
+        /// <summary>サーバに接続し、loginなら認証する。失敗はconnectError、loginErrorで返す。</summary>
+        protected EnumSOLLATRAMailResult Open(MailService client, bool login, MailConnect connectparam, EnumSOLLATRAMailResult connectError, EnumSOLLATRAMailResult loginError)
+        {
+            MethodBase mb = MethodBase.GetCurrentMethod();
+            m_error = null;
+            EnumSOLLATRAMailResult step = connectError;
+            try
+            {
+                m_logger.Info(mb, "Connect {0}:{1}", connectparam.hostName, connectparam.port);
+                m_service = client;
+                client.Connect(connectparam.hostName, (int)connectparam.port, SocketOptions(connectparam));
+                step = loginError;
+                if (login)
+                {
+                    client.Authenticate(connectparam.userName, connectparam.password);
+                }
+            }
+            catch (Exception ex)
+            {
+                client.Dispose();
+                m_service = null;
+                return Fail(mb, step, ex);
+            }
+            return EnumSOLLATRAMailResult.EnumEMailNormal;
+        }
+
+        public virtual EnumSOLLATRAMailResult Disconnect()
+        {
+            if (m_service != null)
+            {
+                try
+                {
+                    m_service.Disconnect(true);
+                }
+                catch (Exception ex)
+                {
+                    m_logger.Error(MethodBase.GetCurrentMethod(), "Disconnect", ex);
+                }
+                m_service.Dispose();
+                m_service = null;
+            }
+            return EnumSOLLATRAMailResult.EnumEMailNormal;
+        }
 
         public virtual EnumSOLLATRAMailResult Send(SendMailParams sendparam) { return EnumSOLLATRAMailResult.NotSupport; }
         public virtual EnumSOLLATRAMailResult Recvlist(ref RecvMailParamses recvparam, DateTime lastDate) { return EnumSOLLATRAMailResult.NotSupport; }

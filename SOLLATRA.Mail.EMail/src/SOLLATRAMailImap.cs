@@ -14,7 +14,7 @@ namespace SOLLATRA.Mail.EMail
     /// </summary>
     public class SOLLATRAMailImap : SOLLATRAMailEMail
     {
-        private ImapClient m_client = null;
+        private ImapClient m_client { get { return (ImapClient)m_service; } }
 
         public SOLLATRAMailImap(IDssLog logger) : base(logger)
         {
@@ -23,46 +23,11 @@ namespace SOLLATRA.Mail.EMail
         /// <summary>IMAPサーバに接続し、ログインする。</summary>
         public override EnumSOLLATRAMailResult Connect(EnumMailType eType, MailConnect connectparam)
         {
-            MethodBase mb = MethodBase.GetCurrentMethod();
-            m_error = null;
             if (eType != EnumMailType.EIMAP)
             {
                 return EnumSOLLATRAMailResult.EParamError;
             }
-            EnumSOLLATRAMailResult step = EnumSOLLATRAMailResult.EImapConnectError;
-            try
-            {
-                m_logger.Info(mb, "Connect {0}:{1}", connectparam.hostName, connectparam.port);
-                m_client = new ImapClient();
-                m_client.Connect(connectparam.hostName, (int)connectparam.port, SocketOptions(connectparam));
-                step = EnumSOLLATRAMailResult.EImapLoginError;
-                m_client.Authenticate(connectparam.userName, connectparam.password);
-            }
-            catch (Exception ex)
-            {
-                m_client.Dispose();
-                m_client = null;
-                return Fail(mb, step, ex);
-            }
-            return EnumSOLLATRAMailResult.EnumEMailNormal;
-        }
-
-        public override EnumSOLLATRAMailResult Disconnect()
-        {
-            if (m_client != null)
-            {
-                try
-                {
-                    m_client.Disconnect(true);
-                }
-                catch (Exception ex)
-                {
-                    m_logger.Error(MethodBase.GetCurrentMethod(), "Disconnect", ex);
-                }
-                m_client.Dispose();
-                m_client = null;
-            }
-            return EnumSOLLATRAMailResult.EnumEMailNormal;
+            return Open(new ImapClient(), true, connectparam, EnumSOLLATRAMailResult.EImapConnectError, EnumSOLLATRAMailResult.EImapLoginError);
         }
 
         /// <summary>フォルダー一覧</summary>

@@ -12,7 +12,7 @@ namespace SOLLATRA.Mail.EMail
     /// </summary>
     public class SOLLATRAMailPop : SOLLATRAMailEMail
     {
-        private Pop3Client m_client = null;
+        private Pop3Client m_client { get { return (Pop3Client)m_service; } }
 
         public SOLLATRAMailPop(IDssLog logger) : base(logger)
         {
@@ -21,47 +21,11 @@ namespace SOLLATRA.Mail.EMail
         /// <summary>POP3サーバに接続し、ログインする。</summary>
         public override EnumSOLLATRAMailResult Connect(EnumMailType eType, MailConnect connectparam)
         {
-            MethodBase mb = MethodBase.GetCurrentMethod();
-            m_error = null;
             if (eType != EnumMailType.EPOP)
             {
                 return EnumSOLLATRAMailResult.EParamError;
             }
-            EnumSOLLATRAMailResult step = EnumSOLLATRAMailResult.EPopConnectError;
-            try
-            {
-                m_logger.Info(mb, "Connect {0}:{1}", connectparam.hostName, connectparam.port);
-                m_client = new Pop3Client();
-                m_client.Connect(connectparam.hostName, (int)connectparam.port, SocketOptions(connectparam));
-                step = EnumSOLLATRAMailResult.EPopLoginError;
-                m_client.Authenticate(connectparam.userName, connectparam.password);
-            }
-            catch (Exception ex)
-            {
-                m_client.Dispose();
-                m_client = null;
-                return Fail(mb, step, ex);
-            }
-            return EnumSOLLATRAMailResult.EnumEMailNormal;
-        }
-
-        /// <summary>切断する。削除したメールはここで消える。</summary>
-        public override EnumSOLLATRAMailResult Disconnect()
-        {
-            if (m_client != null)
-            {
-                try
-                {
-                    m_client.Disconnect(true);
-                }
-                catch (Exception ex)
-                {
-                    m_logger.Error(MethodBase.GetCurrentMethod(), "Disconnect", ex);
-                }
-                m_client.Dispose();
-                m_client = null;
-            }
-            return EnumSOLLATRAMailResult.EnumEMailNormal;
+            return Open(new Pop3Client(), true, connectparam, EnumSOLLATRAMailResult.EPopConnectError, EnumSOLLATRAMailResult.EPopLoginError);
         }
 
         /// <summary>lastDateより新しいメールの一覧（nMessageID=番号、UID）</summary>

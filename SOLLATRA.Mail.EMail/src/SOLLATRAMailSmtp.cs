@@ -11,7 +11,7 @@ namespace SOLLATRA.Mail.EMail
     /// </summary>
     public class SOLLATRAMailSmtp : SOLLATRAMailEMail
     {
-        private SmtpClient m_client = null;
+        private SmtpClient m_client { get { return (SmtpClient)m_service; } }
         private MailConnect m_connectParam;
 
         public SOLLATRAMailSmtp(IDssLog logger) : base(logger)
@@ -21,50 +21,12 @@ namespace SOLLATRA.Mail.EMail
         /// <summary>SMTPサーバに接続し、必要なら認証する。</summary>
         public override EnumSOLLATRAMailResult Connect(EnumMailType eType, MailConnect connectparam)
         {
-            MethodBase mb = MethodBase.GetCurrentMethod();
-            m_error = null;
             if (eType != EnumMailType.ESMTP)
             {
                 return EnumSOLLATRAMailResult.EParamError;
             }
             m_connectParam = connectparam;
-            EnumSOLLATRAMailResult step = EnumSOLLATRAMailResult.ESMTPConnectError;
-            try
-            {
-                m_logger.Info(mb, "Connect {0}:{1}", connectparam.hostName, connectparam.port);
-                m_client = new SmtpClient();
-                m_client.Connect(connectparam.hostName, (int)connectparam.port, SocketOptions(connectparam));
-                step = EnumSOLLATRAMailResult.ESMTPEuthLoginError;
-                if (connectparam.isSMTPAuth)
-                {
-                    m_client.Authenticate(connectparam.userName, connectparam.password);
-                }
-            }
-            catch (Exception ex)
-            {
-                m_client.Dispose();
-                m_client = null;
-                return Fail(mb, step, ex);
-            }
-            return EnumSOLLATRAMailResult.EnumEMailNormal;
-        }
-
-        public override EnumSOLLATRAMailResult Disconnect()
-        {
-            if (m_client != null)
-            {
-                try
-                {
-                    m_client.Disconnect(true);
-                }
-                catch (Exception ex)
-                {
-                    m_logger.Error(MethodBase.GetCurrentMethod(), "Disconnect", ex);
-                }
-                m_client.Dispose();
-                m_client = null;
-            }
-            return EnumSOLLATRAMailResult.EnumEMailNormal;
+            return Open(new SmtpClient(), connectparam.isSMTPAuth, connectparam, EnumSOLLATRAMailResult.ESMTPConnectError, EnumSOLLATRAMailResult.ESMTPEuthLoginError);
         }
 
         /// <summary>メールを作り、添付ファイルを付けて送信する。</summary>
