@@ -14,6 +14,8 @@ namespace SOLLATRA.Tests.DictationFiles
 	public sealed class DictationFilesFixture : IDisposable
 	{
 		const string InstallKey = @"SOFTWARE\Minoza\ODMSR6\Dictation Module\Install";
+		// the installer's values (install mode, language, ...), put back at the end
+		readonly SOLLATRA.Tests.Options.OptionsInstall install = new SOLLATRA.Tests.Options.OptionsInstall();
 		readonly object oldPath;
 		readonly bool createdHere;
 		public readonly string Root = Path.Combine(Path.GetTempPath(), "dictfiles-" + Guid.NewGuid().ToString("N"));
@@ -60,6 +62,7 @@ namespace SOLLATRA.Tests.DictationFiles
 				if (oldPath != null) key.SetValue("Path", oldPath); else key.DeleteValue("Path", false);
 			}
 			if (Directory.Exists(Root)) Directory.Delete(Root, true);
+			install.Dispose();
 		}
 
 		// every custom folder below the temp directory, also those the tests made

@@ -15,6 +15,8 @@ namespace SOLLATRA.Tests.DictationModule
 	public class DictationOptions : IDisposable
 	{
 		const string InstallKey = @"SOFTWARE\Minoza\ODMSR6\Dictation Module\Install";
+		// the installer's values (install mode, language, ...), put back at the end
+		readonly SOLLATRA.Tests.Options.OptionsInstall install = new SOLLATRA.Tests.Options.OptionsInstall();
 		readonly object oldPath;
 		readonly string oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
 		public readonly string ConfigHome = Path.Combine(Path.GetTempPath(), "dm-options-" + Guid.NewGuid().ToString("N"));
@@ -41,6 +43,7 @@ namespace SOLLATRA.Tests.DictationModule
 			}
 			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", oldConfigHome);
 			Directory.Delete(ConfigHome, true);
+			install.Dispose();
 		}
 	}
 

@@ -18,6 +18,8 @@ namespace SOLLATRA.Tests.DictationTools
 	public class ToolOptions : IDisposable
 	{
 		const string InstallKey = @"SOFTWARE\Minoza\ODMSR6\Dictation Module\Install";
+		// the installer's values (install mode, language, ...), put back at the end
+		readonly SOLLATRA.Tests.Options.OptionsInstall install = new SOLLATRA.Tests.Options.OptionsInstall();
 		readonly object oldPath;
 
 		public ToolOptions()
@@ -39,14 +41,23 @@ namespace SOLLATRA.Tests.DictationTools
 			{
 				if (oldPath != null) key.SetValue("Path", oldPath); else key.DeleteValue("Path", false);
 			}
+			install.Dispose();
 		}
 	}
 
 	// The options with the local mail (dovecot + aiosmtpd) and FTP (pyftpdlib) servers.
 	public sealed class ToolsFixture : ToolOptions
 	{
-		public readonly MailServerFixture Mail = new MailServerFixture();
-		public readonly FtpServerFixture Ftp = new FtpServerFixture();
+		public readonly MailServerFixture Mail;
+		public readonly FtpServerFixture Ftp;
+
+		// started after the options (not as field initializers, which run first), so that no server is left running when
+		// the options can not start
+		public ToolsFixture()
+		{
+			Mail = new MailServerFixture();
+			Ftp = new FtpServerFixture();
+		}
 
 		public override void Dispose()
 		{

@@ -50,6 +50,7 @@ namespace SOLLATRA.Tests.Notification
 			SetMachine(@"SOFTWARE\Minoza\ODMSR6\Dictation Module\Install", "Path", install);
 			SetMachine(@"SOFTWARE\Minoza\ODMSR6\Transcription Module\Install", "Path", install);
 			SetMachine(@"SOFTWARE\Minoza\ODMSR6\System Configuration Program\Install", "Path", BinDir);
+			SetMachine(@"SOFTWARE\Microsoft\Windows\CurrentVersion", "MediaPathUnexpanded", "/usr/share/sounds");
 
 			// what the Dictation/Transcription Module's first start writes into the profile
 			Profile.Load(Path.Combine(BinDir, "DefaultConfig.xml"));

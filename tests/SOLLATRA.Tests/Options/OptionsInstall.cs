@@ -40,6 +40,11 @@ namespace SOLLATRA.Tests.Options
 				if (!p.WaitForExit(120000)) p.Kill();
 				if (p.ExitCode != 0) throw new InvalidOperationException("install-registry.sh failed");
 			}
+			// the same values in this process too: Mono keeps a key that is held open (e.g. by the options) in memory and
+			// does not see what the script wrote after this process had removed them
+			object[] installed = { 0, 0, "ENU", BinDir, BinDir, BinDir, "/usr/share/sounds" };
+			for (int i = 0; i < Values.Length; i++)
+				using (RegistryKey k = Registry.LocalMachine.CreateSubKey(Values[i][0])) k.SetValue(Values[i][1], installed[i]);
 		}
 
 		public void Dispose()

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Microsoft.Win32;
+using DSS.GUIControlLib;
 using OptionManagement;
 using OptionManagementR4Updater;
 using Xunit;
@@ -10,7 +11,7 @@ namespace SOLLATRA.Tests.R4Updater
 {
 	/// <summary>
 	/// The R4 option import (014) as a program's option start runs it (OptionManager.Initialize of DM/TM, then
-	/// R4OptionUpdater.InheritR4Setting when IsR4Upgrade) on a machine upgraded from R4
+	/// R4OptionUpdater.InheritR4Setting when IsR4Upgrade: UtilDataManager.CreateInstance) on a machine upgraded from R4
 	/// (HKLM ...\ODMSR6\Install\MajorUpgrade = "R4") with R4 values under
 	/// HKCU\Software\Minoza\DSSPlayerPro\{Dictation|Transcription} Module. Every registry value written is removed
 	/// or restored afterwards.
@@ -90,12 +91,19 @@ namespace SOLLATRA.Tests.R4Updater
 			Set(Registry.CurrentUser, module + @"\Download\General", "Refersh Time", refreshMinutes);
 		}
 
-		/// <summary>Starts the options as the Dictation Module's start (DSS.GUIControlLib.UtilDataManager) does.</summary>
-		private static OptionManager Start(ModuleType module)
+		/// <summary>The Dictation Module's option start (DSS.GUIControlLib.UtilDataManager); DestoryInstance ends it.</summary>
+		private static OptionManager StartDictation()
+		{
+			UtilDataManager.CreateInstance(ModuleType.typeDM, true);
+			return UtilDataManager.GetInstance().OptionManager;
+		}
+
+		/// <summary>A Transcription Module's option start (no such program in the repo), done as the DM's.</summary>
+		private static OptionManager StartTranscription()
 		{
 			OptionManager manager = new OptionManagerR6();
 			WebScpResultCode code;
-			Assert.Equal(Return.retSuccess, manager.Initialize(module, out code));
+			Assert.Equal(Return.retSuccess, manager.Initialize(ModuleType.typeTM, out code));
 			if (OptionManager.IsR4Upgrade())
 			{
 				R4OptionUpdater.InheritR4Setting(manager);
@@ -119,7 +127,7 @@ namespace SOLLATRA.Tests.R4Updater
 			Set(Registry.CurrentUser, DM + @"\DownLoad\SendMail\SMTP\office mail", "SMTP", "127.0.0.1");
 			Set(Registry.CurrentUser, DM + @"\Download\AnotherSetting", "ENABLE_FUNCTION_KEYS", 0);
 
-			OptionManager manager = Start(ModuleType.typeDM);
+			OptionManager manager = StartDictation();
 			CfgWfGeneral general;
 			manager.GetCfgWfGeneral(out general);
 			CfgFdFolder folderA;
@@ -129,7 +137,7 @@ namespace SOLLATRA.Tests.R4Updater
 			uint mailId = manager.GetCfgMfEmailProfileNameToId("office mail");
 			UsrOtherSettings other;
 			manager.GetUsrOtherSettings(out other);
-			manager.Terminate();
+			UtilDataManager.DestoryInstance();
 
 			Assert.Equal(2u, general.uiDeleteOption);
 			Assert.Equal(15u, general.uiRefreshIntervalMinute);
@@ -142,9 +150,8 @@ namespace SOLLATRA.Tests.R4Updater
 
 			// the applied flag stops a second import
 			WriteR4(DM, 40);
-			manager = Start(ModuleType.typeDM);
-			manager.GetCfgWfGeneral(out general);
-			manager.Terminate();
+			StartDictation().GetCfgWfGeneral(out general);
+			UtilDataManager.DestoryInstance();
 			Assert.Equal(15u, general.uiRefreshIntervalMinute);
 		}
 
@@ -154,7 +161,7 @@ namespace SOLLATRA.Tests.R4Updater
 			WriteR4(TM, 25);
 			WriteR4(DM, 35);
 
-			OptionManager manager = Start(ModuleType.typeTM);
+			OptionManager manager = StartTranscription();
 			CfgWfGeneral general;
 			manager.GetCfgWfGeneral(out general);
 			manager.Terminate();
@@ -178,9 +185,8 @@ namespace SOLLATRA.Tests.R4Updater
 			plain.Terminate();
 
 			WriteR4(DM, 50);
-			OptionManager manager = Start(ModuleType.typeDM);
-			manager.GetCfgWfGeneral(out general);
-			manager.Terminate();
+			StartDictation().GetCfgWfGeneral(out general);
+			UtilDataManager.DestoryInstance();
 
 			Assert.NotEqual(50u, general.uiRefreshIntervalMinute);
 			Assert.Equal(2u, general.uiDeleteOption);
