@@ -79,32 +79,12 @@ namespace DSS.GUIControlLib
 			return false;
 		}
 
-		public bool AddToRecognitionQueueCheck()
-		{
-			return false;
-		}
-
 		public bool CheckAllItemsCheck()
 		{
 			return false;
 		}
 
-		public bool CleartheQueueCheck()
-		{
-			return false;
-		}
-
-		public bool DetailCheck()
-		{
-			return false;
-		}
-
 		public bool DoAcoAdaptCheck()
-		{
-			return false;
-		}
-
-		public bool DoRealTimeVoiceRecognitionCheck()
 		{
 			return false;
 		}
@@ -115,31 +95,6 @@ namespace DSS.GUIControlLib
 		}
 
 		public bool EnablesAddToAdaptationWaitingList()
-		{
-			return false;
-		}
-
-		public bool MoveToTopQueueCheck()
-		{
-			return false;
-		}
-
-		public bool RemoveFromQueueCheck()
-		{
-			return false;
-		}
-
-		public bool RequeueCheck()
-		{
-			return false;
-		}
-
-		public bool StartVoiceRecognitionQueueCheck()
-		{
-			return false;
-		}
-
-		public bool StopVoiceRecognitionQueueCheck()
 		{
 			return false;
 		}
@@ -159,24 +114,9 @@ namespace DSS.GUIControlLib
 			throw new NotImplementedException("AddToAdaptationWaitingList: issue 12 (file) and issue 13 (recording, VR)");
 		}
 
-		public void AddToRecognitionQueue()
-		{
-			throw new NotImplementedException("AddToRecognitionQueue: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
 		public void CheckAllItemsInQueue()
 		{
 			throw new NotImplementedException("CheckAllItemsInQueue: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
-		public void ClearQueue()
-		{
-			throw new NotImplementedException("ClearQueue: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
-		public void Details()
-		{
-			throw new NotImplementedException("Details: issue 12 (file) and issue 13 (recording, VR)");
 		}
 
 		public void DoAcoAdapt()
@@ -184,44 +124,14 @@ namespace DSS.GUIControlLib
 			throw new NotImplementedException("DoAcoAdapt: issue 12 (file) and issue 13 (recording, VR)");
 		}
 
-		public bool DoRealTimeVoiceRecognition()
-		{
-			throw new NotImplementedException("DoRealTimeVoiceRecognition: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
 		public void DoVocAdapt()
 		{
 			throw new NotImplementedException("DoVocAdapt: issue 12 (file) and issue 13 (recording, VR)");
 		}
 
-		public void MoveToTheTopPosition()
-		{
-			throw new NotImplementedException("MoveToTheTopPosition: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
-		public void RemoveFromTheQueue()
-		{
-			throw new NotImplementedException("RemoveFromTheQueue: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
-		public void Requeue()
-		{
-			throw new NotImplementedException("Requeue: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
 		public void ShowAddFieldsDialog(OptionManagement.ProfileType type)
 		{
 			throw new NotImplementedException("ShowAddFieldsDialog: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
-		public void StartBackgroundVoiceRecognition()
-		{
-			throw new NotImplementedException("StartBackgroundVoiceRecognition: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
-		public void StopBackgroundVoiceRecognition()
-		{
-			throw new NotImplementedException("StopBackgroundVoiceRecognition: issue 12 (file) and issue 13 (recording, VR)");
 		}
 
 		public void UncheckAllItemsInQueue()

@@ -1,10 +1,11 @@
 using System;
+using System.Linq;
 
 namespace DSS.GUIControlLib
 {
 	/// <summary>
 	/// Tools menu commands: speaker, e-mail/FTP submit, send and receive (ToolsEventOperation.Transfer.cs), hotkeys, OLE, options.
-	/// The speaker arrives with issue 13; the keyboard settings and setup wizard still throw.
+	/// The speaker arrives with issue 13.
 	/// </summary>
 	public partial class ToolsEventOperation : EventOperation
 	{
@@ -39,7 +40,7 @@ namespace DSS.GUIControlLib
 
 		public bool KeyboardSettingsCheck()
 		{
-			return false;
+			return !CommonMethods.IsOptionDisable();
 		}
 
 		/// <summary>
@@ -57,7 +58,7 @@ namespace DSS.GUIControlLib
 
 		public bool SetupWizardCheck()
 		{
-			return false;
+			return !CommonMethods.IsOptionDisable();
 		}
 
 		public bool hotKeysOnOffCheck()
@@ -96,9 +97,40 @@ namespace DSS.GUIControlLib
 			settings.uiHotKey = (settings.uiHotKey == 0) ? 1u : 0u;
 		}
 
+		/// <summary>
+		/// Tools > Keyboard settings: asks for the key (e.g. F9) of each keyboard command and keeps them in the options.
+		/// </summary>
 		public void KeyboardSettings()
 		{
-			throw new NotImplementedException("KeyboardSettings: issue 13 (speaker) and issue 14 (mail, FTP, hotkeys, options)");
+			OptionManagement.OptionManager manager = UtilDataManager.GetInstance().OptionManager;
+			OptionManagement.CfgUsKeyboard keyboard;
+			if (manager.GetCfgUsKeyboard(out keyboard) != OptionManagement.Return.retSuccess)
+			{
+				return;
+			}
+			System.Collections.Hashtable categories = keyboard.cntCategory;
+			System.Collections.Generic.List<OptionManagement.CfgUsKeyboardCommand> commands = new System.Collections.Generic.List<OptionManagement.CfgUsKeyboardCommand>();
+			foreach (System.Collections.ArrayList list in categories.Values)
+			{
+				commands.AddRange(list.Cast<OptionManagement.CfgUsKeyboardCommand>());
+			}
+			string[] names = { "None", "Play/Stop", "Fast forward", "Rewind", "Volume up", "Speed up" };
+			using (InputDialog dialog = new InputDialog("Keyboard Settings",
+				commands.Select(c => (c.uiName < names.Length ? names[c.uiName] : c.uiName.ToString()) + ":").ToArray(),
+				commands.Select(c => (c.uiStorake == 0) ? string.Empty : ((System.Windows.Forms.Keys)c.uiStorake).ToString()).ToArray()))
+			{
+				if (dialog.ShowDialog(WorkArea.ParentFormMain) != System.Windows.Forms.DialogResult.OK)
+				{
+					return;
+				}
+				for (int i = 0; i < commands.Count; i++)
+				{
+					System.Windows.Forms.Keys key;
+					commands[i].uiStorake = Enum.TryParse(dialog.Values[i], true, out key) ? (uint)key : 0;
+				}
+			}
+			keyboard.cntCategory = categories;
+			manager.SetCfgUsKeyboard(keyboard);
 		}
 
 		/// <summary>
@@ -148,9 +180,22 @@ namespace DSS.GUIControlLib
 		{
 		}
 
+		/// <summary>
+		/// Tools > Setup wizard; afterwards the option data are read again and the help contents shown when asked for.
+		/// </summary>
 		public void ShowSetupWizard()
 		{
-			throw new NotImplementedException("ShowSetupWizard: issue 13 (speaker) and issue 14 (mail, FTP, hotkeys, options)");
+			bool showsHelp;
+			using (Wizard.WizardFormDm form = new Wizard.WizardFormDm(UtilDataManager.GetInstance().OptionManager, false))
+			{
+				form.ShowDialog(WorkArea.ParentFormMain);
+				showsHelp = form.ShowsHelp;
+			}
+			UtilDataManager.UpdateData();
+			if (showsHelp)
+			{
+				WorkArea.ContentsHelp();
+			}
 		}
 
 		public void VROptions()

@@ -1,20 +1,46 @@
-using System;
+using System.Collections;
+using System.Linq;
 using System.Windows.Forms;
 using OptionManagement;
 
 namespace DSS.GUIControlLib.Wizard
 {
 	/// <summary>
-	/// First-start setup wizard of the Dictation Module. Its pages arrive with issue 14 (Tools > Setup wizard).
+	/// First-start setup wizard of the Dictation Module (also Tools > Setup wizard): asks for the folder paths and keeps them;
+	/// finishing it marks the wizard done (CfgApplicationStatus.uiStartupWizard 0).
 	/// </summary>
-	public class WizardFormDm : Form
+	public class WizardFormDm : InputDialog
 	{
 		private readonly OptionManager optionManager;
+		private readonly CfgFdFolder[] folders;
+		private readonly CheckBox showHelp = new CheckBox();
 
 		public WizardFormDm(OptionManager manager, bool firstStart)
+			: this(manager, firstStart, ReadFolders(manager))
+		{
+		}
+
+		private WizardFormDm(OptionManager manager, bool firstStart, CfgFdFolder[] folders)
+			: base("Setup Wizard", folders.Select(f => f.strName + ":").ToArray(), folders.Select(f => f.strPath).ToArray())
 		{
 			optionManager = manager;
-			throw new NotImplementedException("setup wizard: issue 14");
+			this.folders = folders;
+			showHelp.Text = "Show the help contents";
+			showHelp.SetBounds(12, ClientSize.Height - 31, 220, 20);
+			Controls.Add(showHelp);
+		}
+
+		/// <summary>
+		/// The folders that have a path.
+		/// </summary>
+		private static CfgFdFolder[] ReadFolders(OptionManager manager)
+		{
+			ArrayList list;
+			if (((IOptionManager)manager).GetCfgFdFolderList(out list) != Return.retSuccess)
+			{
+				return new CfgFdFolder[0];
+			}
+			return list.Cast<CfgFdFolder>().Where(f => !string.IsNullOrEmpty(f.strPath)).ToArray();
 		}
 
 		/// <summary>
@@ -26,5 +52,28 @@ namespace DSS.GUIControlLib.Wizard
 		/// The user asked for the help at the wizard's end.
 		/// </summary>
 		public bool ShowsHelp { get; private set; }
+
+		protected override void OnFormClosing(FormClosingEventArgs e)
+		{
+			base.OnFormClosing(e);
+			if (DialogResult != DialogResult.OK)
+			{
+				return;
+			}
+			string[] values = Values;
+			for (int i = 0; i < folders.Length; i++)
+			{
+				folders[i].strPath = values[i];
+				optionManager.SetCfgFdFolder(folders[i]);
+			}
+			CfgApplicationStatus status;
+			((IOptionManager)optionManager).GetCfgApplicationStatus(out status);
+			if (status != null)
+			{
+				status.uiStartupWizard = 0;
+				optionManager.SetCfgApplicationStatus(status);
+			}
+			ShowsHelp = showHelp.Checked;
+		}
 	}
 }

@@ -1,4 +1,4 @@
-// Stands in for the speech engine library VRELib: holds the engine manager, which stays null without an engine.
+// Stands in for the speech engine library VRELib: holds the engine manager, made by the first voice recognition command.
 namespace VRELib
 {
 	/// <summary>
