@@ -38,15 +38,15 @@ namespace OptionManagementR4Updater
 		TM_SentItem = TM_SentItems,
 	}
 
-	/// <summary>キーボードコマンド(CfgUsKeyboardCommand.uiName)</summary>
+	/// <summary>キーボードコマンド(CfgUsKeyboardCommand.uiName): the Dictation Module's command numbers (CommonMethods.HotkeyCommandType); None is the hotkeys on/off key</summary>
 	enum KeyboardCommand : uint
 	{
-		None = 0,
-		PlayStop,
-		FastForward,
-		Rewind,
-		VolumeUp,
-		SpeedUp,
+		None = 5,
+		PlayStop = 13,
+		FastForward = 4,
+		Rewind = 17,
+		VolumeUp = 24,
+		SpeedUp = 19,
 	}
 
 	/// <summary>メールシステムの種類</summary>

@@ -53,7 +53,7 @@ namespace DSS.GUIControlLib
 		}
 
 		/// <summary>
-		/// Hotkey commands.
+		/// Hotkey commands, numbered as the keyboard settings keep them (CfgUsKeyboardCommand.uiName; the R4 import uses the same numbers).
 		/// </summary>
 		public enum HotkeyCommandType
 		{

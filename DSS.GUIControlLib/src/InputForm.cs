@@ -4,9 +4,9 @@ using System.Windows.Forms;
 namespace DSS.GUIControlLib
 {
 	/// <summary>
-	/// Small dialog asking the values a file, edit or folder command needs: one labelled text box or choice per row, OK and Cancel.
+	/// Small dialog asking the values a command needs: one labelled text box or choice per row, OK and Cancel.
 	/// </summary>
-	internal class InputForm : Form
+	public class InputForm : Form
 	{
 		private readonly TableLayoutPanel table;
 

@@ -82,10 +82,22 @@ namespace DSS.GUIControlLib
 		}
 
 		/// <summary>
-		/// Reads the hotkey settings. Hotkeys arrive with issue 14; until then none is set.
+		/// Reads the keyboard settings and hands each command's key on to the window (HotkeyRefresh).
 		/// </summary>
 		public void HotkeyReadXMLData()
 		{
+			OptionManagement.CfgUsKeyboard keyboard;
+			if (UtilDataManager.GetInstance().OptionManager.GetCfgUsKeyboard(out keyboard) != OptionManagement.Return.retSuccess || HotkeyRefresh == null)
+			{
+				return;
+			}
+			foreach (System.Collections.ArrayList list in keyboard.cntCategory.Values)
+			{
+				foreach (OptionManagement.CfgUsKeyboardCommand command in list)
+				{
+					HotkeyRefresh(command.uiName, command.uiStorake);
+				}
+			}
 		}
 
 		/// <summary>
@@ -114,23 +126,23 @@ namespace DSS.GUIControlLib
 			{
 				commands.AddRange(list.Cast<OptionManagement.CfgUsKeyboardCommand>());
 			}
-			string[] names = { "None", "Play/Stop", "Fast forward", "Rewind", "Volume up", "Speed up" };
-			using (InputDialog dialog = new InputDialog("Keyboard Settings",
-				commands.Select(c => (c.uiName < names.Length ? names[c.uiName] : c.uiName.ToString()) + ":").ToArray(),
-				commands.Select(c => (c.uiStorake == 0) ? string.Empty : ((System.Windows.Forms.Keys)c.uiStorake).ToString()).ToArray()))
+			using (InputForm form = new InputForm("Keyboard Settings"))
 			{
-				if (dialog.ShowDialog(WorkArea.ParentFormMain) != System.Windows.Forms.DialogResult.OK)
+				System.Windows.Forms.TextBox[] boxes = commands.Select(c => form.AddText(((CommonMethods.HotkeyCommandType)c.uiName) + ":",
+					(c.uiStorake == 0) ? string.Empty : ((System.Windows.Forms.Keys)c.uiStorake).ToString(), false)).ToArray();
+				if (form.ShowDialog(WorkArea.ParentFormMain) != System.Windows.Forms.DialogResult.OK)
 				{
 					return;
 				}
 				for (int i = 0; i < commands.Count; i++)
 				{
 					System.Windows.Forms.Keys key;
-					commands[i].uiStorake = Enum.TryParse(dialog.Values[i], true, out key) ? (uint)key : 0;
+					commands[i].uiStorake = Enum.TryParse(boxes[i].Text.Trim(), true, out key) ? (uint)key : 0;
 				}
 			}
 			keyboard.cntCategory = categories;
 			manager.SetCfgUsKeyboard(keyboard);
+			HotkeyReadXMLData();
 		}
 
 		/// <summary>

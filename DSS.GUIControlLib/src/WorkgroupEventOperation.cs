@@ -59,14 +59,15 @@ namespace DSS.GUIControlLib
 			CfgMnWorkgroup workgroup;
 			((IOptionManager)manager).GetCfgMnWorkgroup(out workgroup);
 			uint port;
-			using (InputDialog dialog = new InputDialog("Change License Server", new string[] { "Address:", "Port:" },
-				new string[] { workgroup.strLicenseServerAddress, workgroup.uiLicenseServerPort.ToString() }))
+			using (InputForm form = new InputForm("Change License Server"))
 			{
-				if (dialog.ShowDialog(WorkArea.ParentFormMain) != DialogResult.OK || !uint.TryParse(dialog.Values[1], out port))
+				TextBox address = form.AddText("Address:", workgroup.strLicenseServerAddress, false);
+				TextBox portText = form.AddText("Port:", workgroup.uiLicenseServerPort.ToString(), false);
+				if (form.ShowDialog(WorkArea.ParentFormMain) != DialogResult.OK || !uint.TryParse(portText.Text.Trim(), out port))
 				{
 					return;
 				}
-				workgroup.strLicenseServerAddress = dialog.Values[0];
+				workgroup.strLicenseServerAddress = address.Text.Trim();
 			}
 			workgroup.uiLicenseServerPort = port;
 			workgroup.dtLicenseServerTime = DateTime.Now;
@@ -91,13 +92,14 @@ namespace DSS.GUIControlLib
 			OptionManager manager = UtilDataManager.GetInstance().OptionManager;
 			OdSystemInfo info;
 			manager.GetSystemInfo(out info);
-			using (InputDialog dialog = new InputDialog("Change Repository", new string[] { "Repository:" }, new string[] { info.strRepository }))
+			using (InputForm form = new InputForm("Change Repository"))
 			{
-				if (dialog.ShowDialog(WorkArea.ParentFormMain) != DialogResult.OK)
+				TextBox repository = form.AddText("Repository:", info.strRepository, false);
+				if (form.ShowDialog(WorkArea.ParentFormMain) != DialogResult.OK)
 				{
 					return;
 				}
-				info.strRepository = dialog.Values[0];
+				info.strRepository = repository.Text.Trim();
 			}
 			if (manager.SetSystemInfo(info) != Return.retSuccess)
 			{

@@ -9,24 +9,22 @@ namespace DSS.GUIControlLib.Wizard
 	/// First-start setup wizard of the Dictation Module (also Tools > Setup wizard): asks for the folder paths and keeps them;
 	/// finishing it marks the wizard done (CfgApplicationStatus.uiStartupWizard 0).
 	/// </summary>
-	public class WizardFormDm : InputDialog
+	public class WizardFormDm : InputForm
 	{
 		private readonly OptionManager optionManager;
 		private readonly CfgFdFolder[] folders;
+		private readonly TextBox[] paths;
 		private readonly CheckBox showHelp = new CheckBox();
 
 		public WizardFormDm(OptionManager manager, bool firstStart)
-			: this(manager, firstStart, ReadFolders(manager))
-		{
-		}
-
-		private WizardFormDm(OptionManager manager, bool firstStart, CfgFdFolder[] folders)
-			: base("Setup Wizard", folders.Select(f => f.strName + ":").ToArray(), folders.Select(f => f.strPath).ToArray())
+			: base("Setup Wizard")
 		{
 			optionManager = manager;
-			this.folders = folders;
+			folders = ReadFolders(manager);
+			paths = folders.Select(f => AddText(f.strName + ":", f.strPath, false)).ToArray();
 			showHelp.Text = "Show the help contents";
-			showHelp.SetBounds(12, ClientSize.Height - 31, 220, 20);
+			showHelp.AutoSize = true;
+			showHelp.Dock = DockStyle.Bottom;
 			Controls.Add(showHelp);
 		}
 
@@ -60,10 +58,9 @@ namespace DSS.GUIControlLib.Wizard
 			{
 				return;
 			}
-			string[] values = Values;
 			for (int i = 0; i < folders.Length; i++)
 			{
-				folders[i].strPath = values[i];
+				folders[i].strPath = paths[i].Text.Trim();
 				optionManager.SetCfgFdFolder(folders[i]);
 			}
 			CfgApplicationStatus status;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -28,7 +29,7 @@ namespace SOLLATRA.Tests.DictationTools
 		static OptionManager Options => UtilDataManager.GetInstance().OptionManager;
 
 		// Answers the next visible dialog of type T on this thread: edit, then OK.
-		static void Answer<T>(Action<T> edit) where T : InputDialog
+		static void Answer<T>(Action<T> edit) where T : InputForm
 		{
 			Timer timer = new Timer { Interval = 100 };
 			timer.Tick += delegate
@@ -50,9 +51,9 @@ namespace SOLLATRA.Tests.DictationTools
 				.OrderBy(c => c.uiName).Select(c => c.uiStorake).ToArray();
 		}
 
-		// The five commands of the default options get the keys entered; a name that is no key leaves the command without one.
+		// The keys entered are kept and handed on to the window's menus (HotkeyRefresh); a name that is no key leaves the command without one.
 		[Fact]
-		public void KeyboardSettingsKeepTheKeysEntered()
+		public void KeyboardSettingsKeepTheKeysAndHandThemToTheMenus()
 		{
 			CfgUsKeyboard old;
 			Options.GetCfgUsKeyboard(out old);
@@ -61,10 +62,21 @@ namespace SOLLATRA.Tests.DictationTools
 				using (WorkArea w = new WorkArea())
 				{
 					Assert.True(w.ToolsEvent.KeyboardSettingsCheck());
-					Answer<InputDialog>(d => d.Values = new[] { "F9", "f10", "F11", "F12", "nokey" });
+					List<string> given = new List<string>();
+					w.ToolsEvent.HotkeyRefresh += (name, stroke) => { if (stroke != 0) given.Add((CommonMethods.HotkeyCommandType)name + "=" + (Keys)stroke); };
+					Answer<InputForm>(d =>
+					{
+						TextBox[] boxes = SettingsTests.Boxes(d);
+						boxes[(int)CommonMethods.HotkeyCommandType.DeleteIndexMark].Text = "nokey";
+						boxes[(int)CommonMethods.HotkeyCommandType.PlayStop].Text = "f9";
+						boxes[(int)CommonMethods.HotkeyCommandType.Rewind].Text = "Control, R";
+					});
 					w.ToolsEvent.KeyboardSettings();
+					Assert.Equal(new[] { "PlayStop=F9", "Rewind=R, Control" }, given);
 				}
-				Assert.Equal(new uint[] { (uint)Keys.F9, (uint)Keys.F10, (uint)Keys.F11, (uint)Keys.F12, 0 }, Strokes());
+				uint[] strokes = Strokes();
+				Assert.Equal(0u, strokes[(int)CommonMethods.HotkeyCommandType.DeleteIndexMark]);
+				Assert.Equal((uint)(Keys.Control | Keys.R), strokes[(int)CommonMethods.HotkeyCommandType.Rewind]);
 			}
 			finally
 			{
@@ -89,7 +101,7 @@ namespace SOLLATRA.Tests.DictationTools
 				using (WorkArea w = new WorkArea())
 				{
 					Assert.True(w.ToolsEvent.SetupWizardCheck());
-					Answer<WizardFormDm>(d => { string[] v = d.Values; v[0] = newPath; d.Values = v; });
+					Answer<WizardFormDm>(d => SettingsTests.Boxes(d)[0].Text = newPath);
 					w.ToolsEvent.ShowSetupWizard();
 				}
 				CfgFdFolder after;

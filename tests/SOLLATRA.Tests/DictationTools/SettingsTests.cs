@@ -20,15 +20,17 @@ namespace SOLLATRA.Tests.DictationTools
 		static OptionManager Options => UtilDataManager.GetInstance().OptionManager;
 
 		// Answers the next modal dialog of this thread with the values and OK.
+		internal static TextBox[] Boxes(Form dialog) => dialog.Controls.OfType<TableLayoutPanel>().SelectMany(t => t.Controls.OfType<TextBox>()).ToArray();
+
 		static void AnswerDialog(params string[] values)
 		{
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
 			timer.Tick += delegate
 			{
-				InputDialog dialog = Application.OpenForms.OfType<InputDialog>().FirstOrDefault(f => f.Visible);
+				InputForm dialog = Application.OpenForms.OfType<InputForm>().FirstOrDefault(f => f.Visible);
 				if (dialog == null) return;
 				timer.Stop();
-				dialog.Values = values;
+				for (int i = 0; i < values.Length; i++) Boxes(dialog)[i].Text = values[i];
 				dialog.DialogResult = DialogResult.OK;
 			};
 			timer.Start();

@@ -1,6 +1,8 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Microsoft.Win32;
 using DSS.GUIControlLib;
 using OptionManagement;
@@ -126,6 +128,7 @@ namespace SOLLATRA.Tests.R4Updater
 			Set(Registry.CurrentUser, DM + @"\DownLoad\SendMail\SMTP\office mail", "E-Mail Address", "author@example.com");
 			Set(Registry.CurrentUser, DM + @"\DownLoad\SendMail\SMTP\office mail", "SMTP", "127.0.0.1");
 			Set(Registry.CurrentUser, DM + @"\Download\AnotherSetting", "ENABLE_FUNCTION_KEYS", 0);
+			Set(Registry.CurrentUser, DM + @"\Download\AnotherSetting", "FUNCTION_KEY_PLAY_STOP", 120);
 
 			OptionManager manager = StartDictation();
 			CfgWfGeneral general;
@@ -137,6 +140,8 @@ namespace SOLLATRA.Tests.R4Updater
 			uint mailId = manager.GetCfgMfEmailProfileNameToId("office mail");
 			UsrOtherSettings other;
 			manager.GetUsrOtherSettings(out other);
+			CfgUsKeyboard keyboard;
+			manager.GetCfgUsKeyboard(out keyboard);
 			UtilDataManager.DestoryInstance();
 
 			Assert.Equal(2u, general.uiDeleteOption);
@@ -146,6 +151,9 @@ namespace SOLLATRA.Tests.R4Updater
 			Assert.Equal(2121u, ftp.uiServerInformationPort);
 			Assert.NotEqual(0u, mailId);
 			Assert.Equal(0u, other.uiHotKey);
+			// the play/stop key lands on the Dictation Module's PlayStop command
+			Assert.Equal(120u, keyboard.cntCategory.Values.Cast<ArrayList>().SelectMany(l => l.Cast<CfgUsKeyboardCommand>())
+				.Single(c => c.uiName == (uint)CommonMethods.HotkeyCommandType.PlayStop).uiStorake);
 			Assert.Equal(1, AppliedFlag("DictationModule"));
 
 			// the applied flag stops a second import
