@@ -1,5 +1,7 @@
 using System;
 using System.Windows.Forms;
+using DSS.DictationLib;
+using DSS.FileOperationLib;
 using OptionManagement;
 
 namespace DSS.GUIControlLib
@@ -23,6 +25,8 @@ namespace DSS.GUIControlLib
 			toolStrip.Items.Add(ContentsFilter);
 			toolStrip.Items.Add(ContentsInline);
 			Controls.Add(toolStrip);
+			Grid.CellBeginEdit += new DataGridViewCellCancelEventHandler(Grid_CellBeginEdit);
+			Grid.CellEndEdit += new DataGridViewCellEventHandler(Grid_CellEndEdit);
 		}
 
 		/// <summary>
@@ -69,6 +73,38 @@ namespace DSS.GUIControlLib
 		public void inlineEditButton_Click(object sender, EventArgs e)
 		{
 			ContentsInline.Checked = (inlineEditEnable != 0);
+		}
+
+		/// <summary>
+		/// Inline edit: only the columns of the job data that File > Edit job data edits as text can be edited.
+		/// </summary>
+		private void Grid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+		{
+			string key = Grid.Columns[e.ColumnIndex].Name;
+			e.Cancel = (key != "author_id" && key != "work_type" && key != "comment");
+		}
+
+		/// <summary>
+		/// Keeps the value entered in the dictation's job data.
+		/// </summary>
+		private void Grid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+		{
+			string path = (string)Grid.Rows[e.RowIndex].Tag;
+			string value = (string)Grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value ?? string.Empty;
+			DictationReference dictation = FileOperation.GetJobData(path);
+			switch (Grid.Columns[e.ColumnIndex].Name)
+			{
+				case "author_id":
+					dictation.AuthorID = value;
+					break;
+				case "work_type":
+					dictation.WorkTypeID = value;
+					break;
+				case "comment":
+					dictation.Comment = value;
+					break;
+			}
+			FileOperation.SetDictationToPath(path, dictation);
 		}
 
 		/// <summary>

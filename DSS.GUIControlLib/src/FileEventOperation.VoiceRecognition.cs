@@ -1,11 +1,16 @@
+using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using DSS.DictationLib;
+using DSS.FileOperationLib;
+using OptionManagement;
 using VRELib;
 
 namespace DSS.GUIControlLib
 {
 	/// <summary>
-	/// Voice recognition commands on the selected dictations: real-time recognition and the recognition queue.
+	/// Voice recognition commands on the selected dictations: real-time recognition, the recognition queue (shown in the
+	/// information pane while it holds dictations), adaptation and the document templates.
 	/// </summary>
 	public partial class FileEventOperation
 	{
@@ -28,6 +33,27 @@ namespace DSS.GUIControlLib
 		{
 			List<string> queue = Engine.Queue;
 			return WorkArea.GetSelectedDictations().FindAll(delegate(string path) { return queue.Contains(path); });
+		}
+
+		/// <summary>
+		/// The dictations the queue commands act on: those selected in the content list and those checked in the queue view, in queue order.
+		/// </summary>
+		private List<string> QueueTargets()
+		{
+			List<string> selected = WorkArea.GetSelectedDictations();
+			List<string> checkedItems = WorkArea.InformationGridlines.QueueView.CheckedItems;
+			return Engine.Queue.FindAll(delegate(string path) { return selected.Contains(path) || checkedItems.Contains(path); });
+		}
+
+		/// <summary>
+		/// Shows the queue in the information pane while it holds dictations, else the header line.
+		/// </summary>
+		private void RefreshQueueView()
+		{
+			List<string> queue = Engine.Queue;
+			WorkArea.InformationGridlines.QueueView.SetQueue(queue);
+			WorkArea.InformationGridlines.CurrentVisibleInformationView = (queue.Count > 0)
+				? InformationPane.InformaionViewType.RecognitionQueue : InformationPane.InformaionViewType.Headerline;
 		}
 
 		public bool DoRealTimeVoiceRecognitionCheck()
@@ -55,6 +81,7 @@ namespace DSS.GUIControlLib
 			{
 				Engine.AddToQueue(path);
 			}
+			RefreshQueueView();
 		}
 
 		public bool StartVoiceRecognitionQueueCheck()
@@ -75,20 +102,22 @@ namespace DSS.GUIControlLib
 		public void StopBackgroundVoiceRecognition()
 		{
 			Engine.Stop();
+			RefreshQueueView();
 		}
 
 		public bool MoveToTopQueueCheck()
 		{
-			return SelectedInQueue().Count > 0;
+			return QueueTargets().Count > 0;
 		}
 
 		public void MoveToTheTopPosition()
 		{
-			List<string> selected = SelectedInQueue();
+			List<string> selected = QueueTargets();
 			for (int i = selected.Count - 1; i >= 0; i--)
 			{
 				Engine.MoveToTop(selected[i]);
 			}
+			RefreshQueueView();
 		}
 
 		public bool RequeueCheck()
@@ -108,19 +137,21 @@ namespace DSS.GUIControlLib
 					Engine.AddToQueue(path);
 				}
 			}
+			RefreshQueueView();
 		}
 
 		public bool RemoveFromQueueCheck()
 		{
-			return SelectedInQueue().Count > 0;
+			return QueueTargets().Count > 0;
 		}
 
 		public void RemoveFromTheQueue()
 		{
-			foreach (string path in SelectedInQueue())
+			foreach (string path in QueueTargets())
 			{
 				Engine.RemoveFromQueue(path);
 			}
+			RefreshQueueView();
 		}
 
 		public bool CleartheQueueCheck()
@@ -131,6 +162,7 @@ namespace DSS.GUIControlLib
 		public void ClearQueue()
 		{
 			Engine.ClearQueue();
+			RefreshQueueView();
 		}
 
 		public bool DetailCheck()
@@ -150,6 +182,140 @@ namespace DSS.GUIControlLib
 				: result == null ? "Not recognised"
 				: result.Length == 0 ? "Recognised: no text" : "Recognised: " + result;
 			MessageBox.Show(path + "\r\n" + state, "Details");
+		}
+
+		public bool CheckAllItemsCheck()
+		{
+			return WorkArea.InformationGridlines.QueueView.CheckedItems.Count < WorkArea.InformationGridlines.QueueView.Rows.Count;
+		}
+
+		public void CheckAllItemsInQueue()
+		{
+			WorkArea.InformationGridlines.QueueView.CheckAll(true);
+		}
+
+		public bool UncheckAllItemsCheck()
+		{
+			return WorkArea.InformationGridlines.QueueView.CheckedItems.Count > 0;
+		}
+
+		public void UncheckAllItemsInQueue()
+		{
+			WorkArea.InformationGridlines.QueueView.CheckAll(false);
+		}
+
+		/// <summary>
+		/// Adaptation is switched on in the VR options (General, Adaptation).
+		/// </summary>
+		private static bool AdaptationEnabled()
+		{
+			CfgWfVRGeneral general;
+			UtilDataManager manager = UtilDataManager.GetInstance();
+			return manager != null && manager.OptionManager.GetCfgWfVRGeneral(out general) == Return.retSuccess && general.uiDoAdaptation != 0;
+		}
+
+		/// <summary>
+		/// A selected dictation was recognised and doesn't wait for adaptation yet.
+		/// </summary>
+		public bool EnablesAddToAdaptationWaitingList()
+		{
+			List<string> waiting = Engine.AdaptationWaitingList;
+			return AdaptationEnabled() && WorkArea.GetSelectedDictations().Exists(delegate(string path) { return Engine.GetResult(path) != null && !waiting.Contains(path); });
+		}
+
+		public void AddToAdaptationWaitingList()
+		{
+			foreach (string path in WorkArea.GetSelectedDictations())
+			{
+				if (Engine.GetResult(path) != null)
+				{
+					Engine.AddToAdaptationWaitingList(path);
+				}
+			}
+		}
+
+		public bool AdaptAllFilesCheck()
+		{
+			return AdaptationEnabled() && Engine.AdaptationWaitingList.Count > 0;
+		}
+
+		public bool DoVocAdaptCheck()
+		{
+			return AdaptAllFilesCheck();
+		}
+
+		public bool DoAcoAdaptCheck()
+		{
+			return AdaptAllFilesCheck();
+		}
+
+		/// <summary>
+		/// Vocabulary and acoustic adaptation with the waiting dictations.
+		/// </summary>
+		public void AdaptAllFiles()
+		{
+			Adapt(true, true);
+		}
+
+		public void DoVocAdapt()
+		{
+			Adapt(true, false);
+		}
+
+		public void DoAcoAdapt()
+		{
+			Adapt(false, true);
+		}
+
+		private void Adapt(bool vocabulary, bool acoustic)
+		{
+			List<string> taken = Engine.Adapt(vocabulary, acoustic);
+			Log.Output(Log.LogType.INFO, "FileEventOperation", "Adapt", "adaptation (vocabulary {0}, acoustic {1}): {2}", vocabulary, acoustic, string.Join(", ", taken));
+		}
+
+		/// <summary>
+		/// Document templates are used (VR options, Template) and the options can be written.
+		/// </summary>
+		public bool AddFieldsToTemplateCheck()
+		{
+			CfgWfVRTemplate template;
+			UtilDataManager manager = UtilDataManager.GetInstance();
+			return manager != null && !CommonMethods.IsOptionDisable()
+				&& manager.OptionManager.GetCfgWfVRTemplate(out template) == Return.retSuccess && template.uiEnabled != 0;
+		}
+
+		/// <summary>
+		/// Adds a rule to the document template list of the profile: the template used for an author and work type,
+		/// proposed from the selected dictation.
+		/// </summary>
+		public void ShowAddFieldsDialog(ProfileType type)
+		{
+			OptionManager manager = UtilDataManager.GetInstance().OptionManager;
+			CfgWfVRTemplate template;
+			if (manager.GetCfgWfVRTemplate(out template) != Return.retSuccess)
+			{
+				return;
+			}
+			List<string> selected = WorkArea.GetSelectedDictations();
+			DictationReference dictation = (selected.Count == 1) ? FileOperation.GetJobData(selected[0]) : null;
+			CfgWfTemplate rule = new CfgWfTemplate();
+			using (InputForm form = new InputForm("Add fields to template"))
+			{
+				TextBox name = form.AddText("Template", string.Empty, false);
+				TextBox author = form.AddText("Author ID", (dictation != null) ? dictation.AuthorID : string.Empty, false);
+				TextBox workType = form.AddText("Work type", (dictation != null) ? dictation.WorkTypeID : string.Empty, false);
+				if (form.ShowDialog(WorkArea.ParentFormMain) != DialogResult.OK || name.Text.Length == 0)
+				{
+					return;
+				}
+				rule.strName = name.Text;
+				rule.strAuthor = author.Text;
+				rule.strWorkType = workType.Text;
+			}
+			ArrayList list = template.cntTemplateList;
+			list.Add(rule);
+			template.cntTemplateList = list;
+			manager.SetCfgWfVRTemplate(template);
 		}
 	}
 }

@@ -4,7 +4,6 @@ namespace DSS.GUIControlLib
 {
 	/// <summary>
 	/// File and voice recognition commands on the selected dictations.
-	/// Its commands arrive with issue 12 (file) and issue 13 (recording, VR); until then each check answers that the command can't run and each command throws.
 	/// </summary>
 	public partial class FileEventOperation : EventOperation
 	{
@@ -67,76 +66,6 @@ namespace DSS.GUIControlLib
 				}
 			}
 			view.cntItems = items;
-		}
-
-		public bool AdaptAllFilesCheck()
-		{
-			return false;
-		}
-
-		public bool AddFieldsToTemplateCheck()
-		{
-			return false;
-		}
-
-		public bool CheckAllItemsCheck()
-		{
-			return false;
-		}
-
-		public bool DoAcoAdaptCheck()
-		{
-			return false;
-		}
-
-		public bool DoVocAdaptCheck()
-		{
-			return false;
-		}
-
-		public bool EnablesAddToAdaptationWaitingList()
-		{
-			return false;
-		}
-
-		public bool UncheckAllItemsCheck()
-		{
-			return false;
-		}
-
-		public void AdaptAllFiles()
-		{
-			throw new NotImplementedException("AdaptAllFiles: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
-		public void AddToAdaptationWaitingList()
-		{
-			throw new NotImplementedException("AddToAdaptationWaitingList: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
-		public void CheckAllItemsInQueue()
-		{
-			throw new NotImplementedException("CheckAllItemsInQueue: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
-		public void DoAcoAdapt()
-		{
-			throw new NotImplementedException("DoAcoAdapt: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
-		public void DoVocAdapt()
-		{
-			throw new NotImplementedException("DoVocAdapt: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
-		public void ShowAddFieldsDialog(OptionManagement.ProfileType type)
-		{
-			throw new NotImplementedException("ShowAddFieldsDialog: issue 12 (file) and issue 13 (recording, VR)");
-		}
-
-		public void UncheckAllItemsInQueue()
-		{
-			throw new NotImplementedException("UncheckAllItemsInQueue: issue 12 (file) and issue 13 (recording, VR)");
 		}
 	}
 }

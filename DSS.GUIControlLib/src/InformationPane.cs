@@ -1,4 +1,6 @@
 using System;
+using System.ComponentModel;
+using System.Windows.Forms;
 
 namespace DSS.GUIControlLib
 {
@@ -23,20 +25,90 @@ namespace DSS.GUIControlLib
 			CheckAllCheckHandler, UncheckAllCheckHandler, RequeueCheckHandler, DetailsCheckHandler, CleartheQueueCheckHandler,
 			AdaptAllFilesCheckHandler, DoVocAdaptCheckHandler, DoAcoAdaptCheckHandler;
 
+		private InformaionViewType currentVisibleInformationView;
+
 		public InformationPane()
 			: base(new DSSDataGridView())
 		{
+			QueueView = new VRDataGridView();
+			QueueView.Dock = DockStyle.Fill;
+			QueueView.Visible = false;
+			ContextMenuStrip menu = new ContextMenuStrip();
+			menu.Opening += delegate(object sender, CancelEventArgs e)
+			{
+				FillQueueMenu(menu);
+				e.Cancel = (menu.Items.Count == 0);
+			};
+			QueueView.ContextMenuStrip = menu;
+			Controls.Add(QueueView);
 			CurrentVisibleInformationView = InformaionViewType.Headerline;
 		}
+
+		/// <summary>
+		/// The grid of the recognition queue.
+		/// </summary>
+		public VRDataGridView QueueView { get; private set; }
 
 		/// <summary>
 		/// The grid shown now.
 		/// </summary>
 		public DSSDataGridView CurrentView
 		{
-			get { return Grid; }
+			get { return (currentVisibleInformationView == InformaionViewType.RecognitionQueue) ? QueueView : Grid; }
 		}
 
-		public InformaionViewType CurrentVisibleInformationView { get; set; }
+		/// <summary>
+		/// The grid shown now has the focus.
+		/// </summary>
+		public new bool FocusedPane
+		{
+			get { return CurrentView.Focused; }
+		}
+
+		/// <summary>
+		/// What the pane shows; setting it shows that grid.
+		/// </summary>
+		public InformaionViewType CurrentVisibleInformationView
+		{
+			get { return currentVisibleInformationView; }
+			set
+			{
+				currentVisibleInformationView = value;
+				QueueView.Visible = (value == InformaionViewType.RecognitionQueue);
+				Grid.Visible = !QueueView.Visible;
+			}
+		}
+
+		/// <summary>
+		/// One item per queue command the owner put into the handler slots, enabled by its check.
+		/// </summary>
+		internal void FillQueueMenu(ContextMenuStrip menu)
+		{
+			menu.Items.Clear();
+			AddQueueItem(menu, "Start recognition queue", StartVRHandler, StartVRCheckHandler);
+			AddQueueItem(menu, "Stop recognition queue", StopVRHandler, StopVRCheckHandler);
+			AddQueueItem(menu, "Move to the top position", MoveToTopHandler, MoveToTopCheckHandler);
+			AddQueueItem(menu, "Requeue", ReQueueHandler, RequeueCheckHandler);
+			AddQueueItem(menu, "Details", DetailsHandler, DetailsCheckHandler);
+			AddQueueItem(menu, "Adapt all files", AdaptAllFilesHandler, AdaptAllFilesCheckHandler);
+			AddQueueItem(menu, "Do vocabulary adaptation", DoVocAdaptHandler, DoVocAdaptCheckHandler);
+			AddQueueItem(menu, "Do acoustic adaptation", DoAcoAdaptHandler, DoAcoAdaptCheckHandler);
+			AddQueueItem(menu, "Remove from the queue", RemoveHandler, RemoveCheckHandler);
+			AddQueueItem(menu, "Clear the queue", ClearQueueHandler, CleartheQueueCheckHandler);
+			AddQueueItem(menu, "Check all items", CheckAllItemsHandler, CheckAllCheckHandler);
+			AddQueueItem(menu, "Uncheck all items", UncheckAllItemsHandler, UncheckAllCheckHandler);
+		}
+
+		private static void AddQueueItem(ContextMenuStrip menu, string text, EventHandler handler, VRDataGridView.EnableCheck check)
+		{
+			if (handler == null)
+			{
+				return;
+			}
+			ToolStripMenuItem item = new ToolStripMenuItem(text);
+			item.Enabled = (check == null || check());
+			item.Click += handler;
+			menu.Items.Add(item);
+		}
 	}
 }

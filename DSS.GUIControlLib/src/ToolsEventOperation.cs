@@ -209,10 +209,5 @@ namespace DSS.GUIControlLib
 				WorkArea.ContentsHelp();
 			}
 		}
-
-		public void VROptions()
-		{
-			throw new NotImplementedException("VROptions: issue 13 (speaker) and issue 14 (mail, FTP, hotkeys, options)");
-		}
 	}
 }

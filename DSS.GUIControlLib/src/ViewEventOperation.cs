@@ -196,24 +196,34 @@ namespace DSS.GUIControlLib
 		}
 
 		/// <summary>
-		/// The playback control window is a separate program: issue 13 (playback).
+		/// Hides the main window and shows the playback control window in front; closing it shows the main window again.
 		/// </summary>
 		public void SwitchToPlaybackControlWindow()
 		{
-			throw new NotImplementedException("Playback control window: issue 13");
-		}
-
-		public bool SwitchToPlaybackControlWindowCheck()
-		{
-			return false;
+			new PlaybackControlWindow(WorkArea).Show();
+			WorkArea.HideAll();
 		}
 
 		/// <summary>
-		/// Toolbar customize dialog: issue 14 (tools).
+		/// There is a dictation to play.
+		/// </summary>
+		public bool SwitchToPlaybackControlWindowCheck()
+		{
+			return WorkArea.PlayEvent.PlayStopCheck();
+		}
+
+		/// <summary>
+		/// Lets the user choose the buttons of the toolbars; the owner then puts its toolbars as the options keep them.
 		/// </summary>
 		public void ToolBarCustomize()
 		{
-			throw new NotImplementedException("Toolbar customize: issue 14");
+			using (ToolBarCustomizeDialog dialog = new ToolBarCustomizeDialog(MainWindowOption))
+			{
+				if (dialog.ShowDialog(WorkArea.ParentFormMain) == System.Windows.Forms.DialogResult.OK)
+				{
+					WorkArea.OnToolBarCustomized();
+				}
+			}
 		}
 	}
 }

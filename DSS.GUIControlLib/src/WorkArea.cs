@@ -405,7 +405,7 @@ namespace DSS.GUIControlLib
 
 		private void MoveFocus(int step)
 		{
-			Control[] panes = { DictationTreeObj.Tree, ContentsListsGridlines.Grid, InformationGridlines.Grid };
+			Control[] panes = { DictationTreeObj.Tree, ContentsListsGridlines.Grid, InformationGridlines.CurrentView };
 			int current = 0;
 			for (int i = 0; i < panes.Length; i++)
 			{
@@ -454,6 +454,28 @@ namespace DSS.GUIControlLib
 		}
 
 		/// <summary>
+		/// The playback control window was closed: the owner shows the main window again.
+		/// </summary>
+		internal void OnPlayBackFormClose()
+		{
+			if (PlayBackFormClose != null)
+			{
+				PlayBackFormClose(this, EventArgs.Empty);
+			}
+		}
+
+		/// <summary>
+		/// The toolbar buttons were chosen anew: the owner puts its toolbars as the options keep them.
+		/// </summary>
+		internal void OnToolBarCustomized()
+		{
+			if (ToolBarCustomized != null)
+			{
+				ToolBarCustomized(this, EventArgs.Empty);
+			}
+		}
+
+		/// <summary>
 		/// True when no file operation is running any more.
 		/// </summary>
 		public bool GetIsFileOperationEndProcess()
@@ -465,9 +487,16 @@ namespace DSS.GUIControlLib
 
 		#region Later issues
 
+		/// <summary>
+		/// F2: with inline edit on, starts editing the current cell of the content list (job data columns only).
+		/// </summary>
 		public void BeginEdit()
 		{
-			throw new NotImplementedException("inline edit: issue 12");
+			DSSDataGridView grid = ContentsListsGridlines.Grid;
+			if (ContentsListsGridlines.InlineEditEnable != 0 && grid.CurrentCell != null)
+			{
+				grid.BeginEdit(true);
+			}
 		}
 
 		/// <summary>

@@ -1,6 +1,7 @@
 // Stands in for the speech engine library VRELib (Dragon NaturallySpeaking voice recognition).
 // No speech engine can be had here: this engine keeps the recognition queue and works it off in order,
-// but recognises nothing, so each dictation comes out with no text.
+// but recognises nothing, so each dictation comes out with no text. Adaptation takes the dictations of its waiting list
+// and reports which it took; no speaker profile is changed.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -19,6 +20,7 @@ namespace VRELib
 
 		private readonly List<string> queue = new List<string>();
 		private readonly Dictionary<string, string> results = new Dictionary<string, string>();
+		private readonly List<string> adaptationWaitingList = new List<string>();
 		private volatile bool running;
 
 		/// <summary>
@@ -69,6 +71,33 @@ namespace VRELib
 		{
 			lock (queue) { results[path] = string.Empty; }
 			return string.Empty;
+		}
+
+		/// <summary>
+		/// Dictations waiting for adaptation of the speaker profile.
+		/// </summary>
+		public List<string> AdaptationWaitingList
+		{
+			get { lock (queue) { return new List<string>(adaptationWaitingList); } }
+		}
+
+		public void AddToAdaptationWaitingList(string path)
+		{
+			lock (queue) { if (!adaptationWaitingList.Contains(path)) adaptationWaitingList.Add(path); }
+		}
+
+		/// <summary>
+		/// Adapts the vocabulary and/or the acoustic model with the waiting dictations, which leave the list; answers the dictations taken.
+		/// Without an engine no model changes.
+		/// </summary>
+		public List<string> Adapt(bool vocabulary, bool acoustic)
+		{
+			lock (queue)
+			{
+				List<string> taken = new List<string>(adaptationWaitingList);
+				adaptationWaitingList.Clear();
+				return taken;
+			}
 		}
 
 		/// <summary>
