@@ -82,7 +82,8 @@ namespace DSS.GUIControlLib
 		}
 
 		/// <summary>
-		/// Reads the keyboard settings and hands each command's key on to the window (HotkeyRefresh).
+		/// Reads the keyboard settings and hands each command's key on to the window (HotkeyRefresh);
+		/// while the hotkeys are off only the hotkeys on/off key is handed on.
 		/// </summary>
 		public void HotkeyReadXMLData()
 		{
@@ -91,11 +92,12 @@ namespace DSS.GUIControlLib
 			{
 				return;
 			}
+			bool enabled = UtilDataManager.GetInstance().UserOtherSettings.uiHotKey != 0;
 			foreach (System.Collections.ArrayList list in keyboard.cntCategory.Values)
 			{
 				foreach (OptionManagement.CfgUsKeyboardCommand command in list)
 				{
-					HotkeyRefresh(command.uiName, command.uiStorake);
+					HotkeyRefresh(command.uiName, (enabled || command.uiName == (uint)CommonMethods.HotkeyCommandType.HotkeyOnoFF) ? command.uiStorake : 0);
 				}
 			}
 		}
@@ -107,6 +109,7 @@ namespace DSS.GUIControlLib
 		{
 			OptionManagement.UsrOtherSettings settings = UtilDataManager.GetInstance().UserOtherSettings;
 			settings.uiHotKey = (settings.uiHotKey == 0) ? 1u : 0u;
+			HotkeyReadXMLData();
 		}
 
 		/// <summary>

@@ -51,12 +51,16 @@ namespace SOLLATRA.Tests.DictationTools
 				.OrderBy(c => c.uiName).Select(c => c.uiStorake).ToArray();
 		}
 
-		// The keys entered are kept and handed on to the window's menus (HotkeyRefresh); a name that is no key leaves the command without one.
+		// The keys entered are kept and handed on to the window's menus (HotkeyRefresh) while the hotkeys are on;
+		// a name that is no key leaves the command without one.
 		[Fact]
 		public void KeyboardSettingsKeepTheKeysAndHandThemToTheMenus()
 		{
 			CfgUsKeyboard old;
 			Options.GetCfgUsKeyboard(out old);
+			UsrOtherSettings other = UtilDataManager.GetInstance().UserOtherSettings;
+			uint oldHotkey = other.uiHotKey;
+			other.uiHotKey = 1;
 			try
 			{
 				using (WorkArea w = new WorkArea())
@@ -73,6 +77,9 @@ namespace SOLLATRA.Tests.DictationTools
 					});
 					w.ToolsEvent.KeyboardSettings();
 					Assert.Equal(new[] { "PlayStop=F9", "Rewind=R, Control" }, given);
+					given.Clear();
+					w.ToolsEvent.HotkeysOnOff();
+					Assert.Empty(given);
 				}
 				uint[] strokes = Strokes();
 				Assert.Equal(0u, strokes[(int)CommonMethods.HotkeyCommandType.DeleteIndexMark]);
@@ -80,6 +87,7 @@ namespace SOLLATRA.Tests.DictationTools
 			}
 			finally
 			{
+				other.uiHotKey = oldHotkey;
 				Options.SetCfgUsKeyboard(old);
 			}
 		}
