@@ -88,7 +88,7 @@ namespace SOLLATRA.App.DictationModule
         {
             bool bResult = false;
 
-            if (wkaDataField.PlayEvent.PlayButtonEventOperation.State != PlayerState.StreamPlaying)
+            if (wkaDataField.PlayEvent.PlayButtonEventOperation.State == PlayerState.StreamPlaying)
             {//UIイベント：SelectSpeaker(ドロップダウンメニュー)
                 selectSpeakerMenuItem.Enabled = false;
 

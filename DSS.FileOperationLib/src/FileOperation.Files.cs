@@ -1,5 +1,5 @@
 /*
- * File commands on dictation files (issue 12). A dictation is its audio file (.dss or .ds2, read and written by
+ * File commands on dictation files. A dictation is its audio file (.dss or .ds2, read and written by
  * the codec, DSS.DssCodec) plus its draft file "<path>.xml" holding the job data (format: see FileOperation.cs);
  * each command keeps the two together.
  */

@@ -59,7 +59,7 @@ namespace DSS.GUIControlLib
 		}
 
 		/// <summary>
-		/// Takes the filter setting of the options (UsrOtherSettings.uiFilter) over; the rows the filter keeps arrive with issue 12 (lists).
+		/// Takes the filter setting of the options (UsrOtherSettings.uiFilter) over onto the filter button.
 		/// </summary>
 		public void filterOnOffButton_Click(object sender, EventArgs e)
 		{

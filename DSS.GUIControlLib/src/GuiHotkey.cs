@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace DSS.GUIControlLib
 {
 	/// <summary>
-	/// Global hotkeys of the main window. Registering them (RegisterHotKey) arrives with issue 14;
-	/// disposing releases the ones registered.
+	/// Global hotkeys of the main window; none is registered system-wide (see ToolsEventOperation.SetStartHotkey).
+	/// Disposing releases the ones registered.
 	/// </summary>
 	public class GuiHotkey : IDisposable
 	{

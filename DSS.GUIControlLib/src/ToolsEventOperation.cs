@@ -5,7 +5,6 @@ namespace DSS.GUIControlLib
 {
 	/// <summary>
 	/// Tools menu commands: speaker, e-mail/FTP submit, send and receive (ToolsEventOperation.Transfer.cs), hotkeys, OLE, options.
-	/// The speaker arrives with issue 13.
 	/// </summary>
 	public partial class ToolsEventOperation : EventOperation
 	{
@@ -189,7 +188,8 @@ namespace DSS.GUIControlLib
 		}
 
 		/// <summary>
-		/// Registers the hotkeys read. Hotkeys arrive with issue 14; until then none is set.
+		/// System-wide hotkeys (Win32 RegisterHotKey) are not registered here: the keys of the keyboard settings act
+		/// as the window's shortcuts (HotkeyReadXMLData).
 		/// </summary>
 		public void SetStartHotkey()
 		{

@@ -164,7 +164,7 @@ namespace DSS.GUIControlLib
 		}
 
 		/// <summary>
-		/// Folder names follow the glossary language: issue 12 (folders).
+		/// Folder names follow the glossary language; the glossary holds English only, which the default names already are.
 		/// </summary>
 		public void UpdateFolderDefaultName()
 		{

@@ -485,7 +485,7 @@ namespace DSS.GUIControlLib
 
 		#endregion
 
-		#region Later issues
+		#region Editing and recovery
 
 		/// <summary>
 		/// F2: with inline edit on, starts editing the current cell of the content list (job data columns only).
@@ -519,7 +519,8 @@ namespace DSS.GUIControlLib
 		}
 
 		/// <summary>
-		/// Recovery of files left by a crash: issue 12 (files).
+		/// Recovery of files a crash left behind: the recording window keeps the sound in memory until it saves, so none
+		/// is left and nothing is shown.
 		/// </summary>
 		public void ShowRecoveryMessage()
 		{
