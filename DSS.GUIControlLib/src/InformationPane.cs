@@ -85,30 +85,23 @@ namespace DSS.GUIControlLib
 		internal void FillQueueMenu(ContextMenuStrip menu)
 		{
 			menu.Items.Clear();
-			AddQueueItem(menu, "Start recognition queue", StartVRHandler, StartVRCheckHandler);
-			AddQueueItem(menu, "Stop recognition queue", StopVRHandler, StopVRCheckHandler);
-			AddQueueItem(menu, "Move to the top position", MoveToTopHandler, MoveToTopCheckHandler);
-			AddQueueItem(menu, "Requeue", ReQueueHandler, RequeueCheckHandler);
-			AddQueueItem(menu, "Details", DetailsHandler, DetailsCheckHandler);
-			AddQueueItem(menu, "Adapt all files", AdaptAllFilesHandler, AdaptAllFilesCheckHandler);
-			AddQueueItem(menu, "Do vocabulary adaptation", DoVocAdaptHandler, DoVocAdaptCheckHandler);
-			AddQueueItem(menu, "Do acoustic adaptation", DoAcoAdaptHandler, DoAcoAdaptCheckHandler);
-			AddQueueItem(menu, "Remove from the queue", RemoveHandler, RemoveCheckHandler);
-			AddQueueItem(menu, "Clear the queue", ClearQueueHandler, CleartheQueueCheckHandler);
-			AddQueueItem(menu, "Check all items", CheckAllItemsHandler, CheckAllCheckHandler);
-			AddQueueItem(menu, "Uncheck all items", UncheckAllItemsHandler, UncheckAllCheckHandler);
+			AddItem(menu, "Start recognition queue", StartVRHandler, Allows(StartVRCheckHandler));
+			AddItem(menu, "Stop recognition queue", StopVRHandler, Allows(StopVRCheckHandler));
+			AddItem(menu, "Move to the top position", MoveToTopHandler, Allows(MoveToTopCheckHandler));
+			AddItem(menu, "Requeue", ReQueueHandler, Allows(RequeueCheckHandler));
+			AddItem(menu, "Details", DetailsHandler, Allows(DetailsCheckHandler));
+			AddItem(menu, "Adapt all files", AdaptAllFilesHandler, Allows(AdaptAllFilesCheckHandler));
+			AddItem(menu, "Do vocabulary adaptation", DoVocAdaptHandler, Allows(DoVocAdaptCheckHandler));
+			AddItem(menu, "Do acoustic adaptation", DoAcoAdaptHandler, Allows(DoAcoAdaptCheckHandler));
+			AddItem(menu, "Remove from the queue", RemoveHandler, Allows(RemoveCheckHandler));
+			AddItem(menu, "Clear the queue", ClearQueueHandler, Allows(CleartheQueueCheckHandler));
+			AddItem(menu, "Check all items", CheckAllItemsHandler, Allows(CheckAllCheckHandler));
+			AddItem(menu, "Uncheck all items", UncheckAllItemsHandler, Allows(UncheckAllCheckHandler));
 		}
 
-		private static void AddQueueItem(ContextMenuStrip menu, string text, EventHandler handler, VRDataGridView.EnableCheck check)
+		private static bool Allows(VRDataGridView.EnableCheck check)
 		{
-			if (handler == null)
-			{
-				return;
-			}
-			ToolStripMenuItem item = new ToolStripMenuItem(text);
-			item.Enabled = (check == null || check());
-			item.Click += handler;
-			menu.Items.Add(item);
+			return check == null || check();
 		}
 	}
 }

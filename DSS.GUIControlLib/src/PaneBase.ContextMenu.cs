@@ -56,7 +56,7 @@ namespace DSS.GUIControlLib
 			AddItem(menu, "Start transcription", StartTranscriptionHandler, selected);
 		}
 
-		private static void AddItem(ContextMenuStrip menu, string text, System.EventHandler handler, bool enabled)
+		protected static void AddItem(ContextMenuStrip menu, string text, System.EventHandler handler, bool enabled)
 		{
 			if (handler == null)
 			{

@@ -33,9 +33,9 @@ namespace DSS.GUIControlLib
 
 			FlowLayoutPanel buttonPanel = new FlowLayoutPanel();
 			buttonPanel.Dock = DockStyle.Fill;
-			rewindButton = AddButton(buttonPanel, "<<", delegate { workArea.PlayEvent.Rewind(); });
-			playStopButton = AddButton(buttonPanel, "Play/Stop", delegate { workArea.PlayEvent.PlayStop(); });
-			fastForwardButton = AddButton(buttonPanel, ">>", delegate { workArea.PlayEvent.FastForward(); });
+			rewindButton = RecordingWindow.AddButton(buttonPanel, "<<", delegate { workArea.PlayEvent.Rewind(); });
+			playStopButton = RecordingWindow.AddButton(buttonPanel, "Play/Stop", delegate { workArea.PlayEvent.PlayStop(); });
+			fastForwardButton = RecordingWindow.AddButton(buttonPanel, ">>", delegate { workArea.PlayEvent.FastForward(); });
 			statusLabel = new ToolStripStatusLabel();
 			statusStrip = new StatusStrip();
 			statusStrip.Items.Add(statusLabel);
@@ -48,16 +48,6 @@ namespace DSS.GUIControlLib
 			stateTimer.Tick += delegate { UpdateState(); };
 			stateTimer.Start();
 			UpdateState();
-		}
-
-		private static Button AddButton(FlowLayoutPanel panel, string text, EventHandler click)
-		{
-			Button button = new Button();
-			button.Text = text;
-			button.AutoSize = true;
-			button.Click += click;
-			panel.Controls.Add(button);
-			return button;
 		}
 
 		/// <summary>

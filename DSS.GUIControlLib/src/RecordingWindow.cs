@@ -71,7 +71,7 @@ namespace DSS.GUIControlLib
 			ShowLength();
 		}
 
-		private static void AddButton(Control panel, string text, EventHandler click)
+		internal static Button AddButton(Control panel, string text, EventHandler click)
 		{
 			Button button = new Button();
 			button.Name = text;
@@ -79,6 +79,7 @@ namespace DSS.GUIControlLib
 			button.AutoSize = true;
 			button.Click += click;
 			panel.Controls.Add(button);
+			return button;
 		}
 
 		/// <summary>

@@ -21,6 +21,15 @@ namespace SOLLATRA.Tests.DictationFiles
 		public readonly string Root = Path.Combine(Path.GetTempPath(), "dictfiles-" + Guid.NewGuid().ToString("N"));
 		public readonly List<CfgFdFolder> Folders = new List<CfgFdFolder>();
 
+		// the first folder's "Work" folder, emptied, so that each test starts with no dictations
+		public string EmptyWork()
+		{
+			string work = Path.Combine(Root, "Work");
+			if (Directory.Exists(work)) Directory.Delete(work, true);
+			Directory.CreateDirectory(work);
+			return work;
+		}
+
 		public DictationFilesFixture()
 		{
 			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(InstallKey))

@@ -16,9 +16,7 @@ namespace SOLLATRA.Tests.DictationFiles
 		public FileJobTests(DictationFilesFixture fixture)
 		{
 			fx = fixture;
-			work = Path.Combine(fx.Root, "Work");
-			if (Directory.Exists(work)) Directory.Delete(work, true);
-			Directory.CreateDirectory(work);
+			work = fx.EmptyWork();
 		}
 
 		static double Length(string path) => DssAudio.Read(path).Seconds;

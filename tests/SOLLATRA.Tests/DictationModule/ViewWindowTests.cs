@@ -20,9 +20,7 @@ namespace SOLLATRA.Tests.DictationModule
 		public ViewWindowTests(DictationFilesFixture fixture)
 		{
 			fx = fixture;
-			work = Path.Combine(fx.Root, "Work");
-			if (Directory.Exists(work)) Directory.Delete(work, true);
-			Directory.CreateDirectory(work);
+			work = fx.EmptyWork();
 		}
 
 		static UtilDataManager Options => UtilDataManager.GetInstance();

@@ -29,9 +29,7 @@ namespace SOLLATRA.Tests.DictationPlayback
 		{
 			fx = fixture;
 			root = Path.Combine(fx.Root, "play-" + Guid.NewGuid().ToString("N"));
-			work = Path.Combine(fx.Root, "Work");
-			if (Directory.Exists(work)) Directory.Delete(work, true);
-			Directory.CreateDirectory(work);
+			work = fx.EmptyWork();
 			recorders = Path.Combine(root, "recorders");
 			Environment.SetEnvironmentVariable("SOLLATRA_RECORDERS", recorders);
 			System.Collections.ArrayList all;

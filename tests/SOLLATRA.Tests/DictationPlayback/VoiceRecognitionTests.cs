@@ -25,9 +25,7 @@ namespace SOLLATRA.Tests.DictationPlayback
 		public VoiceRecognitionTests(DictationFilesFixture fixture)
 		{
 			fx = fixture;
-			work = Path.Combine(fx.Root, "Work");
-			if (Directory.Exists(work)) Directory.Delete(work, true);
-			Directory.CreateDirectory(work);
+			work = fx.EmptyWork();
 			VREditorManager.VRManager = null;
 		}
 
