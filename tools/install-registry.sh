@@ -3,9 +3,9 @@
 # HKLM and ~/.mono/registry for HKCU): install mode, configuration management mode and language, the install
 # folder of the Dictation/Transcription Module and of the System Configuration Program (where
 # DefaultConfig.xml and DefaultPreference.xml lie), and Windows' MediaPathUnexpanded.
-# Usage: tools/install-registry.sh <install folder> [media folder]
+# Usage: tools/install-registry.sh <install folder> [media folder] [device manual site URL]
 set -e
-INSTALL_DIR=$(cd "${1:?usage: $0 <install folder> [media folder]}" && pwd)
+INSTALL_DIR=$(cd "${1:?usage: $0 <install folder> [media folder] [device manual site URL]}" && pwd)
 MEDIA_DIR=${2:-/usr/share/sounds}
 WORK=$(mktemp -d)
 trap 'rm -rf "$WORK"' EXIT
@@ -30,8 +30,9 @@ static class InstallRegistry
 		Set(@"SOFTWARE\Minoza\ODMSR6\Transcription Module\Install", "Path", args[0]);
 		Set(@"SOFTWARE\Minoza\ODMSR6\System Configuration Program\Install", "Path", args[0]);
 		Set(@"SOFTWARE\Microsoft\Windows\CurrentVersion", "MediaPathUnexpanded", args[1]);
+		if (args.Length > 2) Set(@"SOFTWARE\Minoza\ODMSR6\Dictation Module\Install", "DeviceManualSite", args[2]);
 	}
 }
 CS
 mcs -nologo -out:"$WORK/InstallRegistry.exe" "$WORK/InstallRegistry.cs"
-mono "$WORK/InstallRegistry.exe" "$INSTALL_DIR" "$MEDIA_DIR"
+mono "$WORK/InstallRegistry.exe" "$INSTALL_DIR" "$MEDIA_DIR" ${3:+"$3"}

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
 using System.Drawing;
 using System.Security.Principal;
 using System.Windows.Forms;
@@ -170,6 +172,31 @@ namespace DSS.GUIControlLib
 			{
 				object value = (key != null) ? key.GetValue(valueName) : null;
 				return (value != null) ? Convert.ToUInt32(value) : 0u;
+			}
+		}
+
+		/// <summary>
+		/// Opens the file or address in the program the system has for it; where the shell can't (Mono outside Windows),
+		/// xdg-open opens it. A failure is shown in a message box.
+		/// </summary>
+		public static void OpenWithShell(IWin32Window owner, string path)
+		{
+			try
+			{
+				try
+				{
+					ProcessStartInfo info = new ProcessStartInfo(path);
+					info.UseShellExecute = true;
+					Process.Start(info);
+				}
+				catch (Win32Exception) when (Environment.OSVersion.Platform == PlatformID.Unix)
+				{
+					Process.Start("xdg-open", "\"" + path + "\"");
+				}
+			}
+			catch (Exception e)
+			{
+				MessageBox.Show(owner, path + Environment.NewLine + e.Message, Glossary.GetString(StringTable.ID.ID1028), MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using DSS.DictationLib;
@@ -375,9 +374,7 @@ namespace DSS.GUIControlLib
 			{
 				return;
 			}
-			ProcessStartInfo info = new ProcessStartInfo(FileOperation.GetJobData(WorkArea.GetSelectedDictations()[0]).Document);
-			info.UseShellExecute = true;
-			Process.Start(info);
+			CommonMethods.OpenWithShell(WorkArea.ParentFormMain, FileOperation.GetJobData(WorkArea.GetSelectedDictations()[0]).Document);
 		}
 
 		/// <summary>

@@ -62,9 +62,18 @@ namespace DSS.GUIControlLib
 				"About " + Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 
+		/// <summary>
+		/// Opens the device manual download site, whose address the installer keeps (Dictation Module\Install, DeviceManualSite).
+		/// </summary>
 		public void DisplayDeviceManualDownloadSite()
 		{
-			throw new NotImplementedException("DisplayDeviceManualDownloadSite: issue 14 (help)");
+			string site = CommonMethods.GetRegistryString(Microsoft.Win32.RegistryHive.LocalMachine, @"SOFTWARE\Minoza\ODMSR6\Dictation Module\Install", "DeviceManualSite");
+			if (string.IsNullOrEmpty(site))
+			{
+				MessageBox.Show(WorkArea.ParentFormMain, "No address of the device manual download site is set up.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
+			CommonMethods.OpenWithShell(WorkArea.ParentFormMain, site);
 		}
 
 		public void UpdatesDeviceFirmware()

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using SOLLATRA.GUIResourceLib;
 
 namespace DSS.GUIControlLib
 {
@@ -80,23 +81,23 @@ namespace DSS.GUIControlLib
 		}
 
 		/// <summary>
-		/// One item per queue command the owner put into the handler slots, enabled by its check.
+		/// One item per queue command the owner put into the handler slots, named as the main menu's item, enabled by its check.
 		/// </summary>
 		internal void FillQueueMenu(ContextMenuStrip menu)
 		{
 			menu.Items.Clear();
-			AddItem(menu, "Start recognition queue", StartVRHandler, Allows(StartVRCheckHandler));
-			AddItem(menu, "Stop recognition queue", StopVRHandler, Allows(StopVRCheckHandler));
-			AddItem(menu, "Move to the top position", MoveToTopHandler, Allows(MoveToTopCheckHandler));
-			AddItem(menu, "Requeue", ReQueueHandler, Allows(RequeueCheckHandler));
-			AddItem(menu, "Details", DetailsHandler, Allows(DetailsCheckHandler));
-			AddItem(menu, "Adapt all files", AdaptAllFilesHandler, Allows(AdaptAllFilesCheckHandler));
-			AddItem(menu, "Do vocabulary adaptation", DoVocAdaptHandler, Allows(DoVocAdaptCheckHandler));
-			AddItem(menu, "Do acoustic adaptation", DoAcoAdaptHandler, Allows(DoAcoAdaptCheckHandler));
-			AddItem(menu, "Remove from the queue", RemoveHandler, Allows(RemoveCheckHandler));
-			AddItem(menu, "Clear the queue", ClearQueueHandler, Allows(CleartheQueueCheckHandler));
-			AddItem(menu, "Check all items", CheckAllItemsHandler, Allows(CheckAllCheckHandler));
-			AddItem(menu, "Uncheck all items", UncheckAllItemsHandler, Allows(UncheckAllCheckHandler));
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID3684), StartVRHandler, Allows(StartVRCheckHandler));
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID3685), StopVRHandler, Allows(StopVRCheckHandler));
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID3686), MoveToTopHandler, Allows(MoveToTopCheckHandler));
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID3687), ReQueueHandler, Allows(RequeueCheckHandler));
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID3688), DetailsHandler, Allows(DetailsCheckHandler));
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID3689) + "...", AdaptAllFilesHandler, Allows(AdaptAllFilesCheckHandler));
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID3690), DoVocAdaptHandler, Allows(DoVocAdaptCheckHandler));
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID3691), DoAcoAdaptHandler, Allows(DoAcoAdaptCheckHandler));
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID3692), RemoveHandler, Allows(RemoveCheckHandler));
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID3693), ClearQueueHandler, Allows(CleartheQueueCheckHandler));
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID4233), CheckAllItemsHandler, Allows(CheckAllCheckHandler));
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID4234), UncheckAllItemsHandler, Allows(UncheckAllCheckHandler));
 		}
 
 		private static bool Allows(VRDataGridView.EnableCheck check)

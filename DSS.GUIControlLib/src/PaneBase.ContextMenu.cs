@@ -1,11 +1,12 @@
 using System.ComponentModel;
 using System.Windows.Forms;
+using SOLLATRA.GUIResourceLib;
 
 namespace DSS.GUIControlLib
 {
 	/// <summary>
-	/// Context menu of the pane's grid: one item per command handler the owner put into the handler slots, enabled as
-	/// the selection of the content list allows.
+	/// Context menu of the pane's grid: one item per command handler the owner put into the handler slots, named as the
+	/// main menu's item of the command, enabled as the selection of the content list allows.
 	/// </summary>
 	public partial class PaneBase
 	{
@@ -35,23 +36,23 @@ namespace DSS.GUIControlLib
 			EditEventOperation edit = workArea.EditEvent;
 			bool selected = workArea.GetSelectedDictations().Count > 0;
 			menu.Items.Clear();
-			AddItem(menu, "Play", PlayHandler, selected);
-			AddItem(menu, "Edit dictation", EditDictationHandler, file.EditDictationCheck());
-			AddItem(menu, "Add to recognition queue", AddToRecognitionQueueHandler, file.AddToRecognitionQueueCheck());
-			AddItem(menu, "Add to adaptation waiting list", AddToAdaptationWaitingList, file.EnablesAddToAdaptationWaitingList());
-			AddItem(menu, "Convert file format", ConvertDictationHandler, file.ConvertDictationCheck());
-			AddItem(menu, "Encrypt", EncryptHandler, file.EncryptCheck());
-			AddItem(menu, "Decrypt", DecryptHandler, file.DecryptCheck());
-			AddItem(menu, "Edit job data", EditJobDataHandler, file.EditJobDataCheck());
-			AddItem(menu, "Change status", ChangeStatusHandler, file.ChangeStatusCheck());
-			AddItem(menu, "Submit via e-mail", SubmitForEmailHandler, selected);
-			AddItem(menu, "Submit via FTP", SubmitForFTPHandler, selected);
-			AddItem(menu, "Open document", OpenDocumentHandler, file.OpenDocumentOrCorrectionCheck());
-			AddItem(menu, "Associate with document", AssociateWithDocumenttHandler, file.AssociateWithDocumentCheck(true));
-			AddItem(menu, "Remove association with document", RemoveAssociateWithDocumenttHandler, file.RemoveAssociationWithDocumentCheck(true));
-			AddItem(menu, "Copy to folder", CopyToFolderHandler, edit.CopyToFolderCheck());
-			AddItem(menu, "Move to folder", MoveToFolderHandler, edit.MoveToFolderCheck());
-			AddItem(menu, "Delete", DeleteHandler, edit.DeleteCheck());
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID1630), PlayHandler, selected);
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID1043) + "...", EditDictationHandler, file.EditDictationCheck());
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID4232), AddToRecognitionQueueHandler, file.AddToRecognitionQueueCheck());
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID4254), AddToAdaptationWaitingList, file.EnablesAddToAdaptationWaitingList());
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID1071) + "...", ConvertDictationHandler, file.ConvertDictationCheck());
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID1081), EncryptHandler, file.EncryptCheck());
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID1075), DecryptHandler, file.DecryptCheck());
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID1034) + "...", EditJobDataHandler, file.EditJobDataCheck());
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID1069) + "...", ChangeStatusHandler, file.ChangeStatusCheck());
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID1102) + "...", SubmitForEmailHandler, selected);
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID1212) + "...", SubmitForFTPHandler, selected);
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID1627), OpenDocumentHandler, file.OpenDocumentOrCorrectionCheck());
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID1589) + "...", AssociateWithDocumenttHandler, file.AssociateWithDocumentCheck(true));
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID1636), RemoveAssociateWithDocumenttHandler, file.RemoveAssociationWithDocumentCheck(true));
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID1073) + "...", CopyToFolderHandler, edit.CopyToFolderCheck());
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID1091) + "...", MoveToFolderHandler, edit.MoveToFolderCheck());
+			AddItem(menu, Glossary.GetString(StringTable.ID.ID1076), DeleteHandler, edit.DeleteCheck());
 			AddItem(menu, "Restore", RestoreHandler, selected);
 			AddItem(menu, "Start transcription", StartTranscriptionHandler, selected);
 		}

@@ -457,7 +457,8 @@ namespace DSS.GUIControlLib
 
 		/// <summary>
 		/// Saves the dictations attached to the mail newer than the profile's last receive; the mail is deleted from the server
-		/// unless the profile keeps it there (Delivery/ServerSave). Null when done, else the mail library's error.
+		/// unless the profile keeps it there (Delivery/ServerSave) or it is Outlook's, which deletes none. Null when done, else
+		/// the mail library's error.
 		/// </summary>
 		private string ReceiveMail(CfgMfEmailProfile profile, string folder)
 		{
@@ -471,7 +472,20 @@ namespace DSS.GUIControlLib
 			}
 			DateTime newest = lastTime;
 			RecvMailParamses received = new RecvMailParamses();
-			if (ret == EnumSOLLATRAMailResult.EnumEMailNormal)
+			if (ret == EnumSOLLATRAMailResult.EnumEMailNormal && type == EnumMailType.EOutlook)
+			{
+				// Outlook lists the mail of one store at a time
+				string[] stores = new string[0];
+				ret = mail.SearchList(ref stores);
+				foreach (string store in stores)
+				{
+					if (ret == EnumSOLLATRAMailResult.EnumEMailNormal)
+					{
+						ret = mail.Recvlist(store, ref received, lastTime);
+					}
+				}
+			}
+			else if (ret == EnumSOLLATRAMailResult.EnumEMailNormal)
 			{
 				ret = mail.Recvlist(ref received, lastTime);
 			}
@@ -491,7 +505,7 @@ namespace DSS.GUIControlLib
 						ret = mail.Recvfile(message, file);
 					}
 				}
-				if (ret == EnumSOLLATRAMailResult.EnumEMailNormal && profile.clsDetail.uiDeliveryServerSave == 0)
+				if (ret == EnumSOLLATRAMailResult.EnumEMailNormal && profile.clsDetail.uiDeliveryServerSave == 0 && type != EnumMailType.EOutlook)
 				{
 					ret = mail.Deletemail(message);
 				}

@@ -42,6 +42,7 @@ namespace SOLLATRA.Tests.DictationFiles
 				UtilDataManager.CreateInstance(ModuleType.typeDM, true);
 				createdHere = true;
 			}
+			SOLLATRA.GUIResourceLib.Glossary.Initialize("app", UtilDataManager.GetInstance().CfgGeneral.strLanguageSelectionLanguage);
 			Folders.Add(AddFolder("Work"));
 			Folders.Add(AddFolder("Other"));
 		}

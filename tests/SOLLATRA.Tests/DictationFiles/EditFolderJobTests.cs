@@ -172,7 +172,8 @@ namespace SOLLATRA.Tests.DictationFiles
 			}
 		}
 
-		// The list's context menu offers the commands the window put into the pane, enabled as the selection allows.
+		// The list's context menu offers the commands the window put into the pane, named as the main menu names them, enabled
+		// as the selection allows.
 		[Fact]
 		public void ContextMenuReachesTheWindowsHandlers()
 		{
@@ -187,7 +188,7 @@ namespace SOLLATRA.Tests.DictationFiles
 				ContextMenuStrip menu = d.Grid.ContextMenuStrip;
 				menu.Show(d.Grid, 5, 5);
 				ToolStripItem encrypt = menu.Items[0], delete = menu.Items[1];
-				Assert.Equal(new[] { "Encrypt", "Delete" }, new[] { encrypt.Text, delete.Text });
+				Assert.Equal(new[] { "E&ncrypt", "&Delete" }, new[] { encrypt.Text, delete.Text });
 				Assert.True(encrypt.Enabled);
 				encrypt.PerformClick();
 				menu.Close();

@@ -122,7 +122,7 @@ namespace SOLLATRA.Tests.DictationPlayback
 				pane.UncheckAllCheckHandler = file.UncheckAllItemsCheck;
 				ContextMenuStrip menu = pane.QueueView.ContextMenuStrip;
 				menu.Show(pane.QueueView, 5, 5);
-				Assert.Equal(new[] { "Check all items", "Uncheck all items" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
+				Assert.Equal(new[] { "Check &All Items", "&Uncheck All Items" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
 				Assert.False(menu.Items[1].Enabled);
 				menu.Items[0].PerformClick();
 				menu.Close();
