@@ -27,6 +27,14 @@ namespace Notification
 		/// </summary>
 		private static readonly Size DefaultWindowSize = new Size(480, 200);
 		private const int DefaultColumnWidth = 100;
+		/// <summary>
+		/// Glossary ids of the column titles in ColumnItem order; a column that the Dictation Module's
+		/// list shows as well has its id there.
+		/// </summary>
+		private static readonly int[] ColumnTitleIds =
+		{
+			5006, 5002, 5003, 5004, 5011, 5012, 5013, 5014, 5015, 5016, 5017, 5018, 5019, 5020, 5021, 5022, 5023, 5024, 5025, 5026, 5010, 5027
+		};
 
 		private OptionManagement.UsrWcNotificationWindow windowOption;
 		private PictureBox pictureBoxIcon = new PictureBox();
@@ -63,7 +71,7 @@ namespace Notification
 			// 見出し
 			Panel header = new Panel();
 			header.Dock = DockStyle.Top;
-			header.Height = 40;
+			header.Size = new Size(this.ClientSize.Width, 40);
 			header.BackgroundImage = global::Notification.Properties.Resources.imageNotification;
 			header.BackgroundImageLayout = ImageLayout.Stretch;
 			this.pictureBoxIcon.SetBounds(4, 4, 32, 32);
@@ -181,7 +189,7 @@ namespace Notification
 					{
 						width = (uint)widthProperty.GetValue(this.windowOption, null);
 					}
-					this.listViewDictation.Columns.Add(column.ToString(), IsStoredValue(width) ? (int)width : DefaultColumnWidth);
+					this.listViewDictation.Columns.Add(this.GetStringDynamically(ColumnTitleIds[(int)column]), IsStoredValue(width) ? (int)width : DefaultColumnWidth);
 				}
 				this.RefreshList();
 			}

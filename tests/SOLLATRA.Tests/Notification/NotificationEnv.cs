@@ -52,10 +52,8 @@ namespace SOLLATRA.Tests.Notification
 			SetMachine(@"SOFTWARE\Minoza\ODMSR6\System Configuration Program\Install", "Path", BinDir);
 			SetMachine(@"SOFTWARE\Microsoft\Windows\CurrentVersion", "MediaPathUnexpanded", "/usr/share/sounds");
 
-			// what the Dictation/Transcription Module's first start writes into the profile
+			// a user who has never started the Dictation/Transcription Module: the shipped defaults
 			Profile.Load(Path.Combine(BinDir, "DefaultConfig.xml"));
-			Set("/Profile/AuthorInformation/UserSetting/General/LanguageSelection/Language", "ENU");
-			Set("/Profile/TranscriptionInformation/UserSetting/General/LanguageSelection/Language", "ENU");
 
 			string oldConfig = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
 			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Home, ".config"));

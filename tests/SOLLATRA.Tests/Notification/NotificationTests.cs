@@ -138,7 +138,15 @@ namespace SOLLATRA.Tests.Notification
 					Call(main, "CheckNewlyArrivingDictation");
 					Form window = (Form)Get(main, "windowTM");
 					Assert.Equal(new[] { "urgent.dss", "recorded.dss", "insub.dss" }, Listed(window));
-					window.Close();
+					// as a new user sees it: texts, column titles, the High row highlighted
+					Assert.Equal("New dictations have arrived.", ((Label)Get(window, "labelMessage")).Text);
+					ListView list = (ListView)Get(window, "listViewDictation");
+					Assert.Equal(new[] { "Priority", "File Name", "Folder" }, new[] { list.Columns[0].Text, list.Columns[1].Text, list.Columns[2].Text });
+					Assert.Equal(Color.LightSalmon.ToArgb(), list.Items[0].BackColor.ToArgb());
+					Assert.NotEqual(Color.LightSalmon.ToArgb(), list.Items[1].BackColor.ToArgb());
+					// the close box in the heading's top right corner
+					Control heading = window.GetChildAtPoint(new Point(window.ClientSize.Width - 12, 12));
+					Call(heading.GetChildAtPoint(new Point(heading.Width - 12, 12)), "OnClick", EventArgs.Empty);
 					Assert.Null(Get(main, "windowTM"));
 
 					Call(main, "CheckNewlyArrivingDictation");
@@ -200,6 +208,7 @@ namespace SOLLATRA.Tests.Notification
 				{
 					Call(main, "CheckCompletedDictation");
 					Form window = (Form)Get(main, "windowDM");
+					Assert.Equal("The following dictations have been transcribed or sent.", ((Label)Get(window, "labelMessage")).Text);
 					Assert.Equal(new[] { "sent.dss", "done.dss" }, Listed(window));
 					window.Close();
 
