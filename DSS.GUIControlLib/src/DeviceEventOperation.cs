@@ -40,7 +40,8 @@ namespace DSS.GUIControlLib
 		}
 
 		/// <summary>
-		/// When the recorders connected are not those the device tree shows, shows them anew (the tree tells of added and removed ones).
+		/// Hands on the requests made on the recorders; when the recorders connected are not those the device tree shows,
+		/// shows them anew (the tree tells of added and removed ones).
 		/// </summary>
 		private void DetectDevices()
 		{
@@ -53,6 +54,7 @@ namespace DSS.GUIControlLib
 			foreach (Device device in DeviceController.GetInstance().Devices)
 			{
 				connected.Add(device.Name);
+				WorkArea.OnDeviceRequest(device.TakeRequest());
 			}
 			if (string.Join("\n", shown.ToArray()) != string.Join("\n", connected.ToArray()))
 			{
@@ -61,13 +63,17 @@ namespace DSS.GUIControlLib
 		}
 
 		/// <summary>
-		/// The recorder the commands act on: the one selected in the device tree, else the first connected; null when none.
+		/// The recorder the commands act on: the one selected in the device tree (or whose folder is), else the first connected; null when none.
 		/// </summary>
 		private Device SelectedDevice
 		{
 			get
 			{
 				TreeNode node = WorkArea.DeviceTreeObj.Tree.SelectedNode;
+				if (node != null && node.Parent != null)
+				{
+					node = node.Parent;
+				}
 				if (node != null && node.Tag is Device && Directory.Exists(((Device)node.Tag).Path))
 				{
 					return (Device)node.Tag;

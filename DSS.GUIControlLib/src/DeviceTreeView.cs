@@ -22,11 +22,20 @@ namespace DSS.GUIControlLib
 		public event DeleteDeviceEventHandler DeleteDeviceEvent;
 
 		/// <summary>
-		/// Shows the recorders the device controller knows.
+		/// Directory of the selected recorder folder (null when none is selected).
+		/// </summary>
+		public string SelectedFolderPath
+		{
+			get { return (SelectedNode != null) ? SelectedNode.Tag as string : null; }
+		}
+
+		/// <summary>
+		/// Shows the recorders the device controller knows, each with its folders A-G of the storage in use; a selected folder stays selected.
 		/// </summary>
 		public void LoadDevices()
 		{
 			int before = Nodes.Count;
+			string selected = (SelectedNode != null) ? SelectedNode.FullPath : null;
 			BeginUpdate();
 			Nodes.Clear();
 			foreach (DSS.DeviceOperation.Device device in DSS.DeviceOperation.DeviceController.GetInstance().Devices)
@@ -34,7 +43,17 @@ namespace DSS.GUIControlLib
 				TreeNode node = new TreeNode(device.Name);
 				node.Tag = device;
 				Nodes.Add(node);
+				foreach (char letter in DSS.DeviceOperation.Device.Folders)
+				{
+					TreeNode folder = node.Nodes.Add("Folder " + letter);
+					folder.Tag = device.GetFolderPath(letter);
+					if (folder.FullPath == selected)
+					{
+						SelectedNode = folder;
+					}
+				}
 			}
+			ExpandAll();
 			EndUpdate();
 			if (Nodes.Count > before && AddDeviceEvent != null)
 			{

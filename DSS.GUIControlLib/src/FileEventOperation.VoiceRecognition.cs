@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 using DSS.DictationLib;
 using DSS.FileOperationLib;
@@ -62,11 +63,22 @@ namespace DSS.GUIControlLib
 		}
 
 		/// <summary>
-		/// Recognises the selected dictation at once; answers whether it is still being recognised.
+		/// Recognises the selected dictation at once into a document "<dictation name>.txt" in the real-time destination folder
+		/// (VR options; the dictation's own folder when none is set), linked as the dictation's document; answers whether it is
+		/// still being recognised.
 		/// </summary>
 		public bool DoRealTimeVoiceRecognition()
 		{
-			Engine.Recognize(WorkArea.GetSelectedDictations()[0]);
+			string path = WorkArea.GetSelectedDictations()[0];
+			CfgWfVRRealTime realTime;
+			UtilDataManager.GetInstance().OptionManager.GetCfgWfVRRealTime(out realTime);
+			string folder = string.IsNullOrEmpty(realTime.strDestinationFolder) ? Path.GetDirectoryName(path) : realTime.strDestinationFolder;
+			Directory.CreateDirectory(folder);
+			DictationReference dictation = FileOperation.GetJobData(path);
+			dictation.Document = Path.Combine(folder, Path.GetFileNameWithoutExtension(path) + ".txt");
+			File.WriteAllText(dictation.Document, Engine.Recognize(path));
+			FileOperation.SetDictationToPath(path, dictation);
+			WorkArea.RefreshList();
 			return false;
 		}
 
@@ -89,9 +101,23 @@ namespace DSS.GUIControlLib
 			return !Engine.IsRunning && Engine.Queue.Count > 0;
 		}
 
+		/// <summary>
+		/// Works the queue off in the background; when the run ends, the queue view shows what is left.
+		/// </summary>
 		public void StartBackgroundVoiceRecognition()
 		{
 			Engine.Start();
+			Timer timer = new Timer();
+			timer.Interval = 200;
+			timer.Tick += delegate
+			{
+				if (!Engine.IsRunning)
+				{
+					timer.Dispose();
+					RefreshQueueView();
+				}
+			};
+			timer.Start();
 		}
 
 		public bool StopVoiceRecognitionQueueCheck()

@@ -180,8 +180,15 @@ namespace DSS.GUIControlLib
 			return Player.FilePath != null && FindIndexMark(Player.Position) >= 0;
 		}
 
+		/// <summary>
+		/// Sets an index mark at the position; with no dictation open, or where a mark can't be set, nothing is done.
+		/// </summary>
 		public void AddIndexMark()
 		{
+			if (!IsExecuteAddIndexMark())
+			{
+				return;
+			}
 			IndexMarks.Add(Player.Position);
 			SaveIndexMarks();
 		}

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DSS.FileOperationLib;
@@ -27,6 +28,8 @@ namespace DSS.GUIControlLib
 		public PlayButtonEventOperation PlayButtonEventOperation { get; private set; }
 
 		private readonly Timer introScanTimer = new Timer();
+		private readonly Timer commentTimer = new Timer();
+		private double commentEnd;
 
 		public PlayEventOperation(WorkArea workArea)
 			: base(workArea)
@@ -34,6 +37,8 @@ namespace DSS.GUIControlLib
 			PlayButtonEventOperation = new PlayButtonEventOperation();
 			introScanTimer.Interval = 200;
 			introScanTimer.Tick += delegate { IntroScanNext(); };
+			commentTimer.Interval = 200;
+			commentTimer.Tick += delegate { CommentNext(); };
 		}
 
 		private DictationPlayer Player
@@ -110,6 +115,18 @@ namespace DSS.GUIControlLib
 				}
 			}
 			return null;
+		}
+
+		/// <summary>
+		/// Moves to the mark found; with none (none ahead or behind) the position stays.
+		/// </summary>
+		private void MoveTo(double? mark)
+		{
+			if (mark.HasValue)
+			{
+				Player.Position = mark.Value;
+			}
+			CommandDone();
 		}
 
 		public bool DeleteIndexMarkCheck()
@@ -304,18 +321,17 @@ namespace DSS.GUIControlLib
 
 		public void NextIndexMark()
 		{
-			Player.Position = Next(PlayButtonEventOperation.IndexMarks, Player.Position).Value;
-			CommandDone();
+			MoveTo(Next(PlayButtonEventOperation.IndexMarks, Player.Position));
 		}
 
 		public void NextVerbalComment()
 		{
-			Player.Position = Next(PlayButtonEventOperation.VerbalComments, Player.Position).Value;
-			CommandDone();
+			MoveTo(Next(PlayButtonEventOperation.VerbalComments, Player.Position));
 		}
 
 		/// <summary>
 		/// Plays the selected dictation from its position, or stops it when it plays; at the end it plays again from the top.
+		/// In instruction comment mode only its verbal comments are played, one after the other.
 		/// </summary>
 		public void PlayStop()
 		{
@@ -329,21 +345,65 @@ namespace DSS.GUIControlLib
 				{
 					Player.Position = 0;
 				}
-				Player.Play();
+				if (!PlayButtonEventOperation.InstructionCommentMode)
+				{
+					Player.Play();
+				}
+				else
+				{
+					PlayComment();
+				}
 			}
 			CommandDone();
 		}
 
+		/// <summary>
+		/// Instruction comment mode: plays the verbal comment at or after the position up to its end (the next index mark or
+		/// verbal comment, else the end of the dictation); false when none is left.
+		/// </summary>
+		private bool PlayComment()
+		{
+			List<double> marks = new List<double>(PlayButtonEventOperation.IndexMarks);
+			marks.AddRange(PlayButtonEventOperation.VerbalComments);
+			marks.Sort();
+			foreach (double comment in PlayButtonEventOperation.VerbalComments)
+			{
+				commentEnd = Next(marks, comment) ?? Player.Length;
+				if (Player.Position < commentEnd)
+				{
+					Player.Position = Math.Max(Player.Position, comment);
+					Player.Play(commentEnd);
+					commentTimer.Start();
+					return true;
+				}
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// A verbal comment played to its end: playback goes on with the next one (in instruction comment mode); stopped before its end, it stays stopped.
+		/// </summary>
+		private void CommentNext()
+		{
+			if (Player.IsPlaying)
+			{
+				return;
+			}
+			if (!PlayButtonEventOperation.InstructionCommentMode || Player.Position < commentEnd || !PlayComment())
+			{
+				commentTimer.Stop();
+				CommandDone();
+			}
+		}
+
 		public void PreviousIndexMark()
 		{
-			Player.Position = Previous(PlayButtonEventOperation.IndexMarks, Player.Position).Value;
-			CommandDone();
+			MoveTo(Previous(PlayButtonEventOperation.IndexMarks, Player.Position));
 		}
 
 		public void PreviousVerbalComment()
 		{
-			Player.Position = Previous(PlayButtonEventOperation.VerbalComments, Player.Position).Value;
-			CommandDone();
+			MoveTo(Previous(PlayButtonEventOperation.VerbalComments, Player.Position));
 		}
 
 		public void Rewind()

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using DSS.DictationLib;
@@ -25,6 +26,8 @@ namespace DSS.GUIControlLib
 		private readonly List<double> indexMarks = new List<double>();
 		private readonly List<double> verbalComments = new List<double>();
 		private readonly Label lengthLabel = new Label();
+		private readonly Timer lengthTimer = new Timer();
+		private readonly Stopwatch recordingClock = new Stopwatch();
 		private SoundInput input;
 
 		public RecordingWindow(string path, string microphone)
@@ -56,7 +59,7 @@ namespace DSS.GUIControlLib
 
 			Text = Path.GetFileName(path);
 			FlowLayoutPanel panel = new FlowLayoutPanel();
-			panel.Dock = DockStyle.Fill;
+			panel.AutoSize = true;
 			panel.Controls.Add(lengthLabel);
 			AddButton(panel, "Rec", delegate { Record(); });
 			AddButton(panel, "Verbal", delegate { RecordVerbalComment(); });
@@ -66,9 +69,12 @@ namespace DSS.GUIControlLib
 			AddButton(panel, "Pending", delegate { Save(DictationStatus.None); });
 			AddButton(panel, "Cancel", delegate { Close(); });
 			Controls.Add(panel);
-			Width = 640;
-			Height = 100;
+			AutoSize = true;
+			AutoSizeMode = AutoSizeMode.GrowAndShrink;
 			ShowLength();
+			lengthTimer.Interval = 200;
+			lengthTimer.Tick += delegate { ShowLength(); };
+			lengthTimer.Start();
 		}
 
 		internal static Button AddButton(Control panel, string text, EventHandler click)
@@ -100,9 +106,12 @@ namespace DSS.GUIControlLib
 			get { return audio.Seconds; }
 		}
 
+		/// <summary>
+		/// Shows the length, while recording with what is being recorded.
+		/// </summary>
 		private void ShowLength()
 		{
-			lengthLabel.Text = TimeSpan.FromSeconds(Math.Round(Length)).ToString();
+			lengthLabel.Text = TimeSpan.FromSeconds(Math.Round(Length + (input != null ? recordingClock.Elapsed.TotalSeconds : 0))).ToString();
 		}
 
 		public void Record()
@@ -113,6 +122,7 @@ namespace DSS.GUIControlLib
 			}
 			input = new SoundInput(Microphone, audio.SampleRate, audio.BitsPerSample, audio.Channels);
 			input.Start();
+			recordingClock.Restart();
 		}
 
 		/// <summary>
@@ -171,6 +181,7 @@ namespace DSS.GUIControlLib
 
 		protected override void OnFormClosed(FormClosedEventArgs e)
 		{
+			lengthTimer.Dispose();
 			if (input != null)
 			{
 				input.Stop();

@@ -63,14 +63,14 @@ namespace DSS.GUIControlLib
 		}
 
 		/// <summary>
-		/// Puts the dictations of the selected folder into the content list, one row each; dictations that were selected stay selected.
+		/// Puts the dictations of the selected folder (or recorder folder) into the content list, one row each; dictations that were selected stay selected.
 		/// </summary>
 		private void FillContentList()
 		{
 			DSSDataGridView grid = ContentsListsGridlines.Grid;
 			List<string> selected = GetSelectedDictations();
 			grid.Rows.Clear();
-			string directory = SelectedFolderDirectory;
+			string directory = SelectedFolderDirectory ?? DeviceTreeObj.Tree.SelectedFolderPath;
 			if (directory == null || grid.Columns.Count == 0)
 			{
 				return;

@@ -86,6 +86,7 @@ namespace DSS.GUIControlLib
 			ContentsListsGridlines.selectionChangedEvent += new EventHandler(Pane_selectionChanged);
 			deviceTree.AddDeviceEvent += new DeviceTreeView.AddDeviceEventHandler(deviceTree_AddDeviceEvent);
 			deviceTree.DeleteDeviceEvent += new DeviceTreeView.DeleteDeviceEventHandler(deviceTree_DeleteDeviceEvent);
+			deviceTree.AfterSelect += new TreeViewEventHandler(deviceTree_AfterSelect);
 		}
 
 		#region Panes
@@ -277,13 +278,13 @@ namespace DSS.GUIControlLib
 		}
 
 		/// <summary>
-		/// Sets the content list's columns for the selected folder.
+		/// Sets the content list's columns for the selected folder (a recorder folder has the download tray's).
 		/// </summary>
 		private void RefreshColumns()
 		{
 			FolderReference folder = DictationTreeObj.Tree.SelectedFolder;
 			UtilDataManager manager = UtilDataManager.GetInstance();
-			Hashtable items = (folder != null && manager != null) ? manager.GetListViewItems(folder.FolderType) : null;
+			Hashtable items = (manager != null) ? manager.GetListViewItems((folder != null) ? folder.FolderType : FolderType.DM_DownloadTray) : null;
 			ContentsListsGridlines.Grid.SetColumns(items);
 			FillContentList();
 		}
@@ -311,6 +312,10 @@ namespace DSS.GUIControlLib
 
 		private void dictationTree_ChangeFolder()
 		{
+			if (DictationTreeObj.Tree.SelectedFolder != null && DeviceTreeObj.Tree.SelectedFolderPath != null)
+			{
+				DeviceTreeObj.Tree.SelectedNode = DeviceTreeObj.Tree.SelectedNode.Parent;
+			}
 			RefreshColumns();
 			if (ChangeFolder != null)
 			{
@@ -359,6 +364,18 @@ namespace DSS.GUIControlLib
 			if (DeleteDevice != null)
 			{
 				DeleteDevice(this, e);
+			}
+		}
+
+		/// <summary>
+		/// A recorder folder was chosen: the content list shows its dictations instead of a dictation folder's.
+		/// </summary>
+		private void deviceTree_AfterSelect(object sender, TreeViewEventArgs e)
+		{
+			if (DeviceTreeObj.Tree.SelectedFolderPath != null)
+			{
+				DictationTreeObj.Tree.SelectedNode = null;
+				dictationTree_ChangeFolder();
 			}
 		}
 
@@ -472,6 +489,28 @@ namespace DSS.GUIControlLib
 			if (ToolBarCustomized != null)
 			{
 				ToolBarCustomized(this, EventArgs.Empty);
+			}
+		}
+
+		/// <summary>
+		/// A request made on a recorder (see DSS.DeviceOperation.Device.TakeRequest): the owner runs the command; editing only
+		/// while a dictation can be edited.
+		/// </summary>
+		internal void OnDeviceRequest(string request)
+		{
+			EventHandler handler = null;
+			switch (request)
+			{
+				case "NewDictation": handler = NewDictationEvent; break;
+				case "EditDictation": handler = FileEvent.EditDictationCheck() ? EditDictationEvent : null; break;
+				case "DirectRecording": handler = DirectRecordingEvent; break;
+				case "DownloadAll": handler = DownloadAllEvent; break;
+				case "GetPCTime": handler = GetPCTimeEvent; break;
+				case "HotkeysOnOff": handler = HotkeysOnOffEvent; break;
+			}
+			if (handler != null)
+			{
+				handler(this, EventArgs.Empty);
 			}
 		}
 

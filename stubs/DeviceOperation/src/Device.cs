@@ -1,6 +1,8 @@
 // Stands in for the recorder device library (USB dictation recorders).
 // A recorder is a folder standing for its storage: one folder per storage medium ("Internal", and "SD" when a card is
 // in), each with the recorder's folders A to G; its mode, storage in use, clock and settings are kept in device.ini.
+// A request made with the recorder's buttons is the line Request=<word> there (NewDictation, EditDictation, DirectRecording,
+// DownloadAll, GetPCTime or HotkeysOnOff), taken once.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -23,6 +25,7 @@ namespace DSS.DeviceOperation
 		private const string ModeKey = "Mode";
 		private const string StorageKey = "Storage";
 		private const string ClockKey = "ClockOffsetSeconds";
+		private const string RequestKey = "Request";
 
 		public Device(string name)
 		{
@@ -92,6 +95,20 @@ namespace DSS.DeviceOperation
 			string path = System.IO.Path.Combine(System.IO.Path.Combine(Path, Storage), folder.ToString());
 			Directory.CreateDirectory(path);
 			return path;
+		}
+
+		/// <summary>
+		/// Takes the request made on the recorder: null when there is none.
+		/// </summary>
+		public string TakeRequest()
+		{
+			string request = GetSetting(RequestKey);
+			if (string.IsNullOrEmpty(request))
+			{
+				return null;
+			}
+			SetSetting(RequestKey, string.Empty);
+			return request;
 		}
 
 		/// <summary>

@@ -359,5 +359,119 @@ namespace SOLLATRA.Tests.DictationPlayback
 				Assert.Equal("Internal", device.Storage);
 			}
 		}
+
+		// Next/previous index mark and verbal comment with none ahead or behind (a key pressed while the menu's state is stale)
+		// leave the position; an index mark is not set while no dictation is open.
+		[Fact]
+		public void MarkCommandsWithNoMarkOrNoDictationDoNothing()
+		{
+			DictationFilesFixture.MakeDictation(work, "n.dss", 4);
+			using (Desk d = Open())
+			{
+				PlayEventOperation play = d.Area.PlayEvent;
+				play.InsertIndexMark();
+				Assert.Empty(play.PlayButtonEventOperation.IndexMarks);
+				d.SelectRows("n.dss");
+				play.PlayStop(); play.PlayStop();
+				play.PlayButtonEventOperation.Player.Position = 2;
+				play.NextIndexMark(); play.PreviousIndexMark(); play.NextVerbalComment(); play.PreviousVerbalComment();
+				Assert.Equal(2, play.PlayButtonEventOperation.Player.Position, 3);
+			}
+		}
+
+		// Instruction comment mode plays only the verbal comments, each up to the next mark, one after the other.
+		[Fact]
+		public void InstructionModePlaysOnlyTheVerbalComments()
+		{
+			string path = DictationFilesFixture.MakeDictation(work, "c.dss", 4);
+			FileOperation.SetDictationToPath(path, new DictationReference { IndexMarks = new[] { 1.8, 3.6 }, VerbalComments = new[] { 1.0, 3.0 } });
+			using (Desk d = Open("c.dss"))
+			{
+				PlayEventOperation play = d.Area.PlayEvent;
+				DictationPlayer player = play.PlayButtonEventOperation.Player;
+				play.PlayStop(); play.PlayStop();
+				play.DictationInstructionCommentMode();
+				Assert.Equal(1, player.Position, 3);
+				play.PlayStop();
+				List<double> heard = new List<double>();
+				Pump(() => { heard.Add(player.Position); return player.Position >= 3.6; }, 5000);
+				Pump(() => false, 400);
+				Assert.Equal(PlayerState.PlayStop, play.PlayButtonEventOperation.State);
+				Assert.Equal(3.6, player.Position, 3);
+				Assert.Contains(heard, at => at > 3 && at < 3.6);
+				Assert.DoesNotContain(heard, at => at < 1 || (at > 1.8 && at < 3));
+			}
+		}
+
+		// The recording window counts the length while recording and shows all its buttons.
+		[Fact]
+		public void RecordingWindowCountsWhileRecordingAndShowsAllButtons()
+		{
+			using (Desk d = Open())
+			{
+				d.Area.FileEvent.NewDictation();
+				RecordingWindow rec = d.Area.FileEvent.RecordingWindow;
+				Control panel = rec.Controls[0];
+				rec.Font = new System.Drawing.Font(rec.Font.FontFamily, 14);
+				rec.Record();
+				Pump(() => false, 1300);
+				Assert.Equal("00:00:01", panel.Controls[0].Text);
+				foreach (Control button in panel.Controls)
+				{
+					Assert.True(rec.ClientRectangle.Contains(rec.RectangleToClient(button.RectangleToScreen(button.ClientRectangle))), button.Text);
+				}
+				rec.Close();
+			}
+		}
+
+		// Each recorder has its folders A-G (of the card while it is in use) in the device tree; choosing one lists its
+		// dictations, and Device > Download selected files copies the chosen ones into the download tray folder of that letter.
+		[Fact]
+		public void RecorderFoldersListTheirDictationsForDownload()
+		{
+			string rec = Recorder("DS-9500");
+			DictationFilesFixture.MakeDictation(Path.Combine(rec, "Internal", "B"), "x.dss", 1);
+			DictationFilesFixture.MakeDictation(Path.Combine(rec, "Internal", "B"), "y.dss", 1);
+			DictationFilesFixture.MakeDictation(Path.Combine(rec, "SD", "B"), "card.dss", 1);
+			using (Desk d = Open())
+			{
+				DeviceEventOperation dev = d.Area.DeviceEvent;
+				TreeNode device = d.Area.DeviceTreeObj.Tree.Nodes[0];
+				Assert.Equal(7, device.Nodes.Count);
+				d.Area.DeviceTreeObj.Tree.SelectedNode = device.Nodes[1];
+				Assert.Equal(new[] { "x.dss", "y.dss" }, d.Names());
+				Assert.False(dev.DownloadSelectedFilesCheck());
+				d.SelectRows("y.dss");
+				Assert.True(dev.DownloadSelectedFilesCheck());
+				dev.DownloadSelectedFiles();
+				Assert.True(File.Exists(Path.Combine(Tray('B'), "y.dss")));
+				Assert.False(File.Exists(Path.Combine(Tray('B'), "x.dss")));
+				dev.ChangeStorage();
+				Assert.Equal(new[] { "card.dss" }, d.Names());
+				d.Select(fx.Folders[0]);
+				Assert.Equal("DS-9500", d.Area.DeviceTreeObj.Tree.SelectedNode.Text);
+				Assert.Empty(d.Names());
+			}
+		}
+
+		// A request made on a recorder (its buttons) raises the work area's event for it, once; editing is asked for only
+		// while a dictation can be edited.
+		[Fact]
+		public void RecorderRequestsRaiseTheirEvents()
+		{
+			DSS.DeviceOperation.Device first = new DSS.DeviceOperation.Device("DS-9500", Recorder("DS-9500"));
+			DSS.DeviceOperation.Device second = new DSS.DeviceOperation.Device("DS-9600", Recorder("DS-9600"));
+			using (Desk d = Open())
+			{
+				List<string> raised = new List<string>();
+				d.Area.DownloadAllEvent += delegate { raised.Add("DownloadAll"); };
+				d.Area.EditDictationEvent += delegate { raised.Add("EditDictation"); };
+				first.SetSetting("Request", "DownloadAll");
+				second.SetSetting("Request", "EditDictation");
+				Pump(() => second.GetSetting("Request") == "", 3000);
+				Assert.Equal(new[] { "DownloadAll" }, raised);
+				Assert.Equal("", first.GetSetting("Request"));
+			}
+		}
 	}
 }

@@ -70,7 +70,9 @@ namespace SOLLATRA.Tests.DictationPlayback
 				Assert.True(file.StartVoiceRecognitionQueueCheck());
 				file.StartBackgroundVoiceRecognition();
 				Stopwatch w = Stopwatch.StartNew();
-				while (file.StopVoiceRecognitionQueueCheck() && w.ElapsedMilliseconds < 5000) Thread.Sleep(20);
+				InformationPane pane = d.Area.InformationGridlines;
+				while (pane.CurrentVisibleInformationView != InformationPane.InformaionViewType.Headerline && w.ElapsedMilliseconds < 5000) { Application.DoEvents(); Thread.Sleep(20); }
+				Assert.Equal(InformationPane.InformaionViewType.Headerline, pane.CurrentVisibleInformationView);
 				Assert.Empty(VREditorManager.VRManager.Queue);
 				Assert.Equal("", VREditorManager.VRManager.GetResult(c));
 				Assert.Null(VREditorManager.VRManager.GetResult(a));
@@ -83,20 +85,36 @@ namespace SOLLATRA.Tests.DictationPlayback
 			}
 		}
 
-		// Real-time recognition of the one selected dictation ends at once with no text.
+		// Real-time recognition of the one selected dictation ends at once with no text, written into a document in the
+		// real-time destination folder that becomes the dictation's document.
 		[Fact]
 		public void RealTimeRecognitionNeedsOneDictationAndGivesNoText()
 		{
 			string a = DictationFilesFixture.MakeDictation(work, "r.dss", 1);
 			DictationFilesFixture.MakeDictation(work, "s.dss", 1);
-			using (Desk d = Open("r.dss", "s.dss"))
+			CfgWfVRRealTime old, realTime;
+			Options.GetCfgWfVRRealTime(out old);
+			Options.GetCfgWfVRRealTime(out realTime);
+			realTime.strDestinationFolder = Path.Combine(work, "Realtime");
+			Options.SetCfgWfVRRealTime(realTime);
+			try
 			{
-				FileEventOperation file = d.Area.FileEvent;
-				Assert.False(file.DoRealTimeVoiceRecognitionCheck());
-				d.SelectRows("r.dss");
-				Assert.True(file.DoRealTimeVoiceRecognitionCheck());
-				Assert.False(file.DoRealTimeVoiceRecognition());
-				Assert.Equal("", VREditorManager.VRManager.GetResult(a));
+				using (Desk d = Open("r.dss", "s.dss"))
+				{
+					FileEventOperation file = d.Area.FileEvent;
+					Assert.False(file.DoRealTimeVoiceRecognitionCheck());
+					d.SelectRows("r.dss");
+					Assert.True(file.DoRealTimeVoiceRecognitionCheck());
+					Assert.False(file.DoRealTimeVoiceRecognition());
+					Assert.Equal("", VREditorManager.VRManager.GetResult(a));
+					string document = Path.Combine(work, "Realtime", "r.txt");
+					Assert.Equal("", File.ReadAllText(document));
+					Assert.Equal(document, FileOperation.GetJobData(a).Document);
+				}
+			}
+			finally
+			{
+				Options.SetCfgWfVRRealTime(old);
 			}
 		}
 
