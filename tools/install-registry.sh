@@ -26,6 +26,8 @@ static class InstallRegistry
 		Set(@"SOFTWARE\Minoza\ODMSR6\Install", "InstallMode", 0);
 		Set(@"SOFTWARE\Minoza\ODMSR6\Install", "ConfigManagementMode", 0);
 		Set(@"SOFTWARE\Minoza\ODMSR6\Install", "Language", "ENU");
+		// the repository key, with no Path yet: Workgroup > Change repository writes it there (and a start keeps it)
+		Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Minoza\ODMSR6\Install\Repository").Close();
 		Set(@"SOFTWARE\Minoza\ODMSR6\Dictation Module\Install", "Path", args[0]);
 		Set(@"SOFTWARE\Minoza\ODMSR6\Transcription Module\Install", "Path", args[0]);
 		Set(@"SOFTWARE\Minoza\ODMSR6\System Configuration Program\Install", "Path", args[0]);

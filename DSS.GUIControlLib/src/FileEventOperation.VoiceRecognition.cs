@@ -342,6 +342,7 @@ namespace DSS.GUIControlLib
 			list.Add(rule);
 			template.cntTemplateList = list;
 			manager.SetCfgWfVRTemplate(template);
+			manager.Save();
 		}
 	}
 }

@@ -137,7 +137,7 @@ namespace DSS.GUIControlLib
 				return;
 			}
 			CfgFdFolder cfgFolder;
-			IOptionManager manager = GetOptionManager();
+			OptionManager manager = GetOptionManager();
 			if (manager.GetCfgFdFolder((uint)folder.FolderType, out cfgFolder) != Return.retSuccess || manager.RemoveCfgFdFolder(cfgFolder) != Return.retSuccess)
 			{
 				return;
@@ -195,7 +195,7 @@ namespace DSS.GUIControlLib
 			SetToOptions(cfgFolder);
 		}
 
-		private static IOptionManager GetOptionManager()
+		private static OptionManager GetOptionManager()
 		{
 			UtilDataManager manager = UtilDataManager.GetInstance();
 			return (manager != null) ? manager.OptionManager : null;
@@ -232,7 +232,7 @@ namespace DSS.GUIControlLib
 		/// </summary>
 		private CfgFdFolder AddToOptions(FolderReference parent, string name, string path)
 		{
-			IOptionManager manager = GetOptionManager();
+			OptionManager manager = GetOptionManager();
 			CfgFdFolder cfgFolder;
 			if (manager.CreateCfgFdFolder(out cfgFolder) != Return.retSuccess)
 			{
@@ -260,7 +260,7 @@ namespace DSS.GUIControlLib
 		/// <summary>
 		/// Builds the folder tree again from the profile and selects the folder of the type.
 		/// </summary>
-		private void ReloadFolders(uint select)
+		internal void ReloadFolders(uint select)
 		{
 			ArrayList folders;
 			GetOptionManager().GetCfgFdFolderList(out folders);

@@ -54,6 +54,7 @@ namespace DSS.GUIControlLib
 			manager.SetCfgWfVRRealTime(realTime);
 			manager.SetCfgWfVRTextCorrection(textCorrection);
 			manager.SetCfgWfVRTemplate(template);
+			manager.Save();
 			UtilDataManager.UpdateData();
 		}
 

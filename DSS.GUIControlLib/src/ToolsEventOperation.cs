@@ -196,7 +196,8 @@ namespace DSS.GUIControlLib
 		}
 
 		/// <summary>
-		/// Tools > Setup wizard; afterwards the option data are read again and the help contents shown when asked for.
+		/// Tools > Setup wizard; afterwards the option data and the folder tree are read again and the help contents shown
+		/// when asked for.
 		/// </summary>
 		public void ShowSetupWizard()
 		{
@@ -207,6 +208,8 @@ namespace DSS.GUIControlLib
 				showsHelp = form.ShowsHelp;
 			}
 			UtilDataManager.UpdateData();
+			FolderReference selected = WorkArea.DictationTreeObj.Tree.SelectedFolder;
+			WorkArea.FolderEvent.ReloadFolders((selected != null) ? (uint)selected.FolderType : 0);
 			if (showsHelp)
 			{
 				WorkArea.ContentsHelp();

@@ -75,7 +75,7 @@ namespace DSS.GUIControlLib
 		}
 
 		/// <summary>
-		/// Reads the option data again and tells the listeners.
+		/// Reads the profile's option data again (the window's own settings stay) and tells the listeners.
 		/// </summary>
 		public static void UpdateData()
 		{
@@ -106,9 +106,14 @@ namespace DSS.GUIControlLib
 		private void ReadData()
 		{
 			IOptionManager manager = optionManager;
-			optionManager.GetUsrWcMainWindow(out userMainWindow);
-			optionManager.GetUsrOtherSettings(out userOtherSettings);
-			optionManager.GetUsrWcPlaybackControlWindow(out usrPlaybackControlWindow);
+			// the window's own settings are read once: the running window keeps and changes these objects, and
+			// WriteOptionData stores them
+			if (userMainWindow == null)
+			{
+				optionManager.GetUsrWcMainWindow(out userMainWindow);
+				optionManager.GetUsrOtherSettings(out userOtherSettings);
+				optionManager.GetUsrWcPlaybackControlWindow(out usrPlaybackControlWindow);
+			}
 			manager.GetCfgApplicationStatus(out cfgApplicationStatus);
 			manager.GetCfgUsGeneral(out cfgGeneral);
 			manager.GetCfgWfDownload(out cfgDownload);

@@ -47,7 +47,7 @@ namespace SOLLATRA.Tests.DictationFiles
 			Folders.Add(AddFolder("Other"));
 		}
 
-		public static IOptionManager Options => UtilDataManager.GetInstance().OptionManager;
+		public static OptionManager Options => UtilDataManager.GetInstance().OptionManager;
 
 		// A custom folder below Folder A made through the options, as Folder > New folder makes it.
 		public CfgFdFolder AddFolder(string name)

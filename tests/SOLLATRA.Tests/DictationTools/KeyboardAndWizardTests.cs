@@ -92,7 +92,8 @@ namespace SOLLATRA.Tests.DictationTools
 			}
 		}
 
-		// Finishing the wizard keeps the folder paths entered and marks it done, so it does not run at the next start.
+		// Finishing the wizard keeps the folder paths entered, shows them in the folder tree and marks it done, so it does
+		// not run at the next start.
 		[Fact]
 		public void SetupWizardKeepsFoldersAndMarksItDone()
 		{
@@ -106,11 +107,12 @@ namespace SOLLATRA.Tests.DictationTools
 			uint oldWizard = status.uiStartupWizard;
 			try
 			{
-				using (WorkArea w = new WorkArea())
+				using (SOLLATRA.Tests.DictationFiles.Desk w = new SOLLATRA.Tests.DictationFiles.Desk())
 				{
-					Assert.True(w.ToolsEvent.SetupWizardCheck());
+					Assert.True(w.Area.ToolsEvent.SetupWizardCheck());
 					Answer<WizardFormDm>(d => SettingsTests.Boxes(d)[0].Text = newPath);
-					w.ToolsEvent.ShowSetupWizard();
+					w.Area.ToolsEvent.ShowSetupWizard();
+					Assert.Equal(newPath, ((FolderReference)w.Find(w.Area.DictationTreeObj.Tree.Nodes, first.uiType).Tag).Path);
 				}
 				CfgFdFolder after;
 				Options.GetCfgFdFolder(first.uiType, out after);

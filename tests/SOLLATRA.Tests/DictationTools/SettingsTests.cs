@@ -174,6 +174,8 @@ namespace SOLLATRA.Tests.DictationTools
 					AnswerDialog(repository);
 					w.WorkGroupEvent.ChangeRepository();
 				}
+				UtilDataManager.DestoryInstance();
+				UtilDataManager.CreateInstance(ModuleType.typeDM, true);
 				Options.GetSystemInfo(out info);
 				Assert.Equal(repository, info.strRepository);
 			}
