@@ -1,8 +1,8 @@
 #!/bin/sh
 # Writes what the installer of the suite writes to the registry (Mono keeps it under /etc/mono/registry for
-# HKLM and ~/.mono/registry for HKCU): install mode, configuration management mode and language, the install
-# folder of the Dictation/Transcription Module and of the System Configuration Program (where
-# DefaultConfig.xml and DefaultPreference.xml lie), and Windows' MediaPathUnexpanded.
+# HKLM and ~/.mono/registry for HKCU): install mode, configuration management mode and language, the repository
+# key (Workgroup > Change repository writes its Path), the install folder of the Dictation/Transcription Module
+# and of the System Configuration Program (where DefaultConfig.xml and DefaultPreference.xml lie), and Windows' MediaPathUnexpanded.
 # Usage: tools/install-registry.sh <install folder> [media folder] [device manual site URL]
 set -e
 INSTALL_DIR=$(cd "${1:?usage: $0 <install folder> [media folder] [device manual site URL]}" && pwd)
