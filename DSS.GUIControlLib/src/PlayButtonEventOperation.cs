@@ -195,6 +195,10 @@ namespace DSS.GUIControlLib
 
 		public void RemoveIndexMark()
 		{
+			if (!IsExecuteRemoveIndexMark())
+			{
+				return;
+			}
 			IndexMarks.RemoveAt(FindIndexMark(Player.Position));
 			SaveIndexMarks();
 		}

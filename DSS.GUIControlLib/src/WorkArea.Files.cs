@@ -65,10 +65,9 @@ namespace DSS.GUIControlLib
 		/// <summary>
 		/// Puts the dictations of the selected folder (or recorder folder) into the content list, one row each; dictations that were selected stay selected.
 		/// </summary>
-		private void FillContentList()
+		private void FillContentList(List<string> selected)
 		{
 			DSSDataGridView grid = ContentsListsGridlines.Grid;
-			List<string> selected = GetSelectedDictations();
 			grid.Rows.Clear();
 			string directory = SelectedFolderDirectory ?? DeviceTreeObj.Tree.SelectedFolderPath;
 			if (directory == null || grid.Columns.Count == 0)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using OptionManagement;
@@ -285,8 +286,9 @@ namespace DSS.GUIControlLib
 			FolderReference folder = DictationTreeObj.Tree.SelectedFolder;
 			UtilDataManager manager = UtilDataManager.GetInstance();
 			Hashtable items = (manager != null) ? manager.GetListViewItems((folder != null) ? folder.FolderType : FolderType.DM_DownloadTray) : null;
+			List<string> selected = GetSelectedDictations();
 			ContentsListsGridlines.Grid.SetColumns(items);
-			FillContentList();
+			FillContentList(selected);
 		}
 
 		/// <summary>

@@ -21,7 +21,8 @@ namespace SOLLATRA.Tests.DictationFiles
 
 		static double Length(string path) => DssAudio.Read(path).Seconds;
 
-		// The content list shows the dictations of the selected folder with the job data of their drafts.
+		// The content list shows the dictations of the selected folder with the job data of their drafts; View > Refresh
+		// keeps the selection.
 		[Fact]
 		public void ListShowsTheFolderDictationsWithTheirJobData()
 		{
@@ -37,6 +38,9 @@ namespace SOLLATRA.Tests.DictationFiles
 				Assert.Equal("Finish", d.Cell("a.dss", "status"));
 				Assert.Equal("00:00:02", d.Cell("a.dss", "length"));
 				Assert.EndsWith("Work" + d.Area.DictationTreeObj.Tree.PathSeparator + "a.dss", WithRowClicked(d, "a.dss"));
+				d.SelectRows("a.dss", "b.ds2");
+				d.Area.ViewEvent.Refresh();
+				Assert.Equal(2, d.Grid.SelectedRows.Count);
 			}
 		}
 

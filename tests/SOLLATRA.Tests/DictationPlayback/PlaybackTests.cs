@@ -360,8 +360,9 @@ namespace SOLLATRA.Tests.DictationPlayback
 			}
 		}
 
-		// Next/previous index mark and verbal comment with none ahead or behind (a key pressed while the menu's state is stale)
-		// leave the position; an index mark is not set while no dictation is open.
+		// Next/previous index mark and verbal comment with none ahead or behind, and delete index mark with none at the
+		// position (a key pressed while the menu's state is stale) leave the position and the marks; an index mark is not
+		// set while no dictation is open.
 		[Fact]
 		public void MarkCommandsWithNoMarkOrNoDictationDoNothing()
 		{
@@ -376,6 +377,11 @@ namespace SOLLATRA.Tests.DictationPlayback
 				play.PlayButtonEventOperation.Player.Position = 2;
 				play.NextIndexMark(); play.PreviousIndexMark(); play.NextVerbalComment(); play.PreviousVerbalComment();
 				Assert.Equal(2, play.PlayButtonEventOperation.Player.Position, 3);
+				play.PlayButtonEventOperation.Player.Position = 1;
+				play.InsertIndexMark();
+				play.PlayButtonEventOperation.Player.Position = 3;
+				play.DeleteIndexMark();
+				Assert.Single(play.PlayButtonEventOperation.IndexMarks);
 			}
 		}
 
