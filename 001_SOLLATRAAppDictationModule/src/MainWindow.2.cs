@@ -921,7 +921,10 @@ namespace SOLLATRA.App.DictationModule
 			startupStopwatch.Start();
 
 			// 解除
-			connectionPlayBack.RequestCloseWindow();
+			if ( connectionPlayBack != null )
+			{
+				connectionPlayBack.RequestCloseWindow();
+			}
 
 			wkaDataField.ParentFormMain = this;
 			// requests of other programs (Win32 messages where there are none) reach WndProc
