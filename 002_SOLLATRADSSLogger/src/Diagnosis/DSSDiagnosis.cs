@@ -274,6 +274,7 @@ namespace SOLLATRA.DSSLogger.Diagnosis
             if (key != null)
             {						
                 strPath = (string)key.GetValue(@"Path");				
+                key.Close();
             }
             return strPath;
         }
