@@ -280,7 +280,7 @@ namespace SOLLATRA.DSSLogger.Diagnosis
                 }
                 if (result == 0)
                 {
-                    VersionInfo.dwOSVersionInfoSize = OSChecker.OSVERSIONINFO_SIZE;     //148
+                    VersionInfo.dwOSVersionInfoSize = (int)Marshal.OffsetOf(typeof(OSVERSIONINFOEX), "wServicePackMajor");     //OSVERSIONINFOW size
                     result = NativeMethods.GetVersionEx(ref VersionInfo);
                 }
             }
