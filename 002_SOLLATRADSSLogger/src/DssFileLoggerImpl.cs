@@ -398,7 +398,10 @@ namespace SOLLATRA.DSSLogger
 			String displayMessage = MessageFormatter.MessageFormat( level, className, methodName, message );
 			lock( lockObj )
 			{
-				fileWriter.WriteLine( displayMessage );
+				if( fileWriter != null )
+				{
+					fileWriter.WriteLine( displayMessage );
+				}
 			}
 			if( setting.EnableTrace )
 			{
@@ -411,7 +414,10 @@ namespace SOLLATRA.DSSLogger
 			String displayMessage = MessageFormatter.MessageFormat( level, className, methodName, format, args );
 			lock( lockObj )
 			{
-				fileWriter.WriteLine( displayMessage );
+				if( fileWriter != null )
+				{
+					fileWriter.WriteLine( displayMessage );
+				}
 			}
 			if( setting.EnableTrace )
 			{
@@ -424,7 +430,10 @@ namespace SOLLATRA.DSSLogger
 			ArrayList messageArray = MessageFormatter.MessageFormat( level, className, methodName, message, exception );
 			lock( lockObj )
 			{
-				fileWriter.WriteLines( messageArray );
+				if( fileWriter != null )
+				{
+					fileWriter.WriteLines( messageArray );
+				}
 			}
 			if( setting.EnableTrace )
 			{

@@ -181,6 +181,22 @@ namespace SOLLATRA.Tests.Logger
 			Assert.DoesNotContain("while-off", r[1]);
 		}
 
+		// The file downloader's log folder is not created for it: enabling its log then leaves no file writer.
+		static void EnableIntoMissingFolder()
+		{
+			IDssLog log = LogManager.GetFileLogger(Component);
+			SetValue("EnableLogging", 1, Component.ToString());
+			WaitFor(() => log.IsEnableLogging);
+			log.Warn("Cls", "Meth", "no-folder");
+			Out(log.IsEnableLogging + "|" + LogText());
+		}
+
+		[Fact]
+		public void LoggingEnabledWithoutAFileWriterDoesNotThrow()
+		{
+			Assert.Equal("True|", Run(EnableIntoMissingFolder, "FileDownloader", 0, 4, 1));
+		}
+
 		static void SwitchLocking()
 		{
 			IDssLog log = LogManager.GetFileLogger(Component);
