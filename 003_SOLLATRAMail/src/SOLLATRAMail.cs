@@ -529,7 +529,10 @@ namespace SOLLATRA.Mail
                     ret = EnumSOLLATRAMailResult.EParamError;
                     break;
                 }
-                m_eMailType = eType;                    //正常にインスタンスがとれたので、今メールタイプを保存。
+                if (ret == EnumSOLLATRAMailResult.EnumEMailNormal)
+                {
+                    m_eMailType = eType;                //正常にインスタンスがとれたので、今メールタイプを保存。
+                }
             }
             catch (Exception e)                         // DLLエラー
             {
