@@ -213,7 +213,7 @@ namespace OptionManagement
 
 			//Encryption
 			byte[] byEncrypted;
-			if( ! this.EncryptWrapper( System.Text.ASCIIEncoding.ASCII.GetBytes(strOrg), 
+			if( ! this.EncryptWrapper( System.Text.Encoding.UTF8.GetBytes(strOrg), 
 				out byEncrypted ) )
 			{
 				return false;
@@ -262,12 +262,7 @@ namespace OptionManagement
 				return false;
 			}
 			//Convert a character string which is decoded
-			System.Text.StringBuilder st = new System.Text.StringBuilder();
-			foreach( byte item in byDecryptOut )
-			{
-				st.Append( (char)item );
-			}
-			strDecrypt = st.ToString();
+			strDecrypt = System.Text.Encoding.UTF8.GetString( byDecryptOut );
 			return true;
 		}
 

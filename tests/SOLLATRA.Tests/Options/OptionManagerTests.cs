@@ -110,6 +110,10 @@ namespace SOLLATRA.Tests.Options
 				Assert.DoesNotContain("s3cret", stored);
 				Assert.Equal(Return.retSuccess, om.GetCfgFdFolder(5, out folder));
 				Assert.Equal("s3cret", folder.strPassword);
+				folder.strPassword = "s3cr\u00e8t";
+				Assert.Equal(Return.retSuccess, om.SetCfgFdFolder(folder));
+				Assert.Equal(Return.retSuccess, om.GetCfgFdFolder(5, out folder));
+				Assert.Equal("s3cr\u00e8t", folder.strPassword);
 				folder.strPassword = "";
 				Assert.Equal(Return.retSuccess, om.SetCfgFdFolder(folder));
 			}
