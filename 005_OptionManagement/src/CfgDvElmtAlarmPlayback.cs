@@ -32,7 +32,7 @@ namespace OptionManagement
 		{
 			get
 			{
-				this._arrAlarmSettingList.Clear();
+				this._arrAlarmSettingList = new ArrayList();
 
 				XmlNodeList xmlNodeList = getXmlNodes(strAlarmSettingXPath);
 
