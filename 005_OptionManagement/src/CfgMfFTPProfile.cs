@@ -179,7 +179,7 @@ namespace OptionManagement
 			{
 				setValue(strServerInformationProtocolXPath,value);
 
-				if(strServerInformationProtocol == string.Empty)
+				if(this.XML.SelectSingleNode(strServerInformationProtocolXPath) == null)
 				{
 					XmlNode xn = this.XML.SelectSingleNode(strServerInformationXPath);
 					XmlNode xnWork = this.XML.CreateElement(@"Protocol");
