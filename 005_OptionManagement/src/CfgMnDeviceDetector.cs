@@ -119,7 +119,7 @@ namespace OptionManagement
                             
                             App.uiName = name;
                         }
-                        else
+                        else if (string.Compare(prop.Name, strTagOrder) == 0)
                         {
                             UInt32 order;
                             if (!UInt32.TryParse(prop.InnerText, out order))
