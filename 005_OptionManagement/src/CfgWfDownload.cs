@@ -256,7 +256,7 @@ namespace OptionManagement
         {
             get
             {
-                _arrRenameFormat.Clear();
+                _arrRenameFormat = new ArrayList();
 
                 XmlNodeList nodeList = getXmlNodes(strRenameFormatXPath);
                 foreach (XmlNode node in nodeList)
