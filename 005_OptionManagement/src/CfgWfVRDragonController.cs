@@ -47,6 +47,11 @@ namespace OptionManagement
 					}
 					DgnEngineControl1.UnRegister(false);
 				}
+				else
+				{
+					this.DgnEngineControl1.set_RoamingUserOption(DNSTools.DgnRoamingUserOptionConstants.dgnruoptionRoamingUserOn, isRoaming);//for caller
+					DgnEngineControl1.UnRegister(false);
+				}
 				
 				return true;
 			}
