@@ -240,7 +240,7 @@ namespace OptionManagement
         public CfgWFVRDragonDnsUser GetCfgWFVRDragonDnsUser(string userName)
         {
             CfgWFVRDragonDnsUser DnsUse = null;
-            if (!string.IsNullOrEmpty(strUseName))
+            if (!string.IsNullOrEmpty(userName))
             {
                 foreach (CfgWFVRDragonDnsUser dnsUser in this.arrDnsUserList)
                 { // 音声コマンド検索
