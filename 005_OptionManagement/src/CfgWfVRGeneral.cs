@@ -162,7 +162,7 @@ namespace OptionManagement
 
 		private void LoadAdaptationRuleList()
 		{
-			adaptationRuleList.Clear();
+			adaptationRuleList = new ArrayList();
 
 			XmlNodeList xNodeList = getXmlNodes( strAdaptationRuleXPath );
 			foreach ( XmlNode xNode in xNodeList )
