@@ -42,8 +42,13 @@ namespace OptionManagement
                 return DateTime.MinValue;
             }
 
-            String strMillisecond = strTimeList[2].Substring(strTimeList[2].LastIndexOf('.') + 1);
-            strTimeList[2] = strTimeList[2].Substring(0, strTimeList[2].LastIndexOf('.'));
+            String strMillisecond = "000";
+            int intDot = strTimeList[2].LastIndexOf('.');
+            if (intDot >= 0)
+            {
+                strMillisecond = strTimeList[2].Substring(intDot + 1).PadRight(3, '0');
+                strTimeList[2] = strTimeList[2].Substring(0, intDot);
+            }
 
             DateTime dtSetting = DateTime.MinValue;
             try
