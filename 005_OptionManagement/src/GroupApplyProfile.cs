@@ -425,7 +425,7 @@ namespace OptionManagement
 
 					if ((fd.uiType < 1000) || (fd.IsAccessableFolder()))
 					{
-						ApplyGroupDataToUser(tblGroupApply, fs, fd, strT, folderDstBackup);
+						ApplyGroupDataToUser(tblGroupApply, fs, fd, strT, ref folderDstBackup);
 					}
 				}
 			}
@@ -455,7 +455,7 @@ namespace OptionManagement
 								{
 									//サブフォルダは添付対象なのでnullを渡す
 									CfgFdFolder tmpFolderDstBackup = null;
-									ApplyGroupDataToUser(tblGroupApply, fs, fd, strID, tmpFolderDstBackup);
+									ApplyGroupDataToUser(tblGroupApply, fs, fd, strID, ref tmpFolderDstBackup);
 								}
 							}
 						}
@@ -565,7 +565,7 @@ namespace OptionManagement
 		/// 変換後のフォルダ情報をユーザーの設定に反映
 		/// </summary>
 		private static void ApplyGroupDataToUser(Hashtable t, CfgFdFolder fs, CfgFdFolder fd, string strT,
-			CfgFdFolder folderDstBackup)
+			ref CfgFdFolder folderDstBackup)
 		{
 			//有効化操作の有無
 			bool blEnabled = false;
@@ -1721,6 +1721,10 @@ namespace OptionManagement
 
 			//デフォルトの転送値を持つワークフロー選択肢
 			var ador = (CfgDvElmtAdmAuthorList)hashTable[cstrAuthorElementType];
+			if (ador == null)
+			{
+				return true;
+			}
 
 			CfgWfAuthor wfAuthor;
 			ret = xnDst.GetCfgWfAuthor(out wfAuthor);
@@ -1865,7 +1869,7 @@ namespace OptionManagement
 				var authIdsSrc = wfSrc.arrAuthorIDList;
 
 
-				CfgWfAuthorID foundAuthorId = new CfgWfAuthorID();
+				CfgWfAuthorID foundAuthorId = null;
 				foreach (CfgWfAuthorID item in authIdsSrc)
 				{
 					if (item.strId == transferId)
