@@ -19,7 +19,7 @@ namespace OptionManagement
                     XmlNode targetNode = odProfile.getXmlNode(usKeyboardXPath);
                     if (targetNode == null)
                     {
-                        return Return.retSuccess;
+                        continue;
                     }
 
                     XmlNode nodeKeyboard = targetNode.SelectSingleNode("Keyboard");
