@@ -38,7 +38,7 @@ namespace OptionManagement
                     if (defaultTool == null) return Return.retError;
 
                     //プロファイルを取得
-                    if (odProfile.getXmlNode(vrToolbarXPath) != null) return Return.retSuccess;  //入っていたら仕事終わり
+                    if (odProfile.getXmlNode(vrToolbarXPath) != null) continue;  //入っていたらこのスキンは仕事終わり
 
                     //追加する音声認識ツールバーエレメントを作る
                     XmlNode parent = odProfile.getXmlNode(windowToolbarXPath);
@@ -107,7 +107,11 @@ namespace OptionManagement
             }
 
             //<StartUpOptions>エレメントを作る
-            UpdateStartUpOptions(ref odAppliData, odDefaultAppliData);
+            Return ret = UpdateStartUpOptions(ref odAppliData, odDefaultAppliData);
+            if (ret != Return.retSuccess)
+            {
+                return ret;
+            }
 
             //バージョン書き換え
             profileVersion = "6.0.0.1"; //バージョンを変える
@@ -1097,7 +1101,7 @@ namespace OptionManagement
                     XmlNode userKeyboard = odProfile.getXmlNode(userKeyboardXPath);
                     if (userKeyboard == null)
                     {
-                        return Return.retSuccess;
+                        continue;
                     }
 
                     //2.0ノードがなかったら作る
