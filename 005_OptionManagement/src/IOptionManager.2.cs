@@ -117,6 +117,7 @@ namespace OptionManagement
                     return (false);
                 }
                 object objMediaFolderOrg = odKey.GetValue(cstrRegValMediaPathUnexpande);
+                odKey.Close();
                 if (objMediaFolderOrg == null)
                 {
                     return (false);
@@ -144,6 +145,7 @@ namespace OptionManagement
                                 return (false);
                             }
                             object objPath = odKey.GetValue(cstrRegValCommonDocuments);
+                            odKey.Close();
                             if (objPath == null)
                             {
                                 return (false);
