@@ -1069,6 +1069,8 @@ namespace OptionManagement
 			//Get the node.
 			XmlNodeList nodelist = odProfileData.getXmlNodes(xpath.ToString());
 
+			Return retAll = Return.retSuccess;
+
 			foreach (XmlNode node in nodelist)
 			{
 				String strName;
@@ -1079,7 +1081,10 @@ namespace OptionManagement
 					// and that device is skipped while the loop continues.
 					strName = node.Attributes.GetNamedItem("name").Value;
 
-					ClearSingleDeviceTransfer(strName);
+					if (Return.retSuccess != ClearSingleDeviceTransfer(strName))
+					{
+						retAll = Return.retError;
+					}
 				}
 				catch (Exception)
 				{
@@ -1087,9 +1092,9 @@ namespace OptionManagement
 			}
 
 
-			// Once profile data is present this returns retSuccess, whatever happened to the
-			// individual devices.
-			return Return.retSuccess;
+			// Once profile data is present this returns retSuccess only if every named device was
+			// cleared; otherwise it returns retError after trying all of them.
+			return retAll;
 		}
 
 		//Clear Single
@@ -1117,11 +1122,14 @@ namespace OptionManagement
 				ClearTransferAttr(node);
 
 
-				// The result of SetCfgDvDevice is not passed on, and any exception is swallowed,
-				// so past the lookup the method returns retSuccess.
+				// A failed SetCfgDvDevice or any exception is reported as retError.
 				ret = SetCfgDvDevice(clsObj);
+				if (Return.retSuccess != ret)
+				{
+					return Return.retError;
+				}
 			}
-			catch (Exception) { }
+			catch (Exception) { return Return.retError; }
 
 			return Return.retSuccess;
 		}
