@@ -257,7 +257,7 @@ namespace OptionManagement
                             XmlNode pathNode = Attr_Node.SelectSingleNode("Path");
                             if (pathNode != null)
                             {
-                                string strFolderPath = pathNode.InnerXml;
+                                string strFolderPath = pathNode.InnerText;
                                 if ((!string.IsNullOrEmpty(strFolderPath)) && (strFolderPath == folderData.strPath))
                                 {
                                     dividefolder_node = node;

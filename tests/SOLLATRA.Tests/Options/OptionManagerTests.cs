@@ -343,6 +343,13 @@ namespace SOLLATRA.Tests.Options
 		{
 			OptionManager group = NewProfile(UserManagementCategory.Group, "", "team");
 			SetAutoUpdate(group, 1);
+			// a custom folder given to the members, with an ampersand in its path
+			CfgFdFolder custom;
+			Assert.Equal(Return.retSuccess, group.CreateCfgFdFolder(out custom));
+			custom.uiParent = 3;
+			custom.strPath = Path.Combine(repo, "Smith & Jones");
+			custom.uiApplytothemembers = 1;
+			Assert.Equal(Return.retSuccess, group.AddCfgFdFolder(custom));
 			Assert.True(group.Save());
 			Assert.True(group.CreateProfile());
 			Assert.True(File.Exists(Path.Combine(repo, "R6", "UserProfiles", "Group", "team.xml")));
@@ -366,6 +373,7 @@ namespace SOLLATRA.Tests.Options
 			chosen["UPDATE.DictationModule.chkAutoUpdateSetting"] = true;
 			Assert.True(GroupApplyProfile.Exec(opened, group, chosen));
 			Assert.Equal(1u, AutoUpdate(opened));
+			Assert.Equal(1, opened.GetCfgFdCustomFolderCount());
 			Assert.True(opened.Save());
 
 			OptionManager again = new OptionManager(key);
