@@ -103,9 +103,9 @@ namespace OptionManagement
                     hashList.Add(items.uiType, items);
                 }
 
-                // The request is refused only when the number of folders in this mode's range is
-                // greater than uiAppliCustomFolderMax.
-                if (uiAppliCustomFolder > uiAppliCustomFolderMax)
+                // The request is refused when the number of folders in this mode's range has
+                // reached uiAppliCustomFolderMax.
+                if (uiAppliCustomFolder >= uiAppliCustomFolderMax)
                 {
                     clsObj = null;
                     return Return.retError;
@@ -1314,7 +1314,7 @@ namespace OptionManagement
             string strNameTemp = string.Empty;
             string strEmailAddressTemp = string.Empty;
 
-            if (strIn.EndsWith(")"))
+            if (strIn.EndsWith(")") && strIn.Contains("("))
             {
                 int iAt = strIn.LastIndexOf("(") + 1;
                 int iLength = strIn.Length - 1 - iAt;
