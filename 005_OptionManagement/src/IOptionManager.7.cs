@@ -213,6 +213,9 @@ namespace OptionManagement
                                     case 3:    //BCC
                                         xSenderList = xRuleNode.SelectNodes(XPATH_MAIL_RECEIVER_BCCLIST);
                                         break;
+                                    default:
+                                        xSenderList = null;
+                                        break;
                                 }
                             
                                 // Reads stop at the first missing attribute. Values read before it
@@ -242,6 +245,7 @@ namespace OptionManagement
                     }
 
                     //RuleのそれぞれのSenderを基に、新規MailFtpNodeを生成する。
+                    if (emRet.Equals(Return.retSuccess) && xSenderList != null)
                     foreach (XmlNode xSenderNode in xSenderList)
                     {
                         if (uiSendType == 1) //MailInfoにカットペーストする
