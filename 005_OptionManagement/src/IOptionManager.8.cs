@@ -358,10 +358,10 @@ namespace OptionManagement
         /// <summary>
         /// Adds a DisableSDCardSlot element from the defaults to the DS3400 and then the DS5000
         /// recording-device entry under strDm. Its attributes are copied from an existing
-        /// CardSelect sibling when there is one, otherwise from the default. Here the skip
-        /// conditions return from the whole method instead of continuing, so when DS3400 lacks a
-        /// default or parent, or already has the element, DS5000 is never examined. An exception
-        /// instead falls through to the next device.
+        /// CardSelect sibling when there is one, otherwise from the default. Each skip condition
+        /// moves on to the next device, so DS5000 is still examined when DS3400 lacks a default
+        /// or parent, or already has the element. An exception also falls through to the next
+        /// device.
         /// </summary>
         private Return UpdateConfigFile_1_0_9_0ForDisableSDCardSlot(ref OdProfileData odProfile, OdDefaultData odDefault)
         {
@@ -376,13 +376,13 @@ namespace OptionManagement
                     string xPathDisableSDCardSlot = xPathRecDeviceName + "/DisableSDCardSlot";
 
                     XmlNode xXPathDisableSDCardSlot = odDefault.getXmlNode(xPathDisableSDCardSlot);
-                    if (xXPathDisableSDCardSlot == null) return Return.retSuccess;
+                    if (xXPathDisableSDCardSlot == null) continue;
 
                     XmlNode xXPathDvDeviceElement = odProfile.getXmlNode(xPathDisableSDCardSlot);
-                    if (xXPathDvDeviceElement != null) return Return.retSuccess;
+                    if (xXPathDvDeviceElement != null) continue;
 
                     XmlNode xXPathRecDevice = odProfile.getXmlNode(xPathRecDeviceName);
-                    if (xXPathRecDevice == null) return Return.retSuccess;
+                    if (xXPathRecDevice == null) continue;
 
 
                     XmlElement xElem = odProfile.XML.CreateElement(xXPathDisableSDCardSlot.Name);
