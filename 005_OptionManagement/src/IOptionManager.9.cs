@@ -219,7 +219,7 @@ namespace OptionManagement
 
                 try {
                     if (odProfile.getXmlNode(strRootFolderXPath) != null)
-                        return Return.retSuccess;
+                        continue;
 
                     // <RootFolder/>より上の階層タグは変更なし。
                     XmlNode parantNode = odProfile.getXmlNode(strFolderDesignXPath);
