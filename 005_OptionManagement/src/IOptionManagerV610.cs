@@ -192,7 +192,10 @@ namespace OptionManagement
         private Return UpdateConfigFile_1_0_13_0ForAdvancedDownload(ref OdProfileData odProfile, OdDefaultData odDefault)
         {
             AddAdvancedDownloadNode(ref odProfile, odDefault);
-            MoveAdvancedDownloadData(ref odProfile);
+            if (MoveAdvancedDownloadData(ref odProfile) != Return.retSuccess)
+            {
+                return Return.retError;
+            }
             RemoveAdvancedDownloadNode(ref odProfile);
             return Return.retSuccess;
         }
@@ -328,16 +331,18 @@ namespace OptionManagement
                 //group/fixed 属性をコピーする
                 XmlNode xDownloadAdvancedDownloadNode = odProfile.getXmlNode(xDownloadAdvancedDownloadXPath);
                 XmlNode xWfAdvancedDownloadOptionNode = odProfile.getXmlNode(xWfAdvancedDownloadOptionXPath);
-                int i_cnt = 0;
                 foreach (XmlAttribute xDownloadAdvancedDownloadNodeAttribute in xDownloadAdvancedDownloadNode.Attributes)
                 {
                     if ((xDownloadAdvancedDownloadNodeAttribute.Name == "group") ||
                         (xDownloadAdvancedDownloadNodeAttribute.Name == "fixed"))
                     {
-                        xWfAdvancedDownloadOptionNode.Attributes[i_cnt].Value =
-                            xDownloadAdvancedDownloadNodeAttribute.Value;
+                        XmlAttribute xDestAttribute = xWfAdvancedDownloadOptionNode.Attributes[xDownloadAdvancedDownloadNodeAttribute.Name];
+                        if (xDestAttribute != null)
+                        {
+                            xDestAttribute.Value =
+                                xDownloadAdvancedDownloadNodeAttribute.Value;
+                        }
                     }
-                    i_cnt++;
                 }
             }
             return Return.retSuccess;
@@ -431,7 +436,7 @@ namespace OptionManagement
                 XmlNodeList xWindowList = odProfile.getXmlNodes(xDevice);
                 foreach (XmlNode xWindowListNode in xWindowList)
                 {
-                    xWindowListNode.AppendChild(xVoiceRecognitionWindowElement);
+                    xWindowListNode.AppendChild(xVoiceRecognitionWindowElement.CloneNode(true));
                 }
 
             }
@@ -698,7 +703,7 @@ namespace OptionManagement
                 if ((xEmailProfileNodeList != null) && (xEmailProfileNodeList.Count > 0))
                 {
                     xFolderEnabledNode.InnerText = "1";
-                    return Return.retError;
+                    return Return.retSuccess;
                 }
 
                 // FTPプロファイル取得
@@ -708,7 +713,7 @@ namespace OptionManagement
                 if ((xFtpProfileNodeList != null) && (xFtpProfileNodeList.Count > 0))
                 {
                     xFolderEnabledNode.InnerText = "1";
-                    return Return.retError;
+                    return Return.retSuccess;
                 }
             }
             catch (System.Exception)
@@ -1104,12 +1109,12 @@ namespace OptionManagement
                         XmlNode xParentNode = odProfile.getXmlNode(xUsKeyboardGeneral);
                         if (xParentNode == null)
                         {
-                            return Return.retSuccess;
+                            continue;
                         }
                         XmlNode xDefaultNode = odDefault.getXmlNode(xExtraCommandList);
                         if (xDefaultNode == null)
                         {
-                            return Return.retSuccess;
+                            continue;
                         }
                         XmlElement xAppendNode = odProfile.XML.CreateElement(xDefaultNode.Name);
                         xAppendNode.InnerXml = xDefaultNode.InnerXml;
@@ -1148,7 +1153,7 @@ namespace OptionManagement
                     XmlNode xDefaultNode = odProfile.getXmlNode(xUsKeyboardGeneral);
                     if (xDefaultNode == null)
                     {
-                        return Return.retSuccess;
+                        continue;
                     }
                     string xDefaultStroke;
                     GetAttribute(xDefaultNode, "@storoke", out xDefaultStroke);
