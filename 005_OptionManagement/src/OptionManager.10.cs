@@ -220,6 +220,7 @@ namespace OptionManagement
                 string strTemporaryFileName  = Path.GetRandomFileName() + cstrExtension;
                 
                 string strTemporaryFile      = Path.Combine(strTemporaryDirectory, strTemporaryFileName);
+                bool bLocalConfigApplied = true;
                 
                 try
                 {	// ファイル作成
@@ -232,7 +233,7 @@ namespace OptionManagement
 
                     if(ApplyLocalConfigFile())
                     {
-                        return true;
+                        goto LoadLocalProfile;
                     }
                     else
                     {
@@ -270,7 +271,7 @@ namespace OptionManagement
 					
 					string strOACClientPath  = null;
 					
-					if(objRegistry != null)
+					if(objRegistry != null && objRegistry.GetValue(cstrRegValPath) != null)
 					{
 					    strOACClientPath = Path.Combine((string)objRegistry.GetValue(cstrRegValPath), "SCPClient.exe");
 					}
@@ -298,7 +299,8 @@ namespace OptionManagement
 						        }
 						        else
 						        {
-						        	return false;
+						        	bLocalConfigApplied = false;
+						        	break;
 						        }
 					    	}
 
@@ -316,11 +318,12 @@ namespace OptionManagement
 							
 							    if(ApplyLocalConfigFile())
 							    {
-							        return true;
+							        break;
 							    }
 							    else
 							    {
-							        return false;
+							        bLocalConfigApplied = false;
+							        break;
 							    }
 							}
 							
@@ -333,7 +336,7 @@ namespace OptionManagement
 					    {
 					    	if(lCounter == 0)
 					    	{
-						    	if (strOACClientPath != null)
+						    	if (strOACClientPath != null && File.Exists(strOACClientPath))
 						    	{
 						        	System.Diagnostics.Process.Start(strOACClientPath);
 
@@ -362,7 +365,8 @@ namespace OptionManagement
 						        }
 						        else
 						        {
-						            return false;
+						            bLocalConfigApplied = false;
+						            break;
 						        }
 						    }
 						    
@@ -388,7 +392,8 @@ namespace OptionManagement
 						    
 					        if(!ApplyLocalConfigFile())
 					        {
-					            return false;
+					            bLocalConfigApplied = false;
+					            break;
 					        }
 
 						    break;					    	
@@ -405,6 +410,11 @@ namespace OptionManagement
                     iDssLog_.Error(cstrClassNameOptionManager, cstrMethodNameApplyDefaultConfigFile, "OAT Mode:" + ex.Message.ToString());
                     return false;
                 }
+
+                if(!bLocalConfigApplied)
+                {
+                    return false;
+                }
 			}
             else if (_emSystemManagementType == SystemManagementType.None)
             {
@@ -413,6 +423,7 @@ namespace OptionManagement
                 return false;
             }
 
+            LoadLocalProfile:
             if(writeOpenFileSuccess)
             {
                 //リポジトリからのコンフィグファイル取得の書き込みが可能かチェックする。
@@ -465,7 +476,7 @@ namespace OptionManagement
                         RegistryKey regKey = Registry.LocalMachine.OpenSubKey(cstrRegKeyDSSPlayerProInstall);
                         if (regKey != null)
                         {
-                            language = regKey.GetValue(cstrRegValLanguage).ToString();
+                            language = Convert.ToString(regKey.GetValue(cstrRegValLanguage));
                             if (language == null || language == "")
                             {
                                 language = "ENU";
