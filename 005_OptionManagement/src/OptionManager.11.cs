@@ -43,6 +43,7 @@ namespace OptionManagement
                 }
 
                 string strValue = (string)cRegKeyDSSPlayer.GetValue(cstrRegValPath);
+                cRegKeyDSSPlayer.Close();
                 if (string.IsNullOrEmpty(strValue))
                 {
                     return (string.Empty);
@@ -365,9 +366,9 @@ namespace OptionManagement
             
             strRepositoryConfigPath = string.Empty;
 
+            RegistryKey hKey = null;
             try
             {
-                RegistryKey hKey = null;
                 try
                 {
                     hKey = Registry.LocalMachine.OpenSubKey(cstrRegKeyDSSPlayerProInstallRepository, true);
@@ -497,7 +498,7 @@ namespace OptionManagement
                 writeOpenFileSuccess = WriteCheck(strConfigFilePath);
                 if (!writeOpenFileSuccess)
                 {
-                    repositoryWriteEnabled = true;
+                    repositoryWriteEnabled = false;
                 }
 
                 //Configファイルの解析
@@ -548,6 +549,13 @@ namespace OptionManagement
                     cstrFatalRegistry, pEx);
 
                 return (false);
+            }
+            finally
+            {
+                if (hKey != null)
+                {
+                    hKey.Close();
+                }
             }
         }
 
@@ -792,6 +800,7 @@ namespace OptionManagement
             iDssLog_.Debug(cstrClassNameOptionManager, cstrMethodNameSelectCustomConfigFile,
                 cstrInfoMethodStart);
 
+            RegistryKey hKey = null;
             //管理者が作成したプロファイル情報の存在を確認
             try
             {
@@ -806,7 +815,6 @@ namespace OptionManagement
                 DateTime dtLastWriteTime = File.GetLastWriteTime(GetCustomConfigFilePath());
 
                 //レジストリプロファイル作成情報を取得
-                RegistryKey hKey;
                 if (_emSystemManagementType ==
                     SystemManagementType.StandaloneSystemIndividual)
                 {
@@ -882,6 +890,13 @@ namespace OptionManagement
                 iDssLog_.Fatal(cstrClassNameOptionManager, cstrMethodNameSelectCustomConfigFile,
                     cstrFatalRegistry);
                 return (false);
+            }
+            finally
+            {
+                if (hKey != null)
+                {
+                    hKey.Close();
+                }
             }
         }
 
