@@ -615,6 +615,20 @@ namespace OptionManagement
                 // 取得成功
                 willOpenLocalProfile = SelectRepositoryConfigFile(rsProfileFilePath);
             }
+
+            // 取得した一時ファイルを削除
+            if (File.Exists(rsProfileFilePath))
+            {
+                try
+                {
+                    File.Delete(rsProfileFilePath);
+                }
+                catch (Exception e)
+                {
+                    iDssLog_.Error(cstrClassNameOptionManager, cstrMethodNameApplyRepositoryServiceConfigFile,
+                        "Temp削除失敗", e);
+                }
+            }
             
             if (willOpenLocalProfile == false)
             {
@@ -671,20 +685,6 @@ namespace OptionManagement
                 }
             }
 
-            // 取得した一時ファイルを削除
-            if (File.Exists(rsProfileFilePath))
-            {
-                try
-                {
-                    File.Delete(rsProfileFilePath);
-                }
-                catch (Exception e)
-                {
-                    iDssLog_.Error(cstrClassNameOptionManager, cstrMethodNameApplyRepositoryServiceConfigFile,
-                        "Temp削除失敗", e);
-                }
-            }
-            
             return true;
         }
 
@@ -902,6 +902,8 @@ namespace OptionManagement
                     if (procRet == Return.retSuccess)
                     {
                         ret = rsc.WriteUserProfile(System.Environment.UserName, rsProfileFilePath, localProfileData);
+                        if (ret != RSResult.Success)
+                            procRet = Return.retError;
                     }
 
                     return procRet;
@@ -918,7 +920,7 @@ namespace OptionManagement
 
                         ret = rsc.WriteUserProfile(System.Environment.UserName, rsProfileFilePath, localProfileData);
 
-                        return Return.retSuccess;
+                        return (ret == RSResult.Success) ? Return.retSuccess : Return.retError;
                     }
                     catch (Exception)
                     {
