@@ -71,6 +71,7 @@ namespace OptionManagement
                     if (key != null)
                     {
                         key.SetValue(cstrRegValPath, clsObj.strRepository);
+                        key.Close();
                     }
                     else
                     {
@@ -83,6 +84,7 @@ namespace OptionManagement
                         }
 
                         key.SetValue(cstrRegValPath, clsObj.strRepository);
+                        key.Close();
 
                     }
                 }
@@ -94,6 +96,7 @@ namespace OptionManagement
                     if (keyRepo != null)
                     {
                         keyRepo.SetValue(cstrRegValPath, clsObj.strRepository);
+                        keyRepo.Close();
                     }
 
                     // ユーザ権限のpermitOleに設定する値
@@ -109,6 +112,7 @@ namespace OptionManagement
                         cstrRegValOLEType,
                         clsObj.uiOLE,
                         RegistryValueKind.DWord);
+                    keyUserOle.Close();
 
                 }
                 iDssLog_.Debug(cstrClassNameOptionManager, cstrMethodNameSetSystemInfo, cstrInfoMethodEnd);
