@@ -423,10 +423,18 @@ namespace OptionManagement
                                     cstrTranscInfo);
 
                 ArrayList clsCfgFdFolderList;
-                GetCfgFdFolderListXml(this.odProfileData, out clsCfgFdFolderList, strFolderXPath);
+                if (GetCfgFdFolderListXml(this.odProfileData, out clsCfgFdFolderList, strFolderXPath) != Return.retSuccess)
+                {
+                    iDssLog_.Error(cstrClassNameOptionManager, cstrMethodNameInitialize, cstrErrorFailedInitialize);
+                    return Return.retError;
+                }
 
                 ArrayList clsCfgFdFolderDefaultList;
-                GetCfgFdFolderListXml(this.odDefaultData, out clsCfgFdFolderDefaultList, strFolderXPath);
+                if (GetCfgFdFolderListXml(this.odDefaultData, out clsCfgFdFolderDefaultList, strFolderXPath) != Return.retSuccess)
+                {
+                    iDssLog_.Error(cstrClassNameOptionManager, cstrMethodNameInitialize, cstrErrorFailedInitialize);
+                    return Return.retError;
+                }
 
                 // カスタムフォルダ削除
                 foreach (CfgFdFolder clsFolder in clsCfgFdFolderList)
