@@ -593,10 +593,10 @@ namespace OptionManagement
                             dstTransferLock.Value = srcTransferLock.Value;
                         }
                     } else {
-                        if ((dstGroup.Value == localGroup.Value) || (dstFixed.Value == localFixed.Value)
-                            || (dstTransferLock.Value == localTransferLock.Value)
-                            || (dstFolder.InnerXml == localFolder.InnerXml)) {
-                            // dstとrepoの間に差がある
+                        if ((dstGroup.Value == localGroup.Value) && (dstFixed.Value == localFixed.Value)
+                            && (dstTransferLock.Value == localTransferLock.Value)
+                            && (dstFolder.InnerXml == localFolder.InnerXml)) {
+                            // dstとrepoの間に差がない
                             dstFolder.InnerXml = srcFolder.InnerXml;
                             dstGroup.Value = srcGroup.Value;
                             dstFixed.Value = srcFixed.Value;
@@ -729,11 +729,11 @@ namespace OptionManagement
                     dstValue.InnerText = srcValue.InnerText;
                 }
             } else {
-                if ((dstGroup.Value == localGroup.Value) || (dstFixed.Value == localFixed.Value) 
-                    || (dstTransferLock.Value == localTransferLock.Value)
-                    || (dstTransferValue.Value == localTransferValue.Value)
-                    || (dstValue.InnerText == localValue.InnerText)) {
-                    // dstとrepoの間に差がある
+                if ((dstGroup.Value == localGroup.Value) && (dstFixed.Value == localFixed.Value) 
+                    && (dstTransferLock.Value == localTransferLock.Value)
+                    && (dstTransferValue.Value == localTransferValue.Value)
+                    && (dstValue.InnerText == localValue.InnerText)) {
+                    // dstとrepoの間に差がない
                     dstGroup.Value = srcGroup.Value;
                     dstFixed.Value = srcFixed.Value;
                     dstTransferLock.Value = srcTransferLock.Value;
@@ -962,8 +962,8 @@ namespace OptionManagement
                         }
                     } else {
                         if ((dstTransferValue.Value == localTransferValue.Value)
-                            || (dstFolder.InnerXml == localFolder.InnerXml)) {
-                            // dstとrepoの間に差がある
+                            && (dstFolder.InnerXml == localFolder.InnerXml)) {
+                            // dstとrepoの間に差がない
                             dstFolder.InnerXml = srcFolder.InnerXml;
                             dstTransferValue.Value = srcTransferValue.Value;
                         }
@@ -1104,8 +1104,8 @@ namespace OptionManagement
                 }
             } else {
                 if ((dstTransferValue.Value == localTransferValue.Value) 
-                    || (dstNode.InnerXml == localNode.InnerXml)) {
-                    // dstとrepoの間に差がある
+                    && (dstNode.InnerXml == localNode.InnerXml)) {
+                    // dstとrepoの間に差がない
                     dstTransferValue.Value = srcTransferValue.Value;
                     dstNode.InnerXml = srcNode.InnerXml;
                 }
