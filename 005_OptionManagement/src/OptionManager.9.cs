@@ -183,7 +183,7 @@ namespace OptionManagement
 
                 if (!MergeConsumerDeviceFolderListByName(xpath, ref xmlDocDst, ref xmlDocSrc, ref xmlDocRepoLocal, isTerminate))
                 {
-                    return false;
+                    continue;
                 }
             }
 
