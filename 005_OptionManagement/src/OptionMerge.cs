@@ -252,7 +252,7 @@ namespace OptionManagement
         private static void ReplaceNode(string srcXPath, string destXPath, XmlDocument xdocSource, XmlDocument xdocDestination)
         {
             XmlNode xmDstNode = xdocDestination.SelectSingleNode(destXPath);
-            XmlNode xmSrcNode = xdocSource.SelectSingleNode(srcXPath);
+            XmlNode xmSrcNode = (xdocSource != null) ? xdocSource.SelectSingleNode(srcXPath) : null;
 
             if (xmDstNode == null || xmSrcNode == null)
             {
@@ -451,7 +451,7 @@ namespace OptionManagement
                         string str = string.Format("Not Found : {0}", xpath);
                         System.Reflection.MethodBase clm = System.Reflection.MethodBase.GetCurrentMethod();
                         iDssLog_.Error(clm.DeclaringType.Name, clm.Name, str);
-                        return;
+                        continue;
                     }
                     xnDest.InnerXml = xnSrc.InnerXml;
                 }
@@ -921,7 +921,7 @@ namespace OptionManagement
             xnParent.ReplaceChild(((XmlDocument)xnBackupDstIgnoreJEN).ImportNode(xmSrcNode, true), xnCurr);
 
             //foldar権限以外の他の引継ぎ
-            CopyOtherSuccession(UserManagementCategory.User, (UserType)clsDstOptMgr.uiModelType, clsDstOptMgr.OdDefaultData.XML, xdBackupDstIgnoreJEN, clsDstOptMgr.OdProfileData.XML, true, isReplace: true);
+            CopyOtherSuccession(UserManagementCategory.User, (UserType)clsDstOptMgr.uiModelType, (clsDstOptMgr.OdDefaultData != null) ? clsDstOptMgr.OdDefaultData.XML : null, xdBackupDstIgnoreJEN, clsDstOptMgr.OdProfileData.XML, true, isReplace: true);
             clsDstOptMgr.OdProfileData.XML = (XmlDocument)xnBackupDstIgnoreJEN; //入れ替わる前の情報で置き換え(ユーザー設定ファイル)
 
             if (clsSrcOptMgr != null)
