@@ -68,7 +68,7 @@ namespace OptionManagement
 		/// <returns>文書種別リスト</returns>
 		static private ArrayList GetDocumentTypeList( string Items )
 		{
-			string[] arr = Items.Split( ';' );
+			string[] arr = Items.Split( new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries );
 			return new ArrayList( arr );
 		}
 
