@@ -182,6 +182,7 @@ namespace OptionManagement
         }
         private int CompareNode(XmlNode xmlNode, string strXPath, XmlDocument xmlDoc)
         {
+            int iStep = strXPath.LastIndexOf('/');
             //Add "[@i="xxx"] to remove the problem.
             if (xmlNode.Attributes != null)
             {
@@ -189,7 +190,7 @@ namespace OptionManagement
                 {
                     if (xmlAttr.Name == "type" || xmlAttr.Name == "id" || xmlAttr.Name == "name")
                     {
-                        strXPath += "[@" + xmlAttr.Name + "='" + xmlAttr.Value + "']";
+                        strXPath += "[@" + xmlAttr.Name + "=" + XPathLiteral(xmlAttr.Value) + "]";
                     }
                 }
             }
@@ -197,8 +198,8 @@ namespace OptionManagement
             XmlNode xmlDocNode = xmlDoc.SelectSingleNode(strXPath);
             if (xmlDocNode == null)
             {
-                arrXPath.Add(strXPath);
-                return 0;
+                arrXPath.Add("/" + strXPath.Substring(iStep + 1));
+                return 1;
             }
             int iRet = 0;
             //if elements are equal return 0
@@ -375,8 +376,21 @@ namespace OptionManagement
             }
             catch (Exception)
             {
+                iRet = 1;
             }
             return iRet;
+        }
+        private static string XPathLiteral(string value)
+        {
+            if (value.IndexOf('\'') < 0)
+            {
+                return "'" + value + "'";
+            }
+            if (value.IndexOf('"') < 0)
+            {
+                return "\"" + value + "\"";
+            }
+            return "concat('" + value.Replace("'", "',\"'\",'") + "')";
         }
     }
 }

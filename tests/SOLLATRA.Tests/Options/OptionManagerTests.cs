@@ -282,6 +282,18 @@ namespace SOLLATRA.Tests.Options
 			Assert.Equal(0u, general.uiDeleteOption);
 			om.Terminate();
 		}
+
+		// Profiles that differ only in a keyed entry differ, and the entry is named by its path (the start merge runs on it).
+		[Fact]
+		public void CompareFindsAKeyedEntryMissingFromTheOtherProfile()
+		{
+			XmlDocument a = new XmlDocument(), b = new XmlDocument();
+			a.LoadXml("<Profile version='1'><List><Item id='1'/></List></Profile>");
+			b.LoadXml("<Profile version='1'><List><Item id='2'/></List></Profile>");
+			XmlComparer comparer = new XmlComparer();
+			Assert.Equal(1, comparer.Compare(a, b));
+			Assert.Equal(new object[] { "/Profile[@version='1']/List/Item[@id='1']" }, comparer.arrXPath.ToArray());
+		}
 	}
 }
 
