@@ -208,7 +208,7 @@ namespace OptionManagement
             double value = 0;
             //WSCPマネージメントの場合は、InvariantCulture
             System.Globalization.CultureInfo culture = this.isWebSCPManagement_ ? System.Globalization.CultureInfo.InvariantCulture : System.Globalization.CultureInfo.CurrentCulture;
-            if (false == double.TryParse(this.getValue(target), System.Globalization.NumberStyles.Number, culture, out value))
+            if (false == double.TryParse(this.getValue(target), System.Globalization.NumberStyles.Number | System.Globalization.NumberStyles.AllowExponent, culture, out value))
             {
                 return 0;
             }
