@@ -20,7 +20,7 @@ namespace SOLLATRA.FTP
 
             try
             {
-                RegistryKey regFtp = Registry.CurrentUser.OpenSubKey(cReg, false);
+                using (RegistryKey regFtp = Registry.CurrentUser.OpenSubKey(cReg, false))
                 if (regFtp != null)
                 {
                     nInterval = (int)(regFtp.GetValue(cIntervalReg));
@@ -44,7 +44,7 @@ namespace SOLLATRA.FTP
             int nTimes = 20;
             try
             {
-                RegistryKey regFtp = Registry.CurrentUser.OpenSubKey(cReg, false);
+                using (RegistryKey regFtp = Registry.CurrentUser.OpenSubKey(cReg, false))
                 if (regFtp != null)
                 {
                     nTimes = (int)(regFtp.GetValue(cTimesReg));
