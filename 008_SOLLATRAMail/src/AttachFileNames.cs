@@ -38,7 +38,7 @@ namespace SOLLATRA.Mail
 			{
 				str += filepath + ",";
 			}
-			str += "}}";
+			str += "}";
 			return str;
         }
         /// <summary>
