@@ -31,12 +31,12 @@ namespace SOLLATRA.Mail
         }
         public override string ToString()
         {
-			string str = "{{AttachFileNames:";
+			string str = "{RecvMailParamses:";
 			foreach(RecvMailParams recvparam in this)
 			{
 				str += recvparam + ",";
 			}
-			str += "}}";
+			str += "}";
 			return str;
         }
     }
