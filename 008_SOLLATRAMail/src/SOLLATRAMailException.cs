@@ -20,12 +20,14 @@ namespace SOLLATRA.Mail
         public SOLLATRAMailException(string message)
             : base(message)
         {
+            m_errMessage = message;
         }
 
 
         public SOLLATRAMailException(string message, Exception innerException)
             : base(message, innerException)
         {
+            m_errMessage = message;
         }
 
         /// <param name="eErr">[in] Err code</param>
