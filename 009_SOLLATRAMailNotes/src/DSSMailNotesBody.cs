@@ -183,6 +183,8 @@ namespace SOLLATRA.Mail.Notes
 				// ENOTESOSGetEnvironmentRegistry with the original as the cause.
 				objReg = Registry.LocalMachine.OpenSubKey(strKeyName);
 				strPath = (string)objReg.GetValue("Path");
+				if (strPath == null)
+					throw new InvalidOperationException("Path value not found under " + strKeyName);
 				strPath += "nnotes.dll";
 			}
 			catch (Exception expTmp)
