@@ -28,10 +28,9 @@ namespace SOLLATRA.Mail
         {
             try
             {
+                m_logger = LogManager.GetFileLogger(ComponentType.EmailFTP);
                 m_mailItem = mailItem;
                 m_outlookRecipients = new OutlookRecipients(mailItem.Recipients);
-
-                m_logger = LogManager.GetFileLogger(ComponentType.EmailFTP);
             }
             catch (Exception)
             {
