@@ -644,19 +644,18 @@ namespace Notification
                 // Workflowで参照可能になっているフォルダかどうかの判断
                 string enbaleLen = String.Empty;
                 string disableLen = String.Empty;
-                // Finds the longest enabled path and the longest disabled path that occur anywhere
-                // in this folder's normalized path. IndexOf is a substring test, not only a prefix
-                // test.
+                // Finds the longest enabled path and the longest disabled path that equal this
+                // folder's normalized path or are one of its parent directories.
                 foreach (string folder in enbaleFolders)
                 {
-                    if (folderName.IndexOf(folder) >= 0 && folder.Length > enbaleLen.Length)
+                    if ((folderName == folder || folderName.StartsWith(folder + Path.DirectorySeparatorChar, StringComparison.Ordinal)) && folder.Length > enbaleLen.Length)
                     {
                         enbaleLen = folder;
                     }
                 }
                 foreach (string folder in disableFolders)
                 {
-                    if (folderName.IndexOf(folder) >= 0 && folder.Length > disableLen.Length)
+                    if ((folderName == folder || folderName.StartsWith(folder + Path.DirectorySeparatorChar, StringComparison.Ordinal)) && folder.Length > disableLen.Length)
                     {
                         disableLen = folder;
                     }

@@ -223,6 +223,31 @@ namespace SOLLATRA.Tests.Notification
 		}
 
 		[Fact]
+		public void DmScanWatchesASubfolderNamedLikeTheStartOfADisabledFolder()
+		{
+			using (NotificationEnv env = new NotificationEnv())
+			{
+				env.Enable(DM, "FileName");
+				string sub = Path.Combine(env.Folder("AuthorInformation", 3), "sub");
+				Directory.CreateDirectory(sub);
+				env.Dictation(sub, "insub.dss", "Normal", "TypeWrite", "Finish", StringCheck.CheckVer3AuthorIDString(Environment.UserName, 0).resultCheckStr);
+				env.Set("/Profile/AuthorInformation/FolderDesign/FolderList/Folder[@type='4']/Attribultes/Path", sub.Remove(sub.Length - 1));
+				env.Set("/Profile/AuthorInformation/FolderDesign/FolderList/Folder[@type='4']/Attribultes/Enabled", "0");
+				env.SaveProfile();
+				object main = New("NotificationMain");
+				try
+				{
+					Call(main, "CheckCompletedDictation");
+					Assert.Equal(new[] { "insub.dss" }, Listed(Get(main, "windowDM")));
+				}
+				finally
+				{
+					Finish(main);
+				}
+			}
+		}
+
+		[Fact]
 		public void SettingsReloadSwitchesAndReTimesTheScans()
 		{
 			using (NotificationEnv env = new NotificationEnv())
