@@ -491,7 +491,7 @@ namespace Notification
             folderPath = folderPath.Trim();
             try
             {
-                // Normalized the same way as the enable and disable lists, so the substring checks
+                // Normalized the same way as the enable and disable lists, so the path checks
                 // compare like with like.
                 string checkPath = folderPath.ToLower().TrimEnd(Path.DirectorySeparatorChar);
 
@@ -500,9 +500,9 @@ namespace Notification
                 string disable = string.Empty;
                 foreach (string folder in enbaleFolders)
                 {
-                    // Keeps the longest listed path that occurs anywhere in checkPath, so the
-                    // deepest setting on the path wins.
-                    if ((checkPath.IndexOf(folder) >= 0) && (folder.Length > enable.Length))
+                    // Keeps the longest listed path that is checkPath or one of its ancestors, so
+                    // the deepest setting on the path wins.
+                    if (IsSameOrUnder(checkPath, folder) && (folder.Length > enable.Length))
                     {
                         enable = folder;
                     }
@@ -513,7 +513,7 @@ namespace Notification
                 // 7). A folder matching neither list is also kept, since 0 ≤ 0.
                 foreach (string folder in disableFolders)
                 {
-                    if ((checkPath.IndexOf(folder) >= 0) && (folder.Length > disable.Length))
+                    if (IsSameOrUnder(checkPath, folder) && (folder.Length > disable.Length))
                     {
                         disable = folder;
                     }
@@ -568,6 +568,12 @@ namespace Notification
             // Any exception, such as from an unreadable directory, is swallowed, and entries added
             // before it are still returned.
             return notifyFolders;
+        }
+
+        private static bool IsSameOrUnder(string path, string folder)
+        {
+            return (path == folder) ||
+                path.StartsWith(folder + Path.DirectorySeparatorChar, StringComparison.Ordinal);
         }
 
         protected override bool IsPhysicalFolder(uint type)

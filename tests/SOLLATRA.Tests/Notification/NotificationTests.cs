@@ -130,6 +130,9 @@ namespace SOLLATRA.Tests.Notification
 				env.Dictation(folder, "recorded.dss", "Normal", "TapeRecorder", "Finish");
 				env.Dictation(folder, "urgent.dss", "High", "TypeWrite", "None");
 				env.Dictation(sub, "insub.dss", "Normal", "TypeWrite", "None");
+				// an unwatched folder whose name begins that of "sub" leaves "sub" watched
+				env.Set("/Profile/TranscriptionInformation/FolderDesign/FolderList/Folder[@type='104']/Attribultes/Path", sub.Remove(sub.Length - 1));
+				env.Set("/Profile/TranscriptionInformation/FolderDesign/FolderList/Folder[@type='104']/Actions/Notifiacation", "0");
 				env.SaveProfile();
 
 				object main = New("NotificationMain");
