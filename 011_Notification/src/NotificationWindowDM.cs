@@ -23,6 +23,7 @@ namespace Notification
 			// what the base window displays.
 			Icon icon = new Icon(global::Notification.Properties.Resources.Icon_DM, 32, 32);
 			this.PictureBoxIconImage = icon.ToBitmap();
+			icon.Dispose();
 		}
 
 		/// <summary>
