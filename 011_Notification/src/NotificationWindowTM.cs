@@ -21,8 +21,10 @@ namespace Notification
 		{
 			// The 32x32 size picks that image out of the resource icon, and the bitmap copy is
 			// what the base window displays.
-			Icon icon = new Icon(global::Notification.Properties.Resources.Icon_TM, 32, 32);
-			this.PictureBoxIconImage = icon.ToBitmap();
+			using (Icon icon = new Icon(global::Notification.Properties.Resources.Icon_TM, 32, 32))
+			{
+				this.PictureBoxIconImage = icon.ToBitmap();
+			}
 		}
 
 		/// <summary>
