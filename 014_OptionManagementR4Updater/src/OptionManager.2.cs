@@ -400,6 +400,7 @@ public Return SetSystemInfo(OdSystemInfo clsObj)
             return Return.retError;
 
         regKeyRepository.SetValue(cstrRegValPath, clsObj.strRepository);
+        regKeyRepository.Close();
       }
       else
       {
@@ -408,6 +409,7 @@ public Return SetSystemInfo(OdSystemInfo clsObj)
           if(hklm_RegDSSPlayerProInstallRepository != null)
           {
             hklm_RegDSSPlayerProInstallRepository.SetValue(cstrRegValPath, clsObj.strRepository);
+            hklm_RegDSSPlayerProInstallRepository.Close();
           }
 
           // エディタ等の横走り筐体の場合は、DSSOLEのレジストリを変更
@@ -417,6 +419,7 @@ public Return SetSystemInfo(OdSystemInfo clsObj)
               return Return.retError;
           }
           hkcu_RegKeyDSSOLE.SetValue(cstrRegValOLEType, clsObj.uiOLE, RegistryValueKind.DWord);
+          hkcu_RegKeyDSSOLE.Close();
       }
 
       iDssLog_.Debug(cstrClassNameOptionManager, cstrMethodNameSetSystemInfo, cstrInfoMethodEnd);
@@ -680,7 +683,6 @@ public bool Dir2Alias(string strDirPath, out string strAliasPath)
         iMatchCount = clsItem.Value.ToString().Length;
         strConvertTarget = clsItem.Value.ToString();
         strAliasPath = clsItem.Key.ToString();
-        break;
       }
     }
 
