@@ -205,7 +205,8 @@ namespace OptionManagementR4Updater
 
             try
             {
-                RegistryKey dssRegDptInstallMode_ = Registry.LocalMachine.OpenSubKey(cstrRegKeyDSSPlayerProInstall);
+                using (RegistryKey dssRegDptInstallMode_ = Registry.LocalMachine.OpenSubKey(cstrRegKeyDSSPlayerProInstall))
+                {
 
                 if (dssRegDptInstallMode_ == null)
                 {
@@ -245,6 +246,7 @@ namespace OptionManagementR4Updater
                 iDssLog_.Debug(cstrClassNameOptionManager, cstrMethodNameGetSystemManagementType, cstrInfoMethodEnd);
 
                 return true;
+                }
             }
             catch (Exception)
             {
@@ -295,6 +297,7 @@ namespace OptionManagementR4Updater
                 }
 
                 string strConfigDirPath = (string)RegDefaultConfig.GetValue(cstrRegValPath);
+                RegDefaultConfig.Close();
                 if (string.IsNullOrEmpty(strConfigDirPath))
                 {
                     return string.Empty;
@@ -416,6 +419,7 @@ namespace OptionManagementR4Updater
                 
 
                 string strConfigDirPath = (string)RegCustomConfig.GetValue(cstrRegValPath);
+                RegCustomConfig.Close();
                 if (string.IsNullOrEmpty(strConfigDirPath))
                 {
                     return string.Empty;
@@ -504,6 +508,7 @@ namespace OptionManagementR4Updater
                 
 
                 string strConfigDirPath = (string)RegDefaultConfig.GetValue(cstrRegValPath);
+                RegDefaultConfig.Close();
                 if (string.IsNullOrEmpty(strConfigDirPath))
                 {
                     return string.Empty;
@@ -647,7 +652,7 @@ namespace OptionManagementR4Updater
            
             if (CheckPathIsUnc(sb.ToString()))
             {
-               uncPath = sb.ToString().TrimEnd('\\');
+               uncPath = (sb.ToString().TrimEnd('\\') + path.Substring(2)).TrimEnd('\\');
                uncPath += '\\'; 
                 return true;
             }
@@ -774,10 +779,10 @@ namespace OptionManagementR4Updater
 
             strRepositoryConfigPath = string.Empty;
 
+            RegistryKey dssRegReselect = null;
             try
             {
                 // レジストリよりリポジトリの再配置パスを取得 //
-                RegistryKey dssRegReselect = null;
                 try
                 {
                     dssRegReselect = Registry.LocalMachine.OpenSubKey(cstrRegKeyDSSPlayerProInstallRepository, true);
@@ -901,7 +906,7 @@ namespace OptionManagementR4Updater
                 writeOpenFileSuccess = WriteCheck(strRepositoryConfigFilePath);
                 if (!writeOpenFileSuccess)
                 {
-                    repositoryWriteEnabled = true;
+                    repositoryWriteEnabled = false;
                 }
 
                 // 指定されたスキーマの有無を取得する //
@@ -957,6 +962,13 @@ namespace OptionManagementR4Updater
             {
                 iDssLog_.Error(cstrClassNameOptionManager, cstrMethodNameGetRepositoryConfigFilePath, cstrFatalRegistry, ex);
                 return false;
+            }
+            finally
+            {
+                if (dssRegReselect != null)
+                {
+                    dssRegReselect.Close();
+                }
             }
         }
 
