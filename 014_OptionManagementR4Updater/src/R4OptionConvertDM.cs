@@ -210,13 +210,16 @@ namespace OptionManagementR4Updater
 			object val = rk.GetValue("DownloadFolderSpecify");
 			if (val == null)
 			{
+				rk.Close();
 				return;
 			}
 			if ((int)val != 1)
 			{
+				rk.Close();
 				return;
 			}
 			val = rk.GetValue("DownloadFolderName");
+			rk.Close();
 			if (val == null)
 			{
 				return;
@@ -439,7 +442,9 @@ namespace OptionManagementR4Updater
 						{
 							val = rkPriset.GetValue("AutoSend");
 							SetValue(ref bAutoDownloadSend, val, "AutoSend");
+							rkPriset.Close();
 						}
+						rk.Close();
 					}
 					
 					rk = CommonRegKey.OpenSubKey(RegkeyMailFtpMailProfile, false);
@@ -471,6 +476,7 @@ namespace OptionManagementR4Updater
 								}
 							}
 						}
+						rk.Close();
 					}
 				}
 				else
@@ -552,11 +558,14 @@ namespace OptionManagementR4Updater
 													SetSendInfoToFolder( ref folderDesign, sendInfo);
 												}
 											}
+											rkPriset.Close();
 										}
+										rk.Close();
 									}
 								}
 							}
 						}
+						rkMail.Close();
 					}
 				}
 			}
@@ -580,12 +589,14 @@ namespace OptionManagementR4Updater
 			if( rkMail != null )
 			{
 				GetSendInfoMail( rkMail, mailType, ref sendInfo );
+				rkMail.Close();
 			}
 
 			rkMail = rk.OpenSubKey( keyFtp );
 			if( rkMail != null )
 			{
 				GetFtp( rkMail, out sendInfo.ftpReceiverList );
+				rkMail.Close();
 			}
 		}
 
@@ -709,6 +720,7 @@ namespace OptionManagementR4Updater
 					WriteLogMessage( "DEBUG_INFO" );
 				}
 			}
+			rk.Close();
 			WriteLogMessageEnd();
 			return 0;
 		}
@@ -746,6 +758,7 @@ namespace OptionManagementR4Updater
 					WriteLogMessage( "DEBUG_INFO" );
 				}
 			}
+			rk.Close();
 			WriteLogMessageEnd();
 			return 0;
 		}
@@ -901,11 +914,13 @@ namespace OptionManagementR4Updater
 					workflowReceive.documentExtList.Add(elemExtsion);
 					WriteLogMessage( "DEBUG_INFO" );
 				}
+				subRk.Close();
 			}
 			else
 			{
 				WriteLogMessageNoRegKey("Type");
 			}
+			rk.Close();
 			WriteLogMessageEnd();
 			return 0;
 		}
@@ -965,11 +980,13 @@ namespace OptionManagementR4Updater
 
 					WriteLogMessage( "拡張子を登録" );
 				}
+				subRk.Close();
 			}
 			else
 			{
 				WriteLogMessageNoRegKey( "Type" );
 			}
+			rk.Close();
 			WriteLogMessageEnd();
 			return 0;
 		}
@@ -1015,6 +1032,7 @@ namespace OptionManagementR4Updater
 
 			val = rk.GetValue("SendReceiveTime", 1);
 			mailFtpSendReceive.receiveInterval = (int)val;
+			rk.Close();
 			WriteLogMessageEnd();
 			return 0;
 		}
