@@ -418,6 +418,7 @@ namespace OptionManagementR4Updater
             extList4.enable = (int)obj;
             workflowReceive.dictationExtList.Add(extList4);
 
+            regkey.Close();
             WriteLogMessageEnd();
             return 0;
         }
@@ -453,6 +454,7 @@ namespace OptionManagementR4Updater
 
             obj = regkey.GetValue("SoundFilePath", "Notify.wav");// SoundFilePath
             workflowNotification.soundFile = (string)obj;
+            regkey.Close();
             WriteLogMessageEnd();
             return 0;
         }
@@ -496,8 +498,17 @@ namespace OptionManagementR4Updater
             RegistryKey regkeyWord = null;
             regkeyWord = regkey.OpenSubKey("Word", false);
             RegistryKey regkeyWordSoft = null;
-            regkeyWordSoft = regkeyWord.OpenSubKey(strWordSoft);
-            obj = regkeyWordSoft.GetValue("FilePath");
+            if (regkeyWord != null)
+            {
+                regkeyWordSoft = regkeyWord.OpenSubKey(strWordSoft);
+                regkeyWord.Close();
+            }
+            obj = null;
+            if (regkeyWordSoft != null)
+            {
+                obj = regkeyWordSoft.GetValue("FilePath");
+                regkeyWordSoft.Close();
+            }
 
             if ((nControl == 1) || (nWordSoftEnable ==  1))
             {
@@ -532,7 +543,7 @@ namespace OptionManagementR4Updater
             RegistryKey regkeyTemplate;
             object objTemplate = null;
             regkeyTemplate = regkey.OpenSubKey("Template");
-            objTemplate = regkeyTemplate.GetValue("EntryCount", 0);
+            objTemplate = (regkeyTemplate != null) ? regkeyTemplate.GetValue("EntryCount", 0) : 0;
             int templateEntryCount = (int)objTemplate;
             WriteLogMessage("DEBUG_INFO");
             if (templateEntryCount > 0)
@@ -566,6 +577,11 @@ namespace OptionManagementR4Updater
                 WriteLogMessage("DEBUG_INFO");
             }
 
+            if (regkeyTemplate != null)
+            {
+                regkeyTemplate.Close();
+            }
+            regkey.Close();
             WriteLogMessageEnd();
             return 0;
         }
@@ -600,6 +616,7 @@ namespace OptionManagementR4Updater
             obj = regkey.GetValue("SendTime", 480);
             mailFtpSendReceive.sendInterval = (int)obj;
 
+            regkey.Close();
             regkey = CommonRegKey.OpenSubKey(RegkeyReceive, false);
             if (regkey == null)
             {
@@ -613,6 +630,7 @@ namespace OptionManagementR4Updater
 
             obj = regkey.GetValue("ReceiveTime", 10);
             mailFtpSendReceive.receiveInterval = (int)obj;
+            regkey.Close();
             WriteLogMessageEnd();
             return 0;
         }

@@ -180,6 +180,20 @@ namespace SOLLATRA.Tests.R4Updater
 		}
 
 		[Fact]
+		public void TranscriptionWithoutWordOrTemplateKeysConvertsTheLaterOptions()
+		{
+			WriteR4(TM, 25);
+			Set(Registry.CurrentUser, TM + @"\DownLoad\Documents", "SendTime", 30);
+
+			OptionManager manager = StartTranscription();
+			CfgMfSendReceive sendReceive;
+			manager.GetCfgMfSendReceive(out sendReceive);
+			manager.Terminate();
+
+			Assert.Equal(30u, sendReceive.uiSendIntervalInterval);
+		}
+
+		[Fact]
 		public void LockedOptionsKeepTheProfileValue()
 		{
 			OptionManager plain = new OptionManager();
