@@ -553,7 +553,7 @@ namespace OptionManagementR4Updater
 				else
 				{
 					this.WriteLogMessage("InstallMode取得失敗");
-
+					rkInstall.Close();
 				}
 				//lint +e534
 			}
@@ -890,14 +890,17 @@ namespace OptionManagementR4Updater
 					if (rKey == null)
 					{
 						rKey = Registry.CurrentUser.OpenSubKey("SOFTWARE", true);
-						rKey.CreateSubKey("Minoza");
+						rKey.CreateSubKey("Minoza").Close();
+						rKey.Close();
 						rKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Minoza", true);
 					}
-					rKey.CreateSubKey("ODMSR6");
+					rKey.CreateSubKey("ODMSR6").Close();
+					rKey.Close();
 					rKey = Registry.CurrentUser.OpenSubKey(RegkeyRegHome, true);
 				}
 
-				rKey.CreateSubKey("R4OptionApply");
+				rKey.CreateSubKey("R4OptionApply").Close();
+				rKey.Close();
 				rKey = Registry.CurrentUser.OpenSubKey(RegkeyR4OptionApply, true);
 				rKey.SetValue("TranscriptionModule", 0);
 				rKey.SetValue("DictationModule", 0);
@@ -924,6 +927,7 @@ namespace OptionManagementR4Updater
 				applyFlag = (int)ojt;
 				this.WriteLogMessage("DictationModule");
 			}
+			rKey.Close();
 
 			// チェック
 			if (applyFlag == 0)
@@ -1133,6 +1137,7 @@ namespace OptionManagementR4Updater
 				rKey.SetValue("DictationModule", 1);
 				this.WriteLogMessage("DictationModule = 1");
 			}
+			rKey.Close();
 
 			if (this.R5configManagMode == 1)
 			{
@@ -1229,12 +1234,14 @@ namespace OptionManagementR4Updater
 					// lint +e534
 					this.mailFtpPopSmtpAddress.mailAddressList.Add(wkAddressMail);
 					this.WriteLogMessage("DEBUG_INFO30");
+					rKeyChild.Close();
 				}
 				else
 				{
 					this.WriteLogMessageNoRegKey(keyString);
 				}
 			}
+			rKey.Close();
 
 			this.WriteLogMessageEnd();
 			return 0;
@@ -2048,6 +2055,7 @@ namespace OptionManagementR4Updater
 					}
 					// lint +e534
 					this.mailFtpEmail.profileList.Add(wkMailProfile);
+					rkMail.Close();
 					this.WriteLogMessage("DEBUG_INFO");
 				}
 				//lint -e527 close...
@@ -2227,6 +2235,7 @@ namespace OptionManagementR4Updater
 				//lint +e527+e715
 			}
 
+			rKey.Close();
 			int infoID = 1;
 
 			//Address\FTP -> ProfileName までの情報を取得
@@ -2245,7 +2254,6 @@ namespace OptionManagementR4Updater
 
 					if (rkFtpProfile == null)
 					{
-						rKey.Close();
 						this.WriteLogMessageNoRegKey(sftpProfileNames);
 					}
 					else
@@ -2800,6 +2808,7 @@ namespace OptionManagementR4Updater
 			}
 			// debug
 			this.WriteLogMessage("DEBUG_INFO0100");
+			rKey.Close();
 
 
 			rKey = this.CommonRegKey.OpenSubKey(this.RegkeyReceiveRule, false);
@@ -2813,6 +2822,7 @@ namespace OptionManagementR4Updater
 
 			this.GetRuleMailList(mailType, rKey, ref this.workflowRouting);
 			this.GetRuleFtpList(mailType, rKey, ref this.workflowRouting);
+			rKey.Close();
 
 			this.WriteLogMessageEnd();
 			return 0;
@@ -3066,6 +3076,7 @@ namespace OptionManagementR4Updater
 			{
 				_index = i + 1;
 
+				mailTargetInfo = new TargetInfo();
 				strDisplayName = string.Format("DisplayName{0:000}", _index);
 				value = rkMAPITo.GetValue(strDisplayName);
 				if (this.SetValue(ref mailTargetInfo.displayName, value, strDisplayName))
@@ -3273,6 +3284,7 @@ namespace OptionManagementR4Updater
 			}
 
 			RegistryKey rkDisplayName = rkAddresEmail.OpenSubKey(keyDisplayName, false);
+			rkAddresEmail.Close();
 			if (rkDisplayName == null)
 			{
 				this.WriteLogMessageNoRegKey(keyDisplayName);
@@ -3282,6 +3294,7 @@ namespace OptionManagementR4Updater
 
 			Object ojt = rkDisplayName.GetValue("Address");
 			this.SetValue(ref address, ojt, "Address");
+			rkDisplayName.Close();
 
 			return 0;
 		}
