@@ -1575,7 +1575,13 @@ namespace OptionManagementR4Updater
             to.strName = from.displayName;
 
             // リネームテーブルを元に、更新したNameからプロファイル名を取得する
-            string nameTag = nameTableListFtp[from.displayName];
+            string nameTag;
+            if (!nameTableListFtp.TryGetValue(from.displayName, out nameTag))
+            {
+                // リネームテーブルに無い場合は、プロファイル未割り当てとする
+                to.uiProfile = 0;
+                return;
+            }
 
             // FTPプロファイル名から、プロファイルIDに変換する
             uint profileId = cacheOption.GetCfgMfFTPProfileNameToId(nameTag);
