@@ -257,7 +257,7 @@ namespace OptionManagement
                     }
                     if (bAttrMatch == true)
                     {
-                        strAttrPath += @"[@" + xAttrNode.Name + @"='" + xAttrNode.Value + @"']";
+                        strAttrPath += @"[@" + xAttrNode.Name + @"=" + XPathLiteral(xAttrNode.Value) + @"]";
                     }
                     else
                     {
@@ -348,8 +348,7 @@ namespace OptionManagement
                                         bFirst = false;
                                     }
                                     sbNodeText.Append(@"@"); sbNodeText.Append(xmlAttrNode.Name);
-                                    sbNodeText.Append(@"='"); sbNodeText.Append(xmlAttrNode.Value);
-                                    sbNodeText.Append(@"'");
+                                    sbNodeText.Append(@"="); sbNodeText.Append(XPathLiteral(xmlAttrNode.Value));
                                 }
                                 sbNodeText.Append(@"]");
                                 arrXPath.Add(strAttrPath + sbNodeText.ToString());
