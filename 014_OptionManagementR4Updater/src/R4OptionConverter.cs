@@ -3841,6 +3841,7 @@ namespace OptionManagementR4Updater
 			}
 
 			RegistryKey rkDisplayName = rkAddresFTP.OpenSubKey(keyDisplayName, false);
+			rkAddresFTP.Close();
 			if (rkDisplayName == null)
 			{
 				this.WriteLogMessageNoRegKey(keyDisplayName);
@@ -3850,6 +3851,7 @@ namespace OptionManagementR4Updater
 
 			Object ojt = rkDisplayName.GetValue("FTPAddress");
 			this.SetValue(ref address, ojt, "FTPAddress");
+			rkDisplayName.Close();
 			return 0;
 		}
 
