@@ -505,7 +505,6 @@ namespace OptionManagement
                     //残りの文字列
                     tmpDirPath = odDic.Value.ToString();
                     strAliasPath = odDic.Key.ToString();
-                    break;
                 }
             }
 

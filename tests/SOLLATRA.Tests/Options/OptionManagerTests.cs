@@ -200,7 +200,6 @@ namespace SOLLATRA.Tests.Options
 				Assert.True(om.Dir2Alias(dir, out alias));
 				Assert.StartsWith("[", alias);
 				Assert.True(om.Alias2Dir(alias, out back));
-				// the same folder: a home under the temp folder (as test.sh makes it) comes back as [TempFolder] + "\\" + rest
 				Assert.Equal(dir.Replace('\\', '/'), back.Replace('\\', '/').Replace("//", "/"));
 				Assert.False(om.Alias2Dir(@"[NoSuchFolder]x", out dir));
 			}
