@@ -205,7 +205,7 @@ namespace OptionManagement
 #endif
             if (CheckPathIsUnc(sb.ToString()))
             {
-                uncPath = sb.ToString().TrimEnd(new char[]{ '\\'});
+                uncPath = (sb.ToString().TrimEnd(new char[]{ '\\'}) + path.Substring(2)).TrimEnd(new char[]{ '\\'});
                 uncPath = uncPath + '\\';
                 return (true);
             }
