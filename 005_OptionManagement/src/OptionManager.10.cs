@@ -963,10 +963,11 @@ namespace OptionManagement
 
             emSysMgt = SystemManagementType.None;
 
+            RegistryKey regKey = null;
             try
             {
                 // 共通のインストールレジストリ
-                RegistryKey regKey
+                regKey
                     = Registry.LocalMachine.OpenSubKey(cstrRegKeyDSSPlayerProInstall);
 
                 if (regKey == null)
@@ -1025,6 +1026,13 @@ namespace OptionManagement
 
                 return false;
             }
+            finally
+            {
+                if (regKey != null)
+                {
+                    regKey.Close();
+                }
+            }
         }
 
         #endregion
@@ -1065,6 +1073,7 @@ namespace OptionManagement
                 }
 
                 string installPath = (string)regKey.GetValue(cstrRegValPath);
+                regKey.Close();
 
                 if (String.IsNullOrEmpty(installPath))
                 {
@@ -1184,6 +1193,7 @@ namespace OptionManagement
                 }                
 
                 string installPath = (string)regKey.GetValue(cstrRegValPath);
+                regKey.Close();
 
                 if (String.IsNullOrEmpty(installPath))
                 {
