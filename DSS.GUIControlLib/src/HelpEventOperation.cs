@@ -78,7 +78,7 @@ namespace DSS.GUIControlLib
 
 		public void UpdatesDeviceFirmware()
 		{
-			throw new NotImplementedException("UpdatesDeviceFirmware: issue 14 (help)");
+			throw new NotImplementedException("UpdatesDeviceFirmware");
 		}
 
 		/// <summary>
