@@ -29,7 +29,7 @@ namespace SOLLATRA.App.DictationModule
                 bool optionEnabled = CommonMethods.IsOptionDisable(); //オプションチェック
                 CfgMnPermission optionData = null;
                 // ライセンスチェック
-                ((IOptionManager)optionManager).GetCfgMnPermission(out optionData);
+                optionManager.GetCfgMnPermission(out optionData);
                 int dsmReg = (int)optionData.uiPermissionEnabled;
 
                 if ((dsmReg == 0) || optionEnabled)

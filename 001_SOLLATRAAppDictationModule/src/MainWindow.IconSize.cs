@@ -59,7 +59,7 @@ namespace SOLLATRA.App.DictationModule
 
             //オブジェクト取得：起動アプリケーションフラグとステータス
             CfgApplicationStatus otherStsData = null;
-            ((IOptionManager)optionManager).GetCfgApplicationStatus(out otherStsData);
+            optionManager.GetCfgApplicationStatus(out otherStsData);
             if (otherStsData == null)
             {
                 return wizardHelpRequested;

@@ -183,13 +183,13 @@ namespace SOLLATRA.App.DictationModule
             UInt32 profileId = OptionOtherData.uiSendViaEmailProfile;
 
             CfgMfEmailProfile cfg = null;
-            ((IOptionManager)this.optionManager).GetCfgMfEmailProfile(profileId, out cfg);
+            this.optionManager.GetCfgMfEmailProfile(profileId, out cfg);
 
             bool isDefaultUnset = false;
             if (cfg == null)
             {
                 ArrayList list = null;
-                ((IOptionManager)this.optionManager).GetCfgMfEmailProfileList(out list);
+                this.optionManager.GetCfgMfEmailProfileList(out list);
                 if (list == null || list.Count < 1)
                 {
                     isDefaultUnset = true;
@@ -209,8 +209,8 @@ namespace SOLLATRA.App.DictationModule
 
                 if (isDefaultUnset && this.submitForEmailMenuItem.DropDown.Items.Count > 0)
                 {
-                    profileId = ((IOptionManager)this.optionManager).GetCfgMfEmailProfileNameToId(this.submitForEmailMenuItem.DropDown.Items[0].Text);
-                    ((IOptionManager)this.optionManager).GetCfgMfEmailProfile(profileId, out cfg);
+                    profileId = this.optionManager.GetCfgMfEmailProfileNameToId(this.submitForEmailMenuItem.DropDown.Items[0].Text);
+                    this.optionManager.GetCfgMfEmailProfile(profileId, out cfg);
                 }
             }
 

@@ -217,7 +217,7 @@ namespace DSS.GUIControlLib
 		public CfgDvDevice GetCfgDevice(string name)
 		{
 			CfgDvDevice device;
-			((IOptionManager)optionManager).GetCfgDvDevice(name, out device);
+			optionManager.GetCfgDvDevice(name, out device);
 			return device;
 		}
 	}

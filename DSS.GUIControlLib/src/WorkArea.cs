@@ -205,7 +205,7 @@ namespace DSS.GUIControlLib
 			ArrayList folders = null;
 			if (manager != null && manager.OptionManager != null)
 			{
-				((IOptionManager)manager.OptionManager).GetCfgFdFolderList(out folders);
+				manager.OptionManager.GetCfgFdFolderList(out folders);
 			}
 			DictationTreeObj.Tree.LoadFolders(folders);
 			DeviceTreeObj.Tree.LoadDevices();

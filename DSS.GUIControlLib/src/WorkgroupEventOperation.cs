@@ -57,7 +57,7 @@ namespace DSS.GUIControlLib
 		{
 			OptionManager manager = UtilDataManager.GetInstance().OptionManager;
 			CfgMnWorkgroup workgroup;
-			((IOptionManager)manager).GetCfgMnWorkgroup(out workgroup);
+			manager.GetCfgMnWorkgroup(out workgroup);
 			uint port;
 			using (InputForm form = new InputForm("Change License Server"))
 			{

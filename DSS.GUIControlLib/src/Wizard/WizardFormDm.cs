@@ -34,7 +34,7 @@ namespace DSS.GUIControlLib.Wizard
 		private static CfgFdFolder[] ReadFolders(OptionManager manager)
 		{
 			ArrayList list;
-			if (((IOptionManager)manager).GetCfgFdFolderList(out list) != Return.retSuccess)
+			if (manager.GetCfgFdFolderList(out list) != Return.retSuccess)
 			{
 				return new CfgFdFolder[0];
 			}
@@ -64,7 +64,7 @@ namespace DSS.GUIControlLib.Wizard
 				optionManager.SetCfgFdFolder(folders[i]);
 			}
 			CfgApplicationStatus status;
-			((IOptionManager)optionManager).GetCfgApplicationStatus(out status);
+			optionManager.GetCfgApplicationStatus(out status);
 			if (status != null)
 			{
 				status.uiStartupWizard = 0;

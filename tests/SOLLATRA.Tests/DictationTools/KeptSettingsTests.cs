@@ -54,7 +54,7 @@ namespace SOLLATRA.Tests.DictationTools
 				d.Area.FolderEvent.RenameFolder();
 			}
 			Restart();
-			Assert.Equal(Return.retSuccess, ((IOptionManager)Options).GetCfgFdFolder(made, out kept));
+			Assert.Equal(Return.retSuccess, Options.GetCfgFdFolder(made, out kept));
 			Assert.Equal("Memos", kept.strName);
 			using (Desk d = new Desk())
 			{
@@ -63,7 +63,7 @@ namespace SOLLATRA.Tests.DictationTools
 				d.Area.FolderEvent.RemoveFolder();
 			}
 			Restart();
-			Assert.NotEqual(Return.retSuccess, ((IOptionManager)Options).GetCfgFdFolder(made, out kept));
+			Assert.NotEqual(Return.retSuccess, Options.GetCfgFdFolder(made, out kept));
 		}
 
 		// A folder's own e-mail and FTP profiles (and those of the alternative sending) are kept.
@@ -71,14 +71,14 @@ namespace SOLLATRA.Tests.DictationTools
 		public void FolderTransferProfilesAreKept()
 		{
 			CfgFdFolder folder;
-			((IOptionManager)Options).GetCfgFdFolder((uint)FolderType.Level_1, out folder);
+			Options.GetCfgFdFolder((uint)FolderType.Level_1, out folder);
 			folder.clsAutoMail.uiMailProfile = 2;
 			folder.clsAlternativeAutoMail.uiMailProfile = 3;
 			folder.clsAutoFTP.uiFTPProfile = 4;
 			folder.clsAlternativeAutoFTP.uiFTPProfile = 5;
 			Assert.Equal(Return.retSuccess, Options.SetCfgFdFolder(folder));
 			Restart();
-			((IOptionManager)Options).GetCfgFdFolder((uint)FolderType.Level_1, out folder);
+			Options.GetCfgFdFolder((uint)FolderType.Level_1, out folder);
 			Assert.Equal(new uint[] { 2, 3, 4, 5 }, new[] { folder.clsAutoMail.uiMailProfile, folder.clsAlternativeAutoMail.uiMailProfile,
 				folder.clsAutoFTP.uiFTPProfile, folder.clsAlternativeAutoFTP.uiFTPProfile });
 			folder.clsAutoMail.uiMailProfile = folder.clsAlternativeAutoMail.uiMailProfile = folder.clsAutoFTP.uiFTPProfile = folder.clsAlternativeAutoFTP.uiFTPProfile = 0;

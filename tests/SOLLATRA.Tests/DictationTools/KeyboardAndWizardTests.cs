@@ -98,12 +98,12 @@ namespace SOLLATRA.Tests.DictationTools
 		public void SetupWizardKeepsFoldersAndMarksItDone()
 		{
 			ArrayList before;
-			((IOptionManager)Options).GetCfgFdFolderList(out before);
+			Options.GetCfgFdFolderList(out before);
 			CfgFdFolder first = before.Cast<CfgFdFolder>().First(f => !string.IsNullOrEmpty(f.strPath));
 			string oldPath = first.strPath;
 			string newPath = Path.Combine(Path.GetTempPath(), "wizard-" + Guid.NewGuid().ToString("N"));
 			CfgApplicationStatus status;
-			((IOptionManager)Options).GetCfgApplicationStatus(out status);
+			Options.GetCfgApplicationStatus(out status);
 			uint oldWizard = status.uiStartupWizard;
 			try
 			{
@@ -117,14 +117,14 @@ namespace SOLLATRA.Tests.DictationTools
 				CfgFdFolder after;
 				Options.GetCfgFdFolder(first.uiType, out after);
 				Assert.Equal(newPath, after.strPath);
-				((IOptionManager)Options).GetCfgApplicationStatus(out status);
+				Options.GetCfgApplicationStatus(out status);
 				Assert.Equal(0u, status.uiStartupWizard);
 			}
 			finally
 			{
 				first.strPath = oldPath;
 				Options.SetCfgFdFolder(first);
-				((IOptionManager)Options).GetCfgApplicationStatus(out status);
+				Options.GetCfgApplicationStatus(out status);
 				status.uiStartupWizard = oldWizard;
 				Options.SetCfgApplicationStatus(status);
 			}

@@ -100,9 +100,9 @@ namespace SOLLATRA.Tests.DictationTools
 					w.ToolsEvent.Options();
 					Assert.True(refreshed);
 				}
-				id = ((IOptionManager)Options).GetCfgMfEmailProfileNameToId("Office mail");
+				id = Options.GetCfgMfEmailProfileNameToId("Office mail");
 				CfgMfEmailProfile profile;
-				((IOptionManager)Options).GetCfgMfEmailProfile(id, out profile);
+				Options.GetCfgMfEmailProfile(id, out profile);
 				Assert.Equal("author@example.com", profile.strAddress);
 				Assert.Equal("127.0.0.1", profile.strServerInformationOutgoing);
 				Assert.Equal(2525u, profile.clsDetail.uiPortSettingSMTPPort);
@@ -120,7 +120,7 @@ namespace SOLLATRA.Tests.DictationTools
 		public void ChangeLicenseServerKeepsTheServerAndTheLicenceIsStillRefused()
 		{
 			CfgMnWorkgroup old;
-			((IOptionManager)Options).GetCfgMnWorkgroup(out old);
+			Options.GetCfgMnWorkgroup(out old);
 			string oldAddress = old.strLicenseServerAddress;
 			uint oldPort = old.uiLicenseServerPort;
 			bool hadKey;
@@ -139,7 +139,7 @@ namespace SOLLATRA.Tests.DictationTools
 					w.WorkGroupEvent.ChangeLicenseServer();
 
 					CfgMnWorkgroup now;
-					((IOptionManager)Options).GetCfgMnWorkgroup(out now);
+					Options.GetCfgMnWorkgroup(out now);
 					Assert.Equal("127.0.0.1", now.strLicenseServerAddress);
 					Assert.Equal(27001u, now.uiLicenseServerPort);
 					Assert.Equal("127.0.0.1", CommonMethods.GetRegistryString(RegistryHive.LocalMachine, LicenseManagerKey, "Address"));
@@ -151,7 +151,7 @@ namespace SOLLATRA.Tests.DictationTools
 			{
 				CommonMethods.LicenseType = oldType;
 				CfgMnWorkgroup back;
-				((IOptionManager)Options).GetCfgMnWorkgroup(out back);
+				Options.GetCfgMnWorkgroup(out back);
 				back.strLicenseServerAddress = oldAddress;
 				back.uiLicenseServerPort = oldPort;
 				Options.SetCfgMnWorkgroup(back);
