@@ -368,8 +368,7 @@ namespace SOLLATRA.Mail.Notes
 		/// <param name="fileItem">FileNameの添付ファイルをFilePathに保存する</param>
 		public void Recvfile(RecvMailParams message, ref RecvMailFile fileItem)
 		{
-			DssMailNotesServerStatus serverStatus = m_notesServer;
-			void* hNote = OpenNote(serverStatus.hMailFileDB, (uint)message.nMessageID);
+			void* hNote = OpenNote(m_notesServer.hMailFileDB, (uint)message.nMessageID);
 			try
 			{
 				sbyte* buff = stackalloc sbyte[MAXPATH];
