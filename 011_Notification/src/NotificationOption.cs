@@ -109,6 +109,13 @@ namespace Notification
         }
 
         protected abstract bool IsPhysicalFolder(uint type);
+
+        // Whether a normalized folder path is the listed folder or lies below it.
+        protected static bool IsSameOrUnder(string path, string folder)
+        {
+            return (path == folder) ||
+                path.StartsWith(folder + System.IO.Path.DirectorySeparatorChar, System.StringComparison.Ordinal);
+        }
         #endregion
     }
 }

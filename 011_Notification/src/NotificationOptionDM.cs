@@ -648,14 +648,14 @@ namespace Notification
                 // folder's normalized path or are one of its parent directories.
                 foreach (string folder in enbaleFolders)
                 {
-                    if ((folderName == folder || folderName.StartsWith(folder + Path.DirectorySeparatorChar, StringComparison.Ordinal)) && folder.Length > enbaleLen.Length)
+                    if (IsSameOrUnder(folderName, folder) && folder.Length > enbaleLen.Length)
                     {
                         enbaleLen = folder;
                     }
                 }
                 foreach (string folder in disableFolders)
                 {
-                    if ((folderName == folder || folderName.StartsWith(folder + Path.DirectorySeparatorChar, StringComparison.Ordinal)) && folder.Length > disableLen.Length)
+                    if (IsSameOrUnder(folderName, folder) && folder.Length > disableLen.Length)
                     {
                         disableLen = folder;
                     }

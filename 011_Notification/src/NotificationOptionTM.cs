@@ -570,12 +570,6 @@ namespace Notification
             return notifyFolders;
         }
 
-        private static bool IsSameOrUnder(string path, string folder)
-        {
-            return (path == folder) ||
-                path.StartsWith(folder + Path.DirectorySeparatorChar, StringComparison.Ordinal);
-        }
-
         protected override bool IsPhysicalFolder(uint type)
         {
             // Every type not listed below counts as physical.
