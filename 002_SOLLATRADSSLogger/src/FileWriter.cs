@@ -36,11 +36,19 @@ namespace SOLLATRA.DSSLogger
 		}
 
 		/// <summary>
-		/// Closes the held stream if the object is collected without being disposed.
+		/// Closes the held stream if the object is collected without being disposed. Its file
+		/// stream may have been finalized first; the error is swallowed, since a finalizer must
+		/// not throw.
 		/// </summary>
 		~FileWriter()
 		{
-			this.Dispose();
+			try
+			{
+				this.Dispose();
+			}
+			catch
+			{
+			}
 		}
 
 		internal void ChangeSetting(string newOutputFileName, LockingModelType newLockingModel)

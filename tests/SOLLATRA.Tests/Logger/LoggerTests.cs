@@ -71,7 +71,8 @@ namespace SOLLATRA.Tests.Logger
 
 		static void RestoreRegistry()
 		{
-			LogManager.ReleaseLogger();
+			if (AppDomain.CurrentDomain.GetData("unreleased") == null)
+				LogManager.ReleaseLogger();
 			using (RegistryKey k = Registry.CurrentUser.CreateSubKey(Base))
 			{
 				object old = AppDomain.CurrentDomain.GetData("oldPath");
@@ -218,6 +219,21 @@ namespace SOLLATRA.Tests.Logger
 		public void AlwaysLockingHoldsTheFileUntilTheModelChanges()
 		{
 			Assert.Equal("TrueTrueTrue", Run(SwitchLocking, "SystemConfigurationProgram", 1, 4, 1));
+		}
+
+		// a program that ends without ReleaseLogger (a second start does): unloading the domain finalizes the held file
+		static void LeaveUnreleased()
+		{
+			LogManager.GetFileLogger(Component).Warn("Cls", "Meth", "held");
+			AppDomain.CurrentDomain.SetData("unreleased", true);
+		}
+
+		[Fact]
+		public void AlwaysLockingLeftUnreleasedEndsWithoutAFinalizerError()
+		{
+			// the order in which the writer and its file are finalized varies, so the end is repeated
+			for (int i = 0; i < 5; i++)
+				Run(LeaveUnreleased, "SystemConfigurationProgram", 1, 4, 1);
 		}
 
 		class Collect : TraceListener
