@@ -519,33 +519,43 @@ namespace SOLLATRA.Mail.Notes
 			// Both lists start empty, so the merge below works when no server is connected.
 			var localAdrList = new AddressBook[0];
 			var severAdrList = new AddressBook[0];
+			EnumSOLLATRAMailResult ret = EnumSOLLATRAMailResult.EnumEMailNormal;
 
-			// Localのアドレス帳を読み込む
-			m_ntBody.GetAddressBookList("", ref localAdrList);
-
-			// GetServerName has no null check, so Connect must have set the connection state
-			// before this call.
-			strNotesSever = m_ntBody.GetServerName();
-			if (0 < strNotesSever.Length)
+			try
 			{
-				//リモート接続しているならリモートのアドレス帳を読み込む                
-				m_ntBody.GetAddressBookList(strNotesSever, ref severAdrList);
+				// Localのアドレス帳を読み込む
+				m_ntBody.GetAddressBookList("", ref localAdrList);
+
+				// GetServerName has no null check, so Connect must have set the connection state
+				// before this call.
+				strNotesSever = m_ntBody.GetServerName();
+				if (0 < strNotesSever.Length)
+				{
+					//リモート接続しているならリモートのアドレス帳を読み込む                
+					m_ntBody.GetAddressBookList(strNotesSever, ref severAdrList);
+				}
+
+				// LocalのアドレスがあるならLocalのアドレスを挿入
+				addrList = new AddressBook[severAdrList.Length + localAdrList.Length];
+				// Local books come first and server books follow, so 2 local and 3 server books give
+				// an array of 5 with local entries at 0–1 and server entries at 2–4.
+				localAdrList.CopyTo(addrList, 0);
+				// With no server name, severAdrList is still empty and the array holds only local
+				// books.
+				if (0 < strNotesSever.Length)
+				{
+					//リモートサーバを連結                
+					severAdrList.CopyTo(addrList, localAdrList.Length);
+				}
+			}
+			catch (SOLLATRAMailException expMail)
+			{
+				ret = expMail.ErrType;
+				m_error = expMail;
+				m_logger.Error(ToString(), GetCurrentMethod().ToString(), string.Format("MailFTP::{0}({1})", expMail.ErrType, expMail.LocalError), expMail);
 			}
 
-			// LocalのアドレスがあるならLocalのアドレスを挿入
-			addrList = new AddressBook[severAdrList.Length + localAdrList.Length];
-			// Local books come first and server books follow, so 2 local and 3 server books give
-			// an array of 5 with local entries at 0–1 and server entries at 2–4.
-			localAdrList.CopyTo(addrList, 0);
-			// With no server name, severAdrList is still empty and the array holds only local
-			// books.
-			if (0 < strNotesSever.Length)
-			{
-				//リモートサーバを連結                
-				severAdrList.CopyTo(addrList, localAdrList.Length);
-			}
-
-			return EnumSOLLATRAMailResult.EnumEMailNormal;
+			return ret;
 		}
 	}
 }

@@ -128,6 +128,11 @@ namespace SOLLATRA.Tests.MailNotesMapi
 			Assert.Equal(EnumSOLLATRAMailResult.EnumEMailNormal, mail.AddrBookList(ref books));
 
 			Assert.Equal(new[] { "Acme Directory<names.nsf>", "Acme Domino Directory<CN=Mail01/O=Acme!!names.nsf>" }, books.Select(b => b.ToString()));
+
+			// the server stops answering: its Notes result comes back, not an exception
+			Directory.Move(server, server + "-down");
+			Assert.Equal(EnumSOLLATRAMailResult.ENOTESNAMEGetAddressBooksError, mail.AddrBookList(ref books));
+			Assert.NotEqual(0, mail.error().LocalError);
 		}
 
 		[Fact]
