@@ -56,6 +56,8 @@ namespace OptionManagementR4Updater
             catch (Exception)
             {
                 WriteLogMessage("DEBUG_INFO");
+                // a failed step writes nothing and sets no apply flag, so the next start imports again
+                throw;
             }
 
             // R5のXMLデータを格納

@@ -168,6 +168,11 @@ namespace SOLLATRA.Tests.R4Updater
 		{
 			WriteR4(TM, 25);
 			WriteR4(DM, 35);
+			// a folder value of another type stops the import: nothing is marked as done
+			Set(Registry.CurrentUser, TM + @"\DownLoad\DictTreeViewSetting", "FolderAEnable", "1");
+			StartTranscription().Terminate();
+			Assert.Equal(0, AppliedFlag("TranscriptionModule"));
+			Set(Registry.CurrentUser, TM + @"\DownLoad\DictTreeViewSetting", "FolderAEnable", 1);
 
 			OptionManager manager = StartTranscription();
 			CfgWfGeneral general;
