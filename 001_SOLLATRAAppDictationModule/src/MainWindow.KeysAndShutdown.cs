@@ -544,6 +544,8 @@ namespace SOLLATRA.App.DictationModule
             catch (Exception fe)
             {
                 Log.Output(Log.LogType.NORMAL, methodBase, fe.Message);
+                // no finished event follows a failed clean-up, so the close wait must not wait for it
+                isFinishedVRManagerCleanUp = true;
             }
         }
 
